@@ -1,0 +1,42 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Timers;
+using ProtoBuf;
+
+namespace com.belvora.net.proto
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GPGatewayPing")]
+  public class GPGatewayPing : global::ProtoBuf.IExtensible
+  {
+    /// <summary>
+    /// Null means absent. time then reads 0, the same as a sent 0, so timeSpecified is the only way
+    /// to tell them apart.
+    /// </summary>
+    private long? _time;
+    /// <summary>
+    /// TwosComplement writes a varint: a time of 1000 takes two bytes, and any negative value takes
+    /// ten.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public long time
+    {
+      get { return _time ?? default(long); }
+      set { _time = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool timeSpecified
+    {
+      get { return _time != null; }
+      set { if (value == (_time == null)) _time = value ? this.time : (long?)null; }
+    }
+    private bool ShouldSerializetime() { return timeSpecified; }
+    private void Resettime() { timeSpecified = false; }
+    private global::ProtoBuf.IExtension extensionObject;
+
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+}

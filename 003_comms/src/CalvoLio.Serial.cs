@@ -1,0 +1,391 @@
+#pragma warning disable 1591, 0612
+public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
+	/// <summary>
+	/// Turns the enum into the fixed wire number for field 1. An unmapped value throws instead of
+	/// being written as its raw integer.
+	/// </summary>
+	private static void Write(global::com.belvora.net.proto.ErrorCodes value, global::ProtoBuf.ProtoWriter dest) {
+		// This method writes the header for field 1 itself, so the ErrorResponse writer emits the
+		// code without a header of its own, and any caller gets the code under field 1. The header
+		// is written before the switch, so an unmapped value throws after the header is already
+		// out. The partial output has to be dropped.
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+		// Wire numbers are fixed and grouped by hundreds: 1100, 2100–2110, 2200–2219, 2300–2307,
+		// 3100–3103, 4000–4018 and 5000. Every case here needs an exact mirror in Read. A value
+		// added to only one side throws when the other side meets it.
+		switch (value) {
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INPUT: 
+				// As a varint, 1100 takes two bytes, as does every number up to 16383. With the
+				// one-byte header 0x08 (field 1, varint), each code costs three bytes on the wire.
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)1100, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CHARACTER: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2100, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_MOVE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2101, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_COLLECTION: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2102, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_NO_SELECTED_CHARACTER: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2103, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2104, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_LEVEL: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2105, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TOUR: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2106, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_HEALTH: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2107, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_HEALED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2108, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_NEED_HEALING: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2109, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_REVIVED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2110, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_STAT: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2200, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_FAILED_COOLDOWN: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2201, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_DISPATCH_MISSION: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2202, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_CODE: 
+				// 2203 has no case on either side, so it is never written, and reading it throws.
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2204, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SKILL: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2205, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_SKILL_LOCKED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2206, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_CURRENCY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2207, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_RESOURCE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2208, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INVENTORY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2209, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_ITEM: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2210, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_GEARABLE_ITEM: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2211, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GEAR: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2212, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_RESOURCE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2213, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_PERMISSION: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2214, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_VERIFY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2215, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_FAILED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2216, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_DID_NOT_PURCHASE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2217, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GOOGLE_PLAY_BASE_64: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2218, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_APPLE_APP_STORE_SIGNATURE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2219, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2300, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_IN_COOLDOWN: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2301, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_DENIED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2302, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_ALREADY_CLAIMED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2303, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION_CODE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2304, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CONSUMABLE_CODE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2305, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_CONSUMABLE_IN_COOLDOWN: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2306, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_PLAYER: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)2307, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE_ID: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)3100, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_KEY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)3101, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GAME_MODIFIER_KEY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)3102, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_RANK_NAME_KEY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)3103, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_DIED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4000, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_NOT_CLAIMED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4001, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_EMPTY_RAID: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4002, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAYED_COMPLETE_CARD_OVERLAY: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4003, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_SOME_MISSING: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4004, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_ALL_MISSING: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4005, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_ID_PA: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4006, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_PA: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4007, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_RESOURCE_DIFFERENCE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4008, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_PACKET: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4009, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_TEMPLATE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4010, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_COLLECTION_NOT_REMOVED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4011, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_REQUIREMENT_MET_NOT_COMPLETED: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4012, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_INVALID_REQUIREMENTS_FOR_SKILL: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4013, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_ALREADY_COMPLETE: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4014, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_TARGET_PA: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4015, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_INVALID_PURCHASE_ID: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4016, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_FACTION_PA: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4017, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_TYPE_PA: 
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)4018, dest); break;
+			case global::com.belvora.net.proto.ErrorCodes.ERROR_UNKNOWN: 
+				// ERROR_UNKNOWN is an ordinary mapped value. Unmapped values do not fall back to
+				// 5000; they reach the default case.
+				global::ProtoBuf.ProtoWriter.WriteInt32((int)5000, dest); break;
+			default:
+				// Catches any enum value with no case here, including integers cast into the enum.
+				global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
+		}
+	}
+	/// <summary>
+	/// Only the varint payload is read here; the caller has already consumed the field header. The
+	/// two switches must stay inverse to each other.
+	/// </summary>
+	private static global::com.belvora.net.proto.ErrorCodes Read(global::com.belvora.net.proto.ErrorCodes value, global::ProtoBuf.ProtoReader source) {
+		// The default is never returned, since every mapped number overwrites it and the unmatched
+		// case throws.
+		global::com.belvora.net.proto.ErrorCodes result = default(global::com.belvora.net.proto.ErrorCodes);
+		// Any 32-bit value can arrive here, negatives included, but only the numbers listed below
+		// are accepted.
+		int num = source.ReadInt32();
+		switch (num) {
+			case (int)1100:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INPUT;
+				break;
+			case (int)2100:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CHARACTER;
+				break;
+			case (int)2101:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_MOVE;
+				break;
+			case (int)2102:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_COLLECTION;
+				break;
+			case (int)2103:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NO_SELECTED_CHARACTER;
+				break;
+			case (int)2104:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE;
+				break;
+			case (int)2105:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_LEVEL;
+				break;
+			case (int)2106:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TOUR;
+				break;
+			case (int)2107:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_HEALTH;
+				break;
+			case (int)2108:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_HEALED;
+				break;
+			case (int)2109:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_NEED_HEALING;
+				break;
+			case (int)2110:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_REVIVED;
+				break;
+			case (int)2200:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_STAT;
+				break;
+			case (int)2201:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_FAILED_COOLDOWN;
+				break;
+			case (int)2202:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DISPATCH_MISSION;
+				break;
+			case (int)2204:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_CODE;
+				break;
+			case (int)2205:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SKILL;
+				break;
+			case (int)2206:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SKILL_LOCKED;
+				break;
+			case (int)2207:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_CURRENCY;
+				break;
+			case (int)2208:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_RESOURCE;
+				break;
+			case (int)2209:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INVENTORY;
+				break;
+			case (int)2210:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_ITEM;
+				break;
+			case (int)2211:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_GEARABLE_ITEM;
+				break;
+			case (int)2212:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GEAR;
+				break;
+			case (int)2213:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_RESOURCE;
+				break;
+			case (int)2214:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_PERMISSION;
+				break;
+			case (int)2215:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_VERIFY;
+				break;
+			case (int)2216:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_FAILED;
+				break;
+			case (int)2217:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DID_NOT_PURCHASE;
+				break;
+			case (int)2218:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GOOGLE_PLAY_BASE_64;
+				break;
+			case (int)2219:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_APPLE_APP_STORE_SIGNATURE;
+				break;
+			case (int)2300:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION;
+				break;
+			case (int)2301:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_IN_COOLDOWN;
+				break;
+			case (int)2302:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_DENIED;
+				break;
+			case (int)2303:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_ALREADY_CLAIMED;
+				break;
+			case (int)2304:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION_CODE;
+				break;
+			case (int)2305:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CONSUMABLE_CODE;
+				break;
+			case (int)2306:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_CONSUMABLE_IN_COOLDOWN;
+				break;
+			case (int)2307:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_PLAYER;
+				break;
+			case (int)3100:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE_ID;
+				break;
+			case (int)3101:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_KEY;
+				break;
+			case (int)3102:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GAME_MODIFIER_KEY;
+				break;
+			case (int)3103:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_RANK_NAME_KEY;
+				break;
+			case (int)4000:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_DIED;
+				break;
+			case (int)4001:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_NOT_CLAIMED;
+				break;
+			case (int)4002:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_EMPTY_RAID;
+				break;
+			case (int)4003:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAYED_COMPLETE_CARD_OVERLAY;
+				break;
+			case (int)4004:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_SOME_MISSING;
+				break;
+			case (int)4005:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_ALL_MISSING;
+				break;
+			case (int)4006:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_ID_PA;
+				break;
+			case (int)4007:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_PA;
+				break;
+			case (int)4008:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_RESOURCE_DIFFERENCE;
+				break;
+			case (int)4009:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_PACKET;
+				break;
+			case (int)4010:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_TEMPLATE;
+				break;
+			case (int)4011:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_COLLECTION_NOT_REMOVED;
+				break;
+			case (int)4012:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_REQUIREMENT_MET_NOT_COMPLETED;
+				break;
+			case (int)4013:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_INVALID_REQUIREMENTS_FOR_SKILL;
+				break;
+			case (int)4014:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_ALREADY_COMPLETE;
+				break;
+			case (int)4015:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_TARGET_PA;
+				break;
+			case (int)4016:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_INVALID_PURCHASE_ID;
+				break;
+			case (int)4017:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_FACTION_PA;
+				break;
+			case (int)4018:
+				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_TYPE_PA;
+				break;
+			case (int)5000:
+				result = global::com.belvora.net.proto.ErrorCodes.ERROR_UNKNOWN;
+				break;
+			default:
+				// A number outside the table is rejected rather than cast into the enum. Both ends
+				// must therefore share the same table, and one unknown code makes the whole
+				// message unreadable.
+				source.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), num);
+				break;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Writes fields in ascending order, code then message, followed by any kept unknown fields.
+	/// The code has no header here because the enum writer supplies field 1's.
+	/// </summary>
+	private static void Write(global::com.belvora.net.proto.ErrorResponse obj, global::ProtoBuf.ProtoWriter writer) {
+		// Exact type check: a subclass may carry fields this writer does not know, so it is
+		// refused rather than silently written as the base type.
+		if(obj.GetType() != typeof(global::com.belvora.net.proto.ErrorResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.belvora.net.proto.ErrorResponse), obj.GetType());
+		// When the code is not marked specified, field 1 is left out of the output entirely, not
+		// written as a zero.
+		if (obj.errorCodeSpecified)
+			Write(obj.errorCode, writer);
+		// Both checks are needed. A message marked specified but null is skipped, since a null
+		// string has no encoding. An empty string passes both checks and is written as field 2
+		// with length zero.
+		if (obj.errorMessageSpecified && obj.errorMessage != null) {
+			// Field 2 is length-delimited. For example, "abc" goes out as tag 0x12, then length 3,
+			// then the three bytes.
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+			global::ProtoBuf.ProtoWriter.WriteString(obj.errorMessage, writer);
+		}
+		// Fields kept from an earlier read that this model does not know are appended last, after
+		// fields 1 and 2, so a message that is read and written again keeps them.
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+}
+
+#pragma warning restore 1591, 0612
