@@ -236,15 +236,15 @@
       // Fields are written in ascending number order, and only those whose flag is set.
       if (instance.idSpecified) {
       uint subValue1 = instance.id;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(subValue1, dest);}
       if (instance.activeSpecified) {
       bool subValue2 = instance.active;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue2, dest);}
       if (instance.targetIdSpecified) {
       uint subValue3 = instance.targetId;
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(subValue3, dest);}
       if (instance.firePosXSpecified) {
       float subValue4 = instance.firePosX;
@@ -256,19 +256,19 @@
       ProtoWriter.WriteSingle(subValue5, dest);}
       if (instance.targetShieldedSpecified) {
       bool subValue6 = instance.targetShielded;
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue6, dest);}
       if (instance.shipVsShipSpecified) {
       bool subValue7 = instance.shipVsShip;
-      ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue7, dest);}
       if (instance.targetIsShipSpecified) {
       bool subValue8 = instance.targetIsShip;
-      ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue8, dest);}
       if (instance.maxRangeTargetPosSpecified) {
       bool subValue9 = instance.maxRangeTargetPos;
-      ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue9, dest);}
       if (instance.maxRangeSpecified) {
       float subValue12 = instance.maxRange;
@@ -276,11 +276,11 @@
       ProtoWriter.WriteSingle(subValue12, dest);}
       if (instance.ownerIdSpecified) {
       uint subValue13 = instance.ownerId;
-      ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(subValue13, dest);}
       if (instance.slotIdSpecified) {
       uint subValue14 = instance.slotId;
-      ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(subValue14, dest);}
       if (instance.beamtypeSpecified) {
       string subValue15 = instance.beamtype;
@@ -395,7 +395,7 @@
       }
       if (instance.onSpecified) {
       bool subValue2 = instance.on;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(subValue2, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -429,7 +429,7 @@
       // Only field 2 is written; AIMode never uses field 1.
       if (instance.modeSpecified) {
       uint subValue2 = instance.mode;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(subValue2, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -456,7 +456,7 @@
       // A negative target is written as a ten-byte varint by WriteInt32.
       if (instance.targetSpecified) {
       int subValue1 = instance.target;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(subValue1, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -506,7 +506,7 @@
       // userId is written only when its flag is set, so a ready message may hold no user id.
       if (instance.userIdSpecified) {
       int subValue1 = instance.userId;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(subValue1, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -18,17 +18,17 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.outcomeSpecified) {
         uint val = obj.outcome;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     if (obj.starsSpecified) {
         uint val = obj.stars;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     if (obj.damagePercentageSpecified) {
         uint val = obj.damagePercentage;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     // Re-emits fields this model has no case for, captured on read, so a message passed through
@@ -95,7 +95,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.slotIndSpecified) {
         uint val = obj.slotInd;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     if (obj.posXSpecified) {
@@ -117,7 +117,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         // target is a signed int written with WriteInt32, not zigzag: a negative value such as -1
         // takes 10 bytes on the wire, while 0 to 127 take 1.
         int val = obj.target;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -179,7 +179,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     // the receiver instead of being read as absent.
     if (obj.onSpecified) {
         bool val = obj.on;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -211,7 +211,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.indexSpecified) {
         uint val = obj.index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -318,7 +318,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.strafeSpecified) {
         bool val = obj.strafe;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(val, writer);
     }
     if (obj.xSpecified) {
@@ -393,7 +393,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.targetSpecified) {
         int val = obj.target;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -427,7 +427,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.idSpecified) {
         int val = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -459,7 +459,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.timeSpecified) {
         uint val = obj.time;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(val, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);

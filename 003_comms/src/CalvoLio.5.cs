@@ -119,28 +119,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 			// writing a raw number.
 			switch (value)
 			{
-				case game.combat.comms.ComponentState.FireStatus.NotFire:
+				case game.combat.comms.ComponentState.FireStatus.FS_NONE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.BeginCharge:
+				case game.combat.comms.ComponentState.FireStatus.FS_BEFORE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.Charging:
+				case game.combat.comms.ComponentState.FireStatus.FS_FIRE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.Charged:
+				case game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY:
 					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.Releasing:
+				case game.combat.comms.ComponentState.FireStatus.FS_AFTER:
 					ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.Releasd:
+				case game.combat.comms.ComponentState.FireStatus.FS_CANCEL:
 					ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.Vent:
+				case game.combat.comms.ComponentState.FireStatus.FS_RETURNING:
 					ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 					break;
-				case game.combat.comms.ComponentState.FireStatus.DoneVent:
+				case game.combat.comms.ComponentState.FireStatus.FS_LANDING:
 					ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 					break;
 				default:
@@ -223,28 +223,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 						switch (wireValue)
 						{
 							case 0:
-								value0 = game.combat.comms.ComponentState.FireStatus.NotFire;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_NONE;
 								break;
 							case 1:
-								value0 = game.combat.comms.ComponentState.FireStatus.BeginCharge;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_BEFORE;
 								break;
 							case 2:
-								value0 = game.combat.comms.ComponentState.FireStatus.Charging;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_FIRE;
 								break;
 							case 3:
-								value0 = game.combat.comms.ComponentState.FireStatus.Charged;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY;
 								break;
 							case 4:
-								value0 = game.combat.comms.ComponentState.FireStatus.Releasing;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_AFTER;
 								break;
 							case 5:
-								value0 = game.combat.comms.ComponentState.FireStatus.Releasd;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_CANCEL;
 								break;
 							case 6:
-								value0 = game.combat.comms.ComponentState.FireStatus.Vent;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_RETURNING;
 								break;
 							case 7:
-								value0 = game.combat.comms.ComponentState.FireStatus.DoneVent;
+								value0 = game.combat.comms.ComponentState.FireStatus.FS_LANDING;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(game.combat.comms.ComponentState.FireStatus), wireValue);
@@ -315,28 +315,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
-			case game.combat.comms.ComponentState.FireStatus.NotFire:
+			case game.combat.comms.ComponentState.FireStatus.FS_NONE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.BeginCharge:
+			case game.combat.comms.ComponentState.FireStatus.FS_BEFORE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.Charging:
+			case game.combat.comms.ComponentState.FireStatus.FS_FIRE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.Charged:
+			case game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.Releasing:
+			case game.combat.comms.ComponentState.FireStatus.FS_AFTER:
 				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.Releasd:
+			case game.combat.comms.ComponentState.FireStatus.FS_CANCEL:
 				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.Vent:
+			case game.combat.comms.ComponentState.FireStatus.FS_RETURNING:
 				ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 				break;
-			case game.combat.comms.ComponentState.FireStatus.DoneVent:
+			case game.combat.comms.ComponentState.FireStatus.FS_LANDING:
 				ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 				break;
 			default:
@@ -354,28 +354,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 		switch (wireValue)
 		{
 			case 0:
-				value = game.combat.comms.ComponentState.FireStatus.NotFire;
+				value = game.combat.comms.ComponentState.FireStatus.FS_NONE;
 				break;
 			case 1:
-				value = game.combat.comms.ComponentState.FireStatus.BeginCharge;
+				value = game.combat.comms.ComponentState.FireStatus.FS_BEFORE;
 				break;
 			case 2:
-				value = game.combat.comms.ComponentState.FireStatus.Charging;
+				value = game.combat.comms.ComponentState.FireStatus.FS_FIRE;
 				break;
 			case 3:
-				value = game.combat.comms.ComponentState.FireStatus.Charged;
+				value = game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY;
 				break;
 			case 4:
-				value = game.combat.comms.ComponentState.FireStatus.Releasing;
+				value = game.combat.comms.ComponentState.FireStatus.FS_AFTER;
 				break;
 			case 5:
-				value = game.combat.comms.ComponentState.FireStatus.Releasd;
+				value = game.combat.comms.ComponentState.FireStatus.FS_CANCEL;
 				break;
 			case 6:
-				value = game.combat.comms.ComponentState.FireStatus.Vent;
+				value = game.combat.comms.ComponentState.FireStatus.FS_RETURNING;
 				break;
 			case 7:
-				value = game.combat.comms.ComponentState.FireStatus.DoneVent;
+				value = game.combat.comms.ComponentState.FireStatus.FS_LANDING;
 				break;
 			default:
 				reader.ThrowEnumException(typeof(game.combat.comms.ComponentState.FireStatus), wireValue);

@@ -61,16 +61,16 @@ public sealed partial class CalvoLio : TypeModel
 				case 0:
 					ProtoWriter.WriteInt32(0, b);
 					break;
-				case StrikersState.StrikersHitState.Flag:
+				case StrikersState.StrikersHitState.HIT_BY_PROJECTILE:
 					ProtoWriter.WriteInt32(1, b);
 					break;
-				case StrikersState.StrikersHitState.Ghost:
+				case StrikersState.StrikersHitState.HIT_FRIENDLY:
 					ProtoWriter.WriteInt32(2, b);
 					break;
-				case StrikersState.StrikersHitState.Lod:
+				case StrikersState.StrikersHitState.HIT_AOE_DAMAGE:
 					ProtoWriter.WriteInt32(3, b);
 					break;
-				case StrikersState.StrikersHitState.Dead:
+				case StrikersState.StrikersHitState.HIT_DEAD:
 					ProtoWriter.WriteInt32(4, b);
 					break;
 				default:
@@ -257,16 +257,16 @@ public sealed partial class CalvoLio : TypeModel
 						strikersHitState = 0;
 						break;
 					case 1:
-						strikersHitState = StrikersState.StrikersHitState.Flag;
+						strikersHitState = StrikersState.StrikersHitState.HIT_BY_PROJECTILE;
 						break;
 					case 2:
-						strikersHitState = StrikersState.StrikersHitState.Ghost;
+						strikersHitState = StrikersState.StrikersHitState.HIT_FRIENDLY;
 						break;
 					case 3:
-						strikersHitState = StrikersState.StrikersHitState.Lod;
+						strikersHitState = StrikersState.StrikersHitState.HIT_AOE_DAMAGE;
 						break;
 					case 4:
-						strikersHitState = StrikersState.StrikersHitState.Dead;
+						strikersHitState = StrikersState.StrikersHitState.HIT_DEAD;
 						break;
 					default:
 						b.ThrowEnumException(typeof(StrikersState.StrikersHitState), num6);
@@ -425,16 +425,16 @@ public sealed partial class CalvoLio : TypeModel
 			case 0:
 				ProtoWriter.WriteInt32(0, b);
 				return;
-			case StrikersState.StrikersHitState.Flag:
+			case StrikersState.StrikersHitState.HIT_BY_PROJECTILE:
 				ProtoWriter.WriteInt32(1, b);
 				return;
-			case StrikersState.StrikersHitState.Ghost:
+			case StrikersState.StrikersHitState.HIT_FRIENDLY:
 				ProtoWriter.WriteInt32(2, b);
 				return;
-			case StrikersState.StrikersHitState.Lod:
+			case StrikersState.StrikersHitState.HIT_AOE_DAMAGE:
 				ProtoWriter.WriteInt32(3, b);
 				return;
-			case StrikersState.StrikersHitState.Dead:
+			case StrikersState.StrikersHitState.HIT_DEAD:
 				ProtoWriter.WriteInt32(4, b);
 				return;
 		}
@@ -455,16 +455,16 @@ public sealed partial class CalvoLio : TypeModel
 				strikersHitState = 0;
 				break;
 			case 1:
-				strikersHitState = StrikersState.StrikersHitState.Flag;
+				strikersHitState = StrikersState.StrikersHitState.HIT_BY_PROJECTILE;
 				break;
 			case 2:
-				strikersHitState = StrikersState.StrikersHitState.Ghost;
+				strikersHitState = StrikersState.StrikersHitState.HIT_FRIENDLY;
 				break;
 			case 3:
-				strikersHitState = StrikersState.StrikersHitState.Lod;
+				strikersHitState = StrikersState.StrikersHitState.HIT_AOE_DAMAGE;
 				break;
 			case 4:
-				strikersHitState = StrikersState.StrikersHitState.Dead;
+				strikersHitState = StrikersState.StrikersHitState.HIT_DEAD;
 				break;
 			default:
 				b.ThrowEnumException(typeof(StrikersState.StrikersHitState), num);

@@ -11,7 +11,7 @@
       if((object)a.GetType()!=(object)typeof(com.belvora.net.proto.GPCombatSectorResponse)){global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.belvora.net.proto.GPCombatSectorResponse),a.GetType());}
       // Field 1 is a varint with header (1 << 3) | 0 = 0x08, so mapId 300 encodes as 08 AC 02. A
       // negative mapId takes ten bytes, because Int32 varints sign-extend to 64 bits.
-      if (a.mapIdSpecified) {int x = a.mapId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
+      if (a.mapIdSpecified) {int x = a.mapId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
       // Writing needs both the flag and a non-null value. With payloadSpecified set and payload
       // null, nothing is written. The header is (2 << 3) | 2 = 0x12, followed by the UTF-8 byte
       // length and the bytes.
@@ -57,7 +57,7 @@
       if((object)a.GetType()!=(object)typeof(com.belvora.net.proto.GPCombatTestConnection)){global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.belvora.net.proto.GPCombatTestConnection),a.GetType());}
       // This field is unsigned, so it never sign-extends: values up to 127 take one byte and the
       // full uint range at most five.
-      if (a.startTestBattleIdSpecified) {uint x = a.startTestBattleId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteUInt32(x,b);}
+      if (a.startTestBattleIdSpecified) {uint x = a.startTestBattleId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteUInt32(x,b);}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }
       private static com.belvora.net.proto.GPCombatTestConnection Read(com.belvora.net.proto.GPCombatTestConnection a, global::ProtoBuf.ProtoReader b)
@@ -145,7 +145,7 @@
       if(a.correlationIdSpecified){string x = a.correlationId;if(x != null){global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);global::ProtoBuf.ProtoWriter.WriteString(x, b);}}
       // The bool is written as a varint 0 or 1. With the flag set, success false still costs two
       // bytes: 10 00.
-      if (a.successSpecified) {bool x = a.success;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteBoolean(x,b);}
+      if (a.successSpecified) {bool x = a.success;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteBoolean(x,b);}
       if(a.dataSpecified){string x = a.data;if(x != null){global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);global::ProtoBuf.ProtoWriter.WriteString(x, b);}}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }
@@ -182,9 +182,9 @@
       if(a.requestIdSpecified){string x = a.requestId;if(x != null){global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);global::ProtoBuf.ProtoWriter.WriteString(x, b);}}
       // error is a plain bool. With the flag unset it is not written, and the reader leaves its
       // previous value in place.
-      if (a.errorSpecified) {bool x = a.error;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteBoolean(x,b);}
+      if (a.errorSpecified) {bool x = a.error;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteBoolean(x,b);}
       // As with mapId, a negative version takes ten bytes on the wire.
-      if (a.versionSpecified) {int x = a.version;global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
+      if (a.versionSpecified) {int x = a.version;global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
       if(a.infoSpecified){string x = a.info;if(x != null){global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, b);global::ProtoBuf.ProtoWriter.WriteString(x, b);}}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }
@@ -222,7 +222,7 @@
       {
       if((object)a.GetType()!=(object)typeof(com.belvora.net.proto.GPGatewayPing)){global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.belvora.net.proto.GPGatewayPing),a.GetType());}
       // The Int64 varint takes one byte for time 1, but any negative time takes ten bytes.
-      if (a.timeSpecified) {long x = a.time;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteInt64(x,b);}
+      if (a.timeSpecified) {long x = a.time;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteInt64(x,b);}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }
       private static com.belvora.net.proto.GPGatewayPing Read(com.belvora.net.proto.GPGatewayPing a, global::ProtoBuf.ProtoReader b)
@@ -246,7 +246,7 @@
       {
       if((object)a.GetType()!=(object)typeof(com.belvora.net.proto.GPGatewayPong)){global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.belvora.net.proto.GPGatewayPong),a.GetType());}
       // Same encoding as the ping's field 1.
-      if (a.timeSpecified) {long x = a.time;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteInt64(x,b);}
+      if (a.timeSpecified) {long x = a.time;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteInt64(x,b);}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }
       private static com.belvora.net.proto.GPGatewayPong Read(com.belvora.net.proto.GPGatewayPong a, global::ProtoBuf.ProtoReader b)
@@ -289,7 +289,7 @@
       {
       if((object)a.GetType()!=(object)typeof(com.belvora.net.proto.GPHelloWorld)){global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.belvora.net.proto.GPHelloWorld),a.GetType());}
       // A clientVersion of 0 is still written when its flag is set.
-      if (a.clientVersionSpecified) {int x = a.clientVersion;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
+      if (a.clientVersionSpecified) {int x = a.clientVersion;global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);global::ProtoBuf.ProtoWriter.WriteInt32(x,b);}
       if(a.clientTechnologySpecified){string x = a.clientTechnology;if(x != null){global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);global::ProtoBuf.ProtoWriter.WriteString(x, b);}}
       global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
       }

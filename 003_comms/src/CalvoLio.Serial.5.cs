@@ -12,7 +12,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// reports no error. Callers should look up the key from the value's own type and not pass a
     /// number from somewhere else.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
         switch(key) {
             case 0: Write((com.belvora.net.proto.Action)value, dest); break;
             case 1: Write((com.belvora.net.proto.ActionHandler)value, dest); break;
@@ -133,7 +133,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// Keys that point to their own _N helper allow a null value; for the other keys, the cast
     /// passes null straight through to Read.
     /// </summary>
-    protected internal object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
         switch(key) {
             // Key 0 casts directly, unlike the keys handled by helpers, so a null value goes to
             // Read exactly as it is.

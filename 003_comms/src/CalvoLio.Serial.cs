@@ -14,134 +14,134 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 		// 3100–3103, 4000–4018 and 5000. Every case here needs an exact mirror in Read. A value
 		// added to only one side throws when the other side meets it.
 		switch (value) {
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INPUT: 
+			case global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE: 
 				// As a varint, 1100 takes two bytes, as does every number up to 16383. With the
 				// one-byte header 0x08 (field 1, varint), each code costs three bytes on the wire.
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)1100, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CHARACTER: 
+			case global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2100, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_MOVE: 
+			case global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2101, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_COLLECTION: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_NOT_READY: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2102, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_NO_SELECTED_CHARACTER: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_PLAYING: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2103, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_IN_SAME_MAP: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2104, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_LEVEL: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_FRIEND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2105, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TOUR: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_MAP_FULL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2106, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_HEALTH: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_CURRENTLY_IN_BATTLE: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2107, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_HEALED: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_REMOVE_ENTITIES: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2108, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_NEED_HEALING: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_UNLOCK_ENTITIES: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2109, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_REVIVED: 
+			case global::com.belvora.net.proto.ErrorCodes.MOVE_SECTOR_DOES_NOT_EXIST: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2110, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_STAT: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2200, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_FAILED_COOLDOWN: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2201, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_DISPATCH_MISSION: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_NO_PLATOONS: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2202, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_CODE: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_UNDER_DP: 
 				// 2203 has no case on either side, so it is never written, and reading it throws.
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2204, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SKILL: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_TOO_LOW_LEVEL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2205, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_SKILL_LOCKED: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_HIGHER_LEVEL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2206, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_CURRENCY: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_NOT_HIGH_ENOUGH: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2207, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_RESOURCE: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IS_OCCUPIED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2208, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INVENTORY: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID_SCOUT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2209, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_ITEM: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID_SCOUT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2210, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_GEARABLE_ITEM: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_DESTROYED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2211, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GEAR: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_BEING_ATTACKED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2212, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_RESOURCE: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_ATTACKING: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2213, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_PERMISSION: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_LOCKED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2214, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_VERIFY: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_DOWN: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2215, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_FAILED: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_FAILURE: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2216, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_DID_NOT_PURCHASE: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_FRAMEWORK_FAILURE: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2217, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GOOGLE_PLAY_BASE_64: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_DELAYED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2218, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_APPLE_APP_STORE_SIGNATURE: 
+			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IN_EVENT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2219, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_VALID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2300, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_IN_COOLDOWN: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID_PLACEMENT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2301, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_DENIED: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_MAX_DEPLOYED_REACHED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2302, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_ALREADY_CLAIMED: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_BEYOND_CAPACITY: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2303, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION_CODE: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_FAILED_TO_LOAD_UNITS: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2304, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CONSUMABLE_CODE: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_LOCKED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2305, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_CONSUMABLE_IN_COOLDOWN: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_ATTACKING: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2306, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_PLAYER: 
+			case global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)2307, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE_ID: 
+			case global::com.belvora.net.proto.ErrorCodes.NOT_IN_TOURNAMENT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3100, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_KEY: 
+			case global::com.belvora.net.proto.ErrorCodes.INVALID_TOURNAMENT_ID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3101, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GAME_MODIFIER_KEY: 
+			case global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_FULL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3102, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_RANK_NAME_KEY: 
+			case global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_CLOSED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)3103, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_DIED: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_SYSTEM_ERROR: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4000, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_NOT_CLAIMED: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_ILLEGAL_STATE: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4001, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_EMPTY_RAID: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4002, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAYED_COMPLETE_CARD_OVERLAY: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_FULL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4003, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_SOME_MISSING: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_USER_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4004, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_ALL_MISSING: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTALLOWED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4005, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_ID_PA: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4006, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_PA: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_FULL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4007, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_RESOURCE_DIFFERENCE: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTALLOWED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4008, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_PACKET: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_BLOCK_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4009, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_TEMPLATE: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_FW_TIMEOUT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4010, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_COLLECTION_NOT_REMOVED: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_INSTANCE_TIMEOUT: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4011, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_REQUIREMENT_MET_NOT_COMPLETED: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTALLOWED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4012, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_INVALID_REQUIREMENTS_FOR_SKILL: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4013, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_ALREADY_COMPLETE: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTFOUND: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4014, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_TARGET_PA: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_FULL: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4015, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_INVALID_PURCHASE_ID: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTALLOWED: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4016, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_FACTION_PA: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_SHIM_NOCAPACITY: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4017, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_TYPE_PA: 
+			case global::com.belvora.net.proto.ErrorCodes.MASTER_REGION_INVALID: 
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)4018, dest); break;
-			case global::com.belvora.net.proto.ErrorCodes.ERROR_UNKNOWN: 
+			case global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE: 
 				// ERROR_UNKNOWN is an ordinary mapped value. Unmapped values do not fall back to
 				// 5000; they reach the default case.
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)5000, dest); break;
@@ -163,193 +163,193 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		switch (num) {
 			case (int)1100:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INPUT;
+				result = global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE;
 				break;
 			case (int)2100:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CHARACTER;
+				result = global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP;
 				break;
 			case (int)2101:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_MOVE;
+				result = global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR;
 				break;
 			case (int)2102:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_COLLECTION;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_NOT_READY;
 				break;
 			case (int)2103:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NO_SELECTED_CHARACTER;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_PLAYING;
 				break;
 			case (int)2104:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_IN_SAME_MAP;
 				break;
 			case (int)2105:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_LEVEL;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_FRIEND;
 				break;
 			case (int)2106:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TOUR;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_MAP_FULL;
 				break;
 			case (int)2107:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_HEALTH;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_CURRENTLY_IN_BATTLE;
 				break;
 			case (int)2108:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_HEALED;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_REMOVE_ENTITIES;
 				break;
 			case (int)2109:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_NEED_HEALING;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_UNLOCK_ENTITIES;
 				break;
 			case (int)2110:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_ALREADY_REVIVED;
+				result = global::com.belvora.net.proto.ErrorCodes.MOVE_SECTOR_DOES_NOT_EXIST;
 				break;
 			case (int)2200:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_STAT;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID;
 				break;
 			case (int)2201:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_FAILED_COOLDOWN;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID;
 				break;
 			case (int)2202:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DISPATCH_MISSION;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_NO_PLATOONS;
 				break;
 			case (int)2204:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_CODE;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_UNDER_DP;
 				break;
 			case (int)2205:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SKILL;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_TOO_LOW_LEVEL;
 				break;
 			case (int)2206:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SKILL_LOCKED;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_HIGHER_LEVEL;
 				break;
 			case (int)2207:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_CURRENCY;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_NOT_HIGH_ENOUGH;
 				break;
 			case (int)2208:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_ENOUGH_RESOURCE;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IS_OCCUPIED;
 				break;
 			case (int)2209:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_INVENTORY;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID_SCOUT;
 				break;
 			case (int)2210:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_ITEM;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID_SCOUT;
 				break;
 			case (int)2211:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_NOT_GEARABLE_ITEM;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_DESTROYED;
 				break;
 			case (int)2212:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GEAR;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_BEING_ATTACKED;
 				break;
 			case (int)2213:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_RESOURCE;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_ATTACKING;
 				break;
 			case (int)2214:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DOES_NOT_HAVE_PERMISSION;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_LOCKED;
 				break;
 			case (int)2215:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_VERIFY;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_DOWN;
 				break;
 			case (int)2216:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_IAP_FAILED;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_FAILURE;
 				break;
 			case (int)2217:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_DID_NOT_PURCHASE;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_FRAMEWORK_FAILURE;
 				break;
 			case (int)2218:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GOOGLE_PLAY_BASE_64;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_DELAYED;
 				break;
 			case (int)2219:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_APPLE_APP_STORE_SIGNATURE;
+				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IN_EVENT;
 				break;
 			case (int)2300:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_VALID;
 				break;
 			case (int)2301:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_IN_COOLDOWN;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID_PLACEMENT;
 				break;
 			case (int)2302:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_DENIED;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_MAX_DEPLOYED_REACHED;
 				break;
 			case (int)2303:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_SUBSCRIPTION_ALREADY_CLAIMED;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_BEYOND_CAPACITY;
 				break;
 			case (int)2304:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_SUBSCRIPTION_CODE;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_FAILED_TO_LOAD_UNITS;
 				break;
 			case (int)2305:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_CONSUMABLE_CODE;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_LOCKED;
 				break;
 			case (int)2306:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_CONSUMABLE_IN_COOLDOWN;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_ATTACKING;
 				break;
 			case (int)2307:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_PLAYER;
+				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID;
 				break;
 			case (int)3100:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_TEMPLATE_ID;
+				result = global::com.belvora.net.proto.ErrorCodes.NOT_IN_TOURNAMENT;
 				break;
 			case (int)3101:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_VARIABLE_KEY;
+				result = global::com.belvora.net.proto.ErrorCodes.INVALID_TOURNAMENT_ID;
 				break;
 			case (int)3102:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_GAME_MODIFIER_KEY;
+				result = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_FULL;
 				break;
 			case (int)3103:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_INVALID_RANK_NAME_KEY;
+				result = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_CLOSED;
 				break;
 			case (int)4000:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_DIED;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_SYSTEM_ERROR;
 				break;
 			case (int)4001:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_UNIT_NOT_CLAIMED;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_ILLEGAL_STATE;
 				break;
 			case (int)4002:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_EMPTY_RAID;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTFOUND;
 				break;
 			case (int)4003:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAYED_COMPLETE_CARD_OVERLAY;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_FULL;
 				break;
 			case (int)4004:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_SOME_MISSING;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_USER_NOTFOUND;
 				break;
 			case (int)4005:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_GEAR_PA_ALL_MISSING;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTALLOWED;
 				break;
 			case (int)4006:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_ID_PA;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTFOUND;
 				break;
 			case (int)4007:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_PA;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_FULL;
 				break;
 			case (int)4008:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_RESOURCE_DIFFERENCE;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTALLOWED;
 				break;
 			case (int)4009:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_PACKET;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_BLOCK_NOTFOUND;
 				break;
 			case (int)4010:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_MISSING_COLLECTION_HEALTH_TEMPLATE;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_FW_TIMEOUT;
 				break;
 			case (int)4011:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_ARMY_COLLECTION_NOT_REMOVED;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_INSTANCE_TIMEOUT;
 				break;
 			case (int)4012:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_REQUIREMENT_MET_NOT_COMPLETED;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTALLOWED;
 				break;
 			case (int)4013:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_INVALID_REQUIREMENTS_FOR_SKILL;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTFOUND;
 				break;
 			case (int)4014:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_OVERLAY_ALREADY_COMPLETE;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTFOUND;
 				break;
 			case (int)4015:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_TARGET_PA;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_FULL;
 				break;
 			case (int)4016:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_INVALID_PURCHASE_ID;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTALLOWED;
 				break;
 			case (int)4017:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_FACTION_PA;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_SHIM_NOCAPACITY;
 				break;
 			case (int)4018:
-				result = global::com.belvora.net.proto.ErrorCodes.WARNING_COLLECTION_MISSING_MISSION_IDS_TYPE_PA;
+				result = global::com.belvora.net.proto.ErrorCodes.MASTER_REGION_INVALID;
 				break;
 			case (int)5000:
-				result = global::com.belvora.net.proto.ErrorCodes.ERROR_UNKNOWN;
+				result = global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE;
 				break;
 			default:
 				// A number outside the table is rejected rather than cast into the enum. Both ends

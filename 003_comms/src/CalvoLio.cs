@@ -31,69 +31,69 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                     // the read. A new code needs its own case here. As a varint, 1100 takes two
                     // bytes, as does every code up to 16383.
                     switch(num) {
-                        case (int)1100: tmp = global::com.belvora.net.proto.ErrorCodes.SYSTEM_ERROR; break;
-                        case (int)2100: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_NOT_FOUND; break;
-                        case (int)2101: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_NOT_AUTHENTICATED; break;
-                        case (int)2102: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_INSUFFICIENT_CREDENTIALS; break;
-                        case (int)2103: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_INSUFFICIENT_RESOURCES; break;
-                        case (int)2104: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_RATE_LIMITED; break;
-                        case (int)2105: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_CONCURRENCY_DETECTED; break;
-                        case (int)2106: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_LOGIN_ON_MULTIPLE_DEVICES; break;
-                        case (int)2107: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_VERSION_OUT_OF_RANGE; break;
-                        case (int)2108: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_DEVICE_NOT_ALLOWED; break;
-                        case (int)2109: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_HAS_COOLDOWN; break;
-                        case (int)2110: tmp = global::com.belvora.net.proto.ErrorCodes.PLAYER_IS_BANNED; break;
-                        case (int)2200: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_NOT_FOUND; break;
-                        case (int)2201: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_FORMATION_NOT_FOUND; break;
-                        case (int)2202: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_HAS_INSUFFICIENT_RESOURCES; break;
-                        case (int)2204: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_IN_TRAINING_QUEUE; break;
-                        case (int)2205: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_NOT_IN_TRAINING_QUEUE; break;
-                        case (int)2206: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_LEVEL_TOO_LOW; break;
-                        case (int)2207: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_CANT_UPGRADE; break;
-                        case (int)2208: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_IS_IN_SELF_DEFENSE; break;
-                        case (int)2209: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_CANT_GET_MOBILE; break;
-                        case (int)2210: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_IS_AT_FULL_HEALTH; break;
-                        case (int)2211: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_IS_ON_HIT_LIST_TARGETING; break;
-                        case (int)2212: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_NOT_ON_HIT_LIST; break;
-                        case (int)2213: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_MULTIPLE_TARGETING_ATTACKERS; break;
-                        case (int)2214: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_INVALID_TARGETER_ON_ATTACK; break;
-                        case (int)2215: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_NOT_FREE_TO_ATTACK; break;
-                        case (int)2216: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_NO_DWELL_TIME; break;
-                        case (int)2217: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_SNIPED; break;
-                        case (int)2218: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_HAS_OPPONENT; break;
-                        case (int)2219: tmp = global::com.belvora.net.proto.ErrorCodes.UNIT_IS_IN_HIDING; break;
-                        case (int)2300: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_NOT_FOUND; break;
-                        case (int)2301: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_NOT_UPGRADING; break;
-                        case (int)2302: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_UPGRADING; break;
-                        case (int)2303: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_IN_COOLDOWN; break;
-                        case (int)2304: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_NO_CHANGE; break;
-                        case (int)2305: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_LEVEL_IS_INVALID; break;
-                        case (int)2306: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_DAMAGED; break;
-                        case (int)2307: tmp = global::com.belvora.net.proto.ErrorCodes.BUILDING_INVALID; break;
-                        case (int)3100: tmp = global::com.belvora.net.proto.ErrorCodes.BILLING_ALREADY_PROCESSED; break;
-                        case (int)3101: tmp = global::com.belvora.net.proto.ErrorCodes.BILLING_PURCHASE_IN_VAIN; break;
-                        case (int)3102: tmp = global::com.belvora.net.proto.ErrorCodes.BILLING_DUPLICATE_TRANSACTION; break;
-                        case (int)3103: tmp = global::com.belvora.net.proto.ErrorCodes.BILLING_BAD_AMOUNT; break;
-                        case (int)4000: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_NOT_FOUND; break;
-                        case (int)4001: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_DUPLICATE_BATTLE_ID; break;
-                        case (int)4002: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_RATE_LIMITED; break;
-                        case (int)4003: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_INVALID_BATTLE_TOKEN; break;
-                        case (int)4004: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_BATTLE_DENIED; break;
-                        case (int)4005: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_START_BATTLE_INVALID_STATE; break;
-                        case (int)4006: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_STILL_AVAILABLE_DURING_IMMUNITY; break;
-                        case (int)4007: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_MAP_NOT_CONFIGURED; break;
-                        case (int)4008: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_TOO_MANY_OPPONENT_UNITS; break;
-                        case (int)4009: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_STALE_BASE_REPORT; break;
-                        case (int)4010: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_INVALID_BATTLE_STATE_FOR_RANDOM_OPPONENT; break;
-                        case (int)4011: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_INVALID_REPORT; break;
-                        case (int)4012: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_BASE_ALREADY_ATTACKED; break;
-                        case (int)4013: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_ATTACKED_BASE_DESTROYED; break;
-                        case (int)4014: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_WRONG_OPPONENT_ID; break;
-                        case (int)4015: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_WRONG_BATTLE_TYPE; break;
-                        case (int)4016: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_WRONG_BASE_UNITS; break;
-                        case (int)4017: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_WRONG_OFFENSIVE_UNITS; break;
-                        case (int)4018: tmp = global::com.belvora.net.proto.ErrorCodes.COMBAT_WRONG_LOCATION; break;
-                        case (int)5000: tmp = global::com.belvora.net.proto.ErrorCodes.HANDLER_INVALID_ACTION; break;
+                        case (int)1100: tmp = global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE; break;
+                        case (int)2100: tmp = global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP; break;
+                        case (int)2101: tmp = global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR; break;
+                        case (int)2102: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_NOT_READY; break;
+                        case (int)2103: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_PLAYING; break;
+                        case (int)2104: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_IN_SAME_MAP; break;
+                        case (int)2105: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_FRIEND; break;
+                        case (int)2106: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_MAP_FULL; break;
+                        case (int)2107: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_CURRENTLY_IN_BATTLE; break;
+                        case (int)2108: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_REMOVE_ENTITIES; break;
+                        case (int)2109: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_UNLOCK_ENTITIES; break;
+                        case (int)2110: tmp = global::com.belvora.net.proto.ErrorCodes.MOVE_SECTOR_DOES_NOT_EXIST; break;
+                        case (int)2200: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID; break;
+                        case (int)2201: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID; break;
+                        case (int)2202: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_NO_PLATOONS; break;
+                        case (int)2204: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_UNDER_DP; break;
+                        case (int)2205: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_TOO_LOW_LEVEL; break;
+                        case (int)2206: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_HIGHER_LEVEL; break;
+                        case (int)2207: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_NOT_HIGH_ENOUGH; break;
+                        case (int)2208: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IS_OCCUPIED; break;
+                        case (int)2209: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID_SCOUT; break;
+                        case (int)2210: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID_SCOUT; break;
+                        case (int)2211: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_DESTROYED; break;
+                        case (int)2212: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_BEING_ATTACKED; break;
+                        case (int)2213: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_ATTACKING; break;
+                        case (int)2214: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_LOCKED; break;
+                        case (int)2215: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_DOWN; break;
+                        case (int)2216: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_FAILURE; break;
+                        case (int)2217: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_FRAMEWORK_FAILURE; break;
+                        case (int)2218: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_DELAYED; break;
+                        case (int)2219: tmp = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IN_EVENT; break;
+                        case (int)2300: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_VALID; break;
+                        case (int)2301: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID_PLACEMENT; break;
+                        case (int)2302: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_MAX_DEPLOYED_REACHED; break;
+                        case (int)2303: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_BEYOND_CAPACITY; break;
+                        case (int)2304: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_FAILED_TO_LOAD_UNITS; break;
+                        case (int)2305: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_LOCKED; break;
+                        case (int)2306: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_ATTACKING; break;
+                        case (int)2307: tmp = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID; break;
+                        case (int)3100: tmp = global::com.belvora.net.proto.ErrorCodes.NOT_IN_TOURNAMENT; break;
+                        case (int)3101: tmp = global::com.belvora.net.proto.ErrorCodes.INVALID_TOURNAMENT_ID; break;
+                        case (int)3102: tmp = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_FULL; break;
+                        case (int)3103: tmp = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_CLOSED; break;
+                        case (int)4000: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_SYSTEM_ERROR; break;
+                        case (int)4001: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_ILLEGAL_STATE; break;
+                        case (int)4002: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTFOUND; break;
+                        case (int)4003: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_FULL; break;
+                        case (int)4004: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_USER_NOTFOUND; break;
+                        case (int)4005: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTALLOWED; break;
+                        case (int)4006: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTFOUND; break;
+                        case (int)4007: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_FULL; break;
+                        case (int)4008: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTALLOWED; break;
+                        case (int)4009: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_BLOCK_NOTFOUND; break;
+                        case (int)4010: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_FW_TIMEOUT; break;
+                        case (int)4011: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_INSTANCE_TIMEOUT; break;
+                        case (int)4012: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTALLOWED; break;
+                        case (int)4013: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTFOUND; break;
+                        case (int)4014: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTFOUND; break;
+                        case (int)4015: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_FULL; break;
+                        case (int)4016: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTALLOWED; break;
+                        case (int)4017: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_SHIM_NOCAPACITY; break;
+                        case (int)4018: tmp = global::com.belvora.net.proto.ErrorCodes.MASTER_REGION_INVALID; break;
+                        case (int)5000: tmp = global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE; break;
                         // An unknown code aborts the whole message instead of falling back to a
                         // default value, and it is not kept as extension data.
                         default: reader.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), num); break;
@@ -149,7 +149,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         // encodes as 0x08 0x00.
         if(instance.successSpecified) {
             bool tmp = instance.success;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
         }
         if(instance.messageSpecified) {
@@ -223,23 +223,23 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// 1 with wire type Varint gives the header byte (1 &lt;&lt; 3) | 0 = 0x08.
     /// </summary>
     private static void Write(global::com.belvora.net.proto.GPActions value, ProtoBuf.ProtoWriter dest) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch(value) {
-            case global::com.belvora.net.proto.GPActions.INITIALIZE: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::com.belvora.net.proto.GPActions.SHUTDOWN: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-            case global::com.belvora.net.proto.GPActions.PING: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-            case global::com.belvora.net.proto.GPActions.LOGIN: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-            case global::com.belvora.net.proto.GPActions.LOAD: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-            case global::com.belvora.net.proto.GPActions.UPGRADE_BUILDING: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
-            case global::com.belvora.net.proto.GPActions.CANCEL_BUILDING_UPGRADE: ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
-            case global::com.belvora.net.proto.GPActions.COMPLETE_BUILDING_UPGRADE_WITH_CASH: ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
-            case global::com.belvora.net.proto.GPActions.UPGRADE_UNIT: ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
-            case global::com.belvora.net.proto.GPActions.CANCEL_UNIT_UPGRADE: ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
-            case global::com.belvora.net.proto.GPActions.COMPLETE_UNIT_UPGRADE_WITH_CASH: ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
-            case global::com.belvora.net.proto.GPActions.GET_MOBILE: ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
-            case global::com.belvora.net.proto.GPActions.REPAIR_BUILDING: ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
-            case global::com.belvora.net.proto.GPActions.SET_MARKER: ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
-            case global::com.belvora.net.proto.GPActions.DELETE_MARKER: ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_HELLO_WORLD: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_BASE_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_BASE_RESPONSE: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_SECTOR_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_SECTOR_RESPONSE: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_HELLO_RESPONSE: ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_SERVER_BROADCAST_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_PLAYER_BROADCAST_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_GATEWAY_PING: ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_GATEWAY_PONG: ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_FRAMEWORK_API_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_FRAMEWORK_API_RESPONSE: ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_HYDRA_MESSAGE: ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_HYDRA_RESPONSE: ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
+            case global::com.belvora.net.proto.GPActions.GP_LOG_GENERIC_EVENT: ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
@@ -252,21 +252,21 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         global::com.belvora.net.proto.GPActions result = default(global::com.belvora.net.proto.GPActions);
         int fieldValue = source.ReadInt32();
         switch(fieldValue) {
-            case (int)1: result = global::com.belvora.net.proto.GPActions.INITIALIZE; break;
-            case (int)2: result = global::com.belvora.net.proto.GPActions.SHUTDOWN; break;
-            case (int)3: result = global::com.belvora.net.proto.GPActions.PING; break;
-            case (int)4: result = global::com.belvora.net.proto.GPActions.LOGIN; break;
-            case (int)5: result = global::com.belvora.net.proto.GPActions.LOAD; break;
-            case (int)6: result = global::com.belvora.net.proto.GPActions.UPGRADE_BUILDING; break;
-            case (int)7: result = global::com.belvora.net.proto.GPActions.CANCEL_BUILDING_UPGRADE; break;
-            case (int)8: result = global::com.belvora.net.proto.GPActions.COMPLETE_BUILDING_UPGRADE_WITH_CASH; break;
-            case (int)9: result = global::com.belvora.net.proto.GPActions.UPGRADE_UNIT; break;
-            case (int)10: result = global::com.belvora.net.proto.GPActions.CANCEL_UNIT_UPGRADE; break;
-            case (int)11: result = global::com.belvora.net.proto.GPActions.COMPLETE_UNIT_UPGRADE_WITH_CASH; break;
-            case (int)12: result = global::com.belvora.net.proto.GPActions.GET_MOBILE; break;
-            case (int)13: result = global::com.belvora.net.proto.GPActions.REPAIR_BUILDING; break;
-            case (int)14: result = global::com.belvora.net.proto.GPActions.SET_MARKER; break;
-            case (int)15: result = global::com.belvora.net.proto.GPActions.DELETE_MARKER; break;
+            case (int)1: result = global::com.belvora.net.proto.GPActions.GP_HELLO_WORLD; break;
+            case (int)2: result = global::com.belvora.net.proto.GPActions.GP_BASE_MESSAGE; break;
+            case (int)3: result = global::com.belvora.net.proto.GPActions.GP_BASE_RESPONSE; break;
+            case (int)4: result = global::com.belvora.net.proto.GPActions.GP_SECTOR_MESSAGE; break;
+            case (int)5: result = global::com.belvora.net.proto.GPActions.GP_SECTOR_RESPONSE; break;
+            case (int)6: result = global::com.belvora.net.proto.GPActions.GP_HELLO_RESPONSE; break;
+            case (int)7: result = global::com.belvora.net.proto.GPActions.GP_SERVER_BROADCAST_MESSAGE; break;
+            case (int)8: result = global::com.belvora.net.proto.GPActions.GP_PLAYER_BROADCAST_MESSAGE; break;
+            case (int)9: result = global::com.belvora.net.proto.GPActions.GP_GATEWAY_PING; break;
+            case (int)10: result = global::com.belvora.net.proto.GPActions.GP_GATEWAY_PONG; break;
+            case (int)11: result = global::com.belvora.net.proto.GPActions.GP_FRAMEWORK_API_MESSAGE; break;
+            case (int)12: result = global::com.belvora.net.proto.GPActions.GP_FRAMEWORK_API_RESPONSE; break;
+            case (int)13: result = global::com.belvora.net.proto.GPActions.GP_HYDRA_MESSAGE; break;
+            case (int)14: result = global::com.belvora.net.proto.GPActions.GP_HYDRA_RESPONSE; break;
+            case (int)15: result = global::com.belvora.net.proto.GPActions.GP_LOG_GENERIC_EVENT; break;
             default: source.ThrowEnumException(typeof(global::com.belvora.net.proto.GPActions), fieldValue); break;
         }
 
@@ -473,12 +473,12 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             // mapId and battleToken are int32. A negative value such as -1 encodes as a ten-byte
             // varint, while 300 takes two bytes (0xAC 0x02).
             int tmp = instance.mapId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
         }
         if(instance.battleTokenSpecified) {
             int tmp = instance.battleToken;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
         }
         if(instance.p1Specified) {
@@ -536,17 +536,17 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             // Fields 11 to 13 are unsigned. Values up to 127 take one byte, 128 takes two, and the
             // largest uint takes five.
             uint tmp = instance.forceBaseReport;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
         if(instance.slots1Specified) {
             uint tmp = instance.slots1;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
         if(instance.slots2Specified) {
             uint tmp = instance.slots2;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
         }
         // Extension data comes last, after field 13, so fields captured on a read are sent again

@@ -20,7 +20,7 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.userIdSpecified)
         {
             int val0 = obj.userId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         }
         if (obj.battleIdSpecified)
@@ -85,7 +85,7 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.testpacketSpecified)
         {
             uint val0 = obj.testpacket;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -121,7 +121,7 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.pingNumSpecified)
         {
             uint val0 = obj.pingNum;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
         }
         // lastFrameNum is a signed int32. A value of -1 costs ten bytes, while a value of 0 to 127
@@ -129,25 +129,25 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.lastFrameNumSpecified)
         {
             int val1 = obj.lastFrameNum;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         }
         if (obj.skippedSpecified)
         {
             uint val2 = obj.skipped;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val2, writer);
         }
         if (obj.outOfOrderSpecified)
         {
             uint val3 = obj.outOfOrder;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val3, writer);
         }
         if (obj.maxUpdateDeltaTimeSpecified)
         {
             uint val4 = obj.maxUpdateDeltaTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val4, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -207,7 +207,7 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.unitSpecified)
         {
             int val0 = obj.unit;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         }
         // Each sub-command is a nested message. It is written with the length-delimited wire type
@@ -398,13 +398,13 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.externIdSpecified)
         {
             uint val1 = obj.externId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
         }
         if (obj.externBIdSpecified)
         {
             uint val2 = obj.externBId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(val2, writer);
         }
         if (obj.healthSpecified)

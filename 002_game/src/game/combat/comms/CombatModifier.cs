@@ -1,0 +1,11 @@
+namespace game.combat.comms {
+  using System;
+  
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CombatModifier")]
+  public class CombatModifier : global::ProtoBuf.IExtensible {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

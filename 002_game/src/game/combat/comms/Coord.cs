@@ -1,0 +1,32 @@
+namespace game.combat.comms {
+  using System;
+  
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Coord")]
+  public class Coord : global::ProtoBuf.IExtensible {
+    public Coord() {}
+    
+    /// <summary>
+    /// Required, so always written, even 0. ZigZag keeps small negatives to one byte.
+    /// </summary>
+    private int _x;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"x", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int x
+    {
+      get { return _x; }
+      set { _x = value; }
+    }
+
+    private int _y;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"y", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int y
+    {
+      get { return _y; }
+      set { _y = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
