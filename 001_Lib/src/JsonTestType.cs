@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using Lib.Core.Debug;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 

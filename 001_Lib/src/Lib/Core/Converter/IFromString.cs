@@ -1,5 +1,4 @@
 using System;
-using Lib.Core.Time;
 using Lib.Core.Utils;
 using UnityEngine;
 using GameObject = UnityEngine.GameObject;
