@@ -15,13 +15,25 @@ namespace UnityEngine
         private readonly Transform m_Transform;
         internal bool m_ActiveSelf = true;
 
-        public GameObject(string name)
+        /// <summary>Part of a loaded prefab asset: outside the world, never active, sent no messages.</summary>
+        internal readonly bool m_IsAsset;
+
+        public GameObject(string name) : this(name, false)
+        {
+        }
+
+        /// <summary>An asset object (see PrefabLoader) stays out of the world's roots.</summary>
+        internal GameObject(string name, bool isAsset)
         {
             this.name = name;
+            m_IsAsset = isAsset;
             m_Transform = new Transform();
             m_Transform.m_GameObject = this;
             m_Components.Add(m_Transform);
-            PlayerLoop.AddRoot(this);
+            if (!isAsset)
+            {
+                PlayerLoop.AddRoot(this);
+            }
         }
 
         public Transform transform
@@ -39,7 +51,7 @@ namespace UnityEngine
             get
             {
                 Transform parent = m_Transform.parent;
-                return m_ActiveSelf && (parent is null || parent.gameObject.activeInHierarchy);
+                return !m_IsAsset && m_ActiveSelf && (parent is null || parent.gameObject.activeInHierarchy);
             }
         }
 
@@ -100,6 +112,34 @@ namespace UnityEngine
                 }
             }
             return default(T);
+        }
+
+        /// <summary>The components of type T on this object and all below it, depth first; with
+        /// <paramref name="includeInactive"/> false, inactive objects are skipped.</summary>
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            var found = new List<T>();
+            CollectComponents(this, includeInactive, found);
+            return found.ToArray();
+        }
+
+        private static void CollectComponents<T>(GameObject go, bool includeInactive, List<T> found)
+        {
+            if (!includeInactive && !go.activeInHierarchy)
+            {
+                return;
+            }
+            foreach (Component component in go.m_Components)
+            {
+                if (component is T match)
+                {
+                    found.Add(match);
+                }
+            }
+            foreach (Transform child in go.m_Transform.Children)
+            {
+                CollectComponents(child.gameObject, includeInactive, found);
+            }
         }
 
         /// <summary>Finds a component by its class name (or full name).</summary>

@@ -11,16 +11,21 @@ namespace UnityEngine
         /// <summary>Seconds the current frame stands for.</summary>
         public static float deltaTime { get; private set; }
 
+        /// <summary>Frames begun since the start (1 during the first frame).</summary>
+        public static int frameCount { get; private set; }
+
         internal static void Advance(float delta)
         {
             deltaTime = delta;
             time += delta;
+            frameCount++;
         }
 
         internal static void Reset()
         {
             time = 0f;
             deltaTime = 0f;
+            frameCount = 0;
         }
     }
 }

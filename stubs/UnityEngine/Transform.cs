@@ -21,6 +21,20 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
+        /// <summary>The topmost Transform above this one (itself if it has no parent).</summary>
+        public Transform root
+        {
+            get
+            {
+                Transform t = this;
+                while (!(t.m_Parent is null))
+                {
+                    t = t.m_Parent;
+                }
+                return t;
+            }
+        }
+
         public int childCount
         {
             get { return m_Children.Count; }

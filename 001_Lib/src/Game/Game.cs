@@ -1,6 +1,11 @@
 using System.IO;
+using Game.Comms;
+using Game.Comms.Base;
+using Game.Comms.Framework;
+using Game.Entity;
 using Lib.Core.Logging;
 using Lib.Core.Utils;
+using Lib.Engine.Entity.UI.UIManagement;
 using Lib.Engine.GameData;
 using UnityEngine;
 
@@ -18,6 +23,8 @@ namespace Game
 
 		public LoadingScreen LoadingScreen { get; private set; }
 
+		private GatewayConnection mGateway;
+
 		private void Awake()
 		{
 			Inst = this;
@@ -31,12 +38,70 @@ namespace Game
 			Context.Root.Get("s").LoadJson(File.ReadAllText(stringsPath));
 			log.Info("String table read from ", stringsPath);
 
+			ConnectGateway(config);
+
 			LoadingScreen = new GameObject("LoadingScreen").AddComponent<LoadingScreen>();
+			CreateUI();
+		}
+
+		/// <summary>
+		/// Makes the UI root with a layer for each priority the screens queue dialogs on, and the
+		/// toast layer, and hands them to the UI manager.
+		/// </summary>
+		private void CreateUI()
+		{
+			GameObject root = new GameObject("UI Root");
+			root.AddComponent<UIRoot>();
+			UIManager ui = UIManager.Inst;
+			ui.Init(root);
+			// What's new, over everything.
+			ui.AddQueue(new DialogQueue(1, AddLayer(root, "Dialogs 1")));
+			// Error popups that must show over the others, even over a full screen; the coin store.
+			ui.AddQueue(new DialogQueue(35, AddLayer(root, "Dialogs 35")));
+			// Popups.
+			ui.AddQueue(new DialogQueue(40, AddLayer(root, "Dialogs 40")));
+			// The popups of the full-screen screens (item selector, blueprint, stats and research).
+			ui.AddQueue(new DialogQueue(45, AddLayer(root, "Dialogs 45")));
+			// The full-screen screens (store, ship factory, settings, missions, alliance, relocation, ...):
+			// they cover the HUD and the game, and the one on top hides those under it.
+			ui.AddQueue(new DialogQueue(50, AddLayer(root, "Dialogs 50")) { IsFullScreen = true, DialogsHideLowerPriorityDialogs = true });
+			ui.ToastRoot = AddLayer(root, "Toasts");
+			log.Info("UI up: dialog queues 1, 35, 40, 45 and 50 (full screen) and the toast layer under ", root.name);
+		}
+
+		private static GameObject AddLayer(GameObject root, string name)
+		{
+			GameObject layer = new GameObject(name);
+			layer.transform.SetParent(root.transform, false);
+			return layer;
+		}
+
+		/// <summary>
+		/// The client is ready once every object's Awake has run: the UI manager opens the dialogs
+		/// asked for until now.
+		/// </summary>
+		private void Start()
+		{
+			UIManager.Inst.OnGameReady();
+		}
+
+		/// <summary>
+		/// Sets up the gateway's base and framework connections on RootView and starts connecting to
+		/// the gateway named in the settings; without one the client runs on, and says so.
+		/// </summary>
+		private void ConnectGateway(Config config)
+		{
+			mGateway = new GatewayConnection();
+			RootView.Inst.BaseComms = new BaseGatewayConnection(mGateway);
+			RootView.Inst.FrameworkComms = new FrameworkGatewayConnection(mGateway);
+			log.Info("Connecting to the gateway at ", config.GATEWAY_HOST, ":", config.GATEWAY_PORT);
+			mGateway.Connect(config.GATEWAY_HOST, config.GATEWAY_PORT);
 		}
 
 		private void Update()
 		{
 			Singleton<Scheduler>.Inst.Update(Time.deltaTime);
+			mGateway.Update();
 		}
 	}
 }

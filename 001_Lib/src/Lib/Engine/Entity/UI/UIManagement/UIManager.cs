@@ -5,8 +5,6 @@ using Game;
 using Game.Entity;
 using Game.UIControllers;
 using Game.UIControllers.Toasts;
-using Game.UIControllers.ShipFactoryDialog;
-using Lib.Core.Config;
 using Lib.Core.Converter;
 using Lib.Core.Data;
 using Lib.Core.Logging;

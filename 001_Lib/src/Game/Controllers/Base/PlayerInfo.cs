@@ -1,0 +1,10 @@
+namespace Game.Controllers.Base
+{
+	/// <summary>
+	/// The player's own details, kept by the base controller.
+	/// </summary>
+	public class PlayerInfo
+	{
+		public string PlayerName { get; set; }
+	}
+}
