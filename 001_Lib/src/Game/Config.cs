@@ -7,7 +7,7 @@ namespace Game
 	/// The client's settings, reached through Singleton&lt;Config&gt;.Inst. The bootstrap loads them
 	/// from the settings file shipped in StreamingAssets; a setting missing there keeps its default.
 	/// </summary>
-	public class Config
+	public class Config : Lib.Core.Utils.Singleton<Config>
 	{
 		/// <summary>
 		/// The gateway server the client connects to on start.

@@ -5,8 +5,11 @@ using Game.Comms.Framework;
 using Game.Entity;
 using Lib.Core.Logging;
 using Lib.Core.Utils;
+using Lib.Engine.Entity.UI;
 using Lib.Engine.Entity.UI.UIManagement;
+using Lib.Engine.Entity.UI.UIManagement.HH_ContextMenu;
 using Lib.Engine.GameData;
+using Lib.Engine.Script;
 using UnityEngine;
 
 namespace Game
@@ -39,14 +42,20 @@ namespace Game
 			log.Info("String table read from ", stringsPath);
 
 			ConnectGateway(config);
+			if (!string.IsNullOrEmpty(config.SCRIPT_SERVER))
+			{
+				log.Info("Script server at ", config.SCRIPT_SERVER, ", as user ", config.USER_ID);
+				ScriptServer.Inst.Init(config.USER_ID, config.SCRIPT_SERVER, RootView.Inst.BaseComms);
+			}
 
 			LoadingScreen = new GameObject("LoadingScreen").AddComponent<LoadingScreen>();
 			CreateUI();
 		}
 
 		/// <summary>
-		/// Makes the UI root with a layer for each priority the screens queue dialogs on, and the
-		/// toast layer, and hands them to the UI manager.
+		/// Makes the UI root with the HUD layer (its notifications go to RootView), a layer for each
+		/// priority the screens queue dialogs on, and the toast layer, and hands them to the UI
+		/// manager; adds the UI camera and the context menu.
 		/// </summary>
 		private void CreateUI()
 		{
@@ -54,6 +63,8 @@ namespace Game
 			root.AddComponent<UIRoot>();
 			UIManager ui = UIManager.Inst;
 			ui.Init(root);
+			// The HUD, under the dialogs: the notifications.
+			RootView.Inst.NotificationManager = new HUDNotificationManager(AddLayer(root, "HUD"));
 			// What's new, over everything.
 			ui.AddQueue(new DialogQueue(1, AddLayer(root, "Dialogs 1")));
 			// Error popups that must show over the others, even over a full screen; the coin store.
@@ -66,7 +77,13 @@ namespace Game
 			// they cover the HUD and the game, and the one on top hides those under it.
 			ui.AddQueue(new DialogQueue(50, AddLayer(root, "Dialogs 50")) { IsFullScreen = true, DialogsHideLowerPriorityDialogs = true });
 			ui.ToastRoot = AddLayer(root, "Toasts");
-			log.Info("UI up: dialog queues 1, 35, 40, 45 and 50 (full screen) and the toast layer under ", root.name);
+			AddLayer(root, "Camera").AddComponent<UICamera>();
+			// The context menu of the selected object, hidden while nothing is selected.
+			GameObject contextMenu = AddLayer(root, "ContextMenu");
+			AddLayer(contextMenu, "InfoPanel").AddComponent<ContextMenuInfoPanel>();
+			RootView.Inst.ContextMenu = contextMenu.AddComponent<ContextMenu>();
+			contextMenu.SetActive(false);
+			log.Info("UI up: the HUD, dialog queues 1, 35, 40, 45 and 50 (full screen), the toast layer, the UI camera and the context menu (hidden) under ", root.name);
 		}
 
 		private static GameObject AddLayer(GameObject root, string name)
@@ -77,11 +94,12 @@ namespace Game
 		}
 
 		/// <summary>
-		/// The client is ready once every object's Awake has run: the UI manager opens the dialogs
-		/// asked for until now.
+		/// The client is ready once every object's Awake has run: it shows the player's base, and
+		/// the UI manager opens the dialogs asked for until now.
 		/// </summary>
 		private void Start()
 		{
+			RootView.Inst.RequestBaseView();
 			UIManager.Inst.OnGameReady();
 		}
 
@@ -102,6 +120,8 @@ namespace Game
 		{
 			Singleton<Scheduler>.Inst.Update(Time.deltaTime);
 			mGateway.Update();
+			ScriptServer.Inst.Update(Time.deltaTime);
+			Singleton<ScriptManager>.Inst.Update(Time.deltaTime);
 		}
 	}
 }

@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
+using Assets.Game.Src.Game.UIControllers;
 using com.belvora.net.proto;
 using Lib.Core.Logging;
 using Lib.Core.Process;
+using Lib.Core.Utils;
 using Lib.Engine.Comms;
+using Lib.Engine.Entity.UI.UIManagement;
 using ProtoBuf;
 
 using Action = com.belvora.net.proto.Action;
@@ -142,6 +145,9 @@ namespace Game.Comms
 		{
 			mConnected = false;
 			log.Warn("Lost the connection to the gateway at ", mHost, ":", mPort);
+			// The session is over: its dialogs close, and a new one starts muted again.
+			Singleton<UIManager>.Inst.OnDisconnect();
+			GameEventManager.Inst.OnDispose();
 		}
 
 		/// <summary>

@@ -27,6 +27,7 @@ namespace Game.UIControllers
 		public bool IsDismissable
 		{
 			get { return mIsDismissable; }
+			set { mIsDismissable = value; }
 		}
 
 		/// <summary>

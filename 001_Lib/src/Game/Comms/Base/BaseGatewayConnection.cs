@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
+using Assets.Game.Src.Game.UIControllers;
 using com.belvora.net.proto;
+using Game.Controllers;
 using Lib.Core.Logging;
 using Lib.Core.Process;
+using Lib.Core.Utils;
 using Lib.Engine.GameData;
 using Lib.Engine.Script;
 
@@ -21,6 +25,19 @@ namespace Game.Comms.Base
 		/// path ("/" for the root); the JSON may hold commas.
 		/// </summary>
 		public const string ROUTE_CONTEXT = "ctx";
+		/// <summary>
+		/// "evt,controllerId,code,args..." is a server event: a coin-store code goes to
+		/// ResponseOnCoinTransactionEvent, any other to HandleServerEvent.
+		/// </summary>
+		public const string ROUTE_EVENT = "evt";
+		/// <summary>
+		/// "p,timestamp,feed,data...,evt,controllerId,code,args..." is a persistent notification:
+		/// the tokens before the first "evt" are its persist tokens, the rest its event tokens.
+		/// "pend" ends the batch of persistent notifications sent on connecting; only later ones
+		/// play sounds.
+		/// </summary>
+		public const string ROUTE_PERSISTENT = "p";
+		public const string ROUTE_PERSISTENT_END = "pend";
 
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(BaseGatewayConnection));
 
@@ -35,6 +52,10 @@ namespace Game.Comms.Base
 			mGateway = gateway;
 			mGateway.SetHandler<GPBaseResponse>(GPActions.GP_BASE_RESPONSE, OnResponse);
 			mRoutes[ROUTE_CONTEXT] = OnContextData;
+			mRoutes["crs"] = tokens => Singleton<ScriptManager>.Inst.Dispatch(tokens);
+			mRoutes[ROUTE_EVENT] = OnEvent;
+			mRoutes[ROUTE_PERSISTENT] = OnPersistentEvent;
+			mRoutes[ROUTE_PERSISTENT_END] = tokens => GameEventManager.Inst.InitialPersistentEventsReceived = true;
 		}
 
 		public void SeeCompletedMission(string controllerId, string missionId)
@@ -121,12 +142,29 @@ namespace Game.Comms.Base
 			}
 		}
 
+		private void OnEvent(string[] tokens)
+		{
+			if (!GameEventManager.Inst.ResponseOnCoinTransactionEvent(tokens))
+			{
+				GameEventManager.Inst.HandleServerEvent(tokens);
+			}
+		}
+
+		private void OnPersistentEvent(string[] tokens)
+		{
+			int split = Array.IndexOf(tokens, ROUTE_EVENT, 1);
+			string[] persistTokens = tokens.Take(split).ToArray();
+			string[] eventTokens = tokens.Skip(split).ToArray();
+			GameEventManager.Inst.CreatePersistentNotification(persistTokens, eventTokens);
+		}
+
 		private void OnContextData(string[] tokens)
 		{
 			string path = tokens[1];
 			string json = string.Join(",", tokens, 2, tokens.Length - 2);
 			Context.Root.Get(path).LoadJson(json);
 			log.Info("Context data merged at ", path);
+			GameController.OnGameDataMerged(path);
 		}
 	}
 }

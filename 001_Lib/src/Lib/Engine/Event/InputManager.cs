@@ -1,3 +1,4 @@
+using Lib.Core.Logging;
 using Lib.Core.Utils;
 using UnityEngine;
 
@@ -9,6 +10,8 @@ namespace Lib.Engine.Event
     /// </summary>
     public class InputManager : Singleton<InputManager>
     {
+        private static readonly Logger log = Log.GetLoggerForClass(typeof(InputManager));
+
         private GameObject mLockedTo;
 
         /// <summary>
@@ -17,6 +20,16 @@ namespace Lib.Engine.Event
         public void SetLocked(GameObject lockedTo)
         {
             mLockedTo = lockedTo;
+        }
+
+        /// <summary>
+        /// A left click at the screen point, as if made with the mouse, for the game's world. No
+        /// entity here takes clicks, so it is only logged; the UI gets the same click through
+        /// UICamera.FakePress.
+        /// </summary>
+        public void SimMouseLeftButtonClick(Vector3 mousePos)
+        {
+            log.Info("Simulated left click at ", mousePos);
         }
     }
 }

@@ -12,7 +12,7 @@ using Game.Entity;
 using Lib.Engine.Entity;
 using Lib.Engine.Event;
 using Lib.Engine.GameData;
-using Lib.Engine.UIManagement;
+using Lib.Engine.Entity.UI.UIManagement;
 
 namespace Lib.Engine.Script
 {
@@ -234,7 +234,7 @@ namespace Lib.Engine.Script
 			float.TryParse(sx, out mousePoint.x);
 			float.TryParse(sy, out mousePoint.y);
 			var entity = EntityManager.Inst.EntityRoot.FindAt(mousePoint.x, mousePoint.y);
-			StructureDump(entity);
+			RespondWithDump(entity);
 		}
 
 		void ReqEntityObjectInfo(string path)
@@ -486,7 +486,7 @@ namespace Lib.Engine.Script
 			string[] pair = str.Split(new char[] { ':' }, 2);
 
 			//Returns the string in the format [replace with this text in the above example]:player name
-			string formattedString = StringUtil.ProcessTextFormat(pair[0], pair[1]);
+			string formattedString = StringUtil.ProcessTextFormat(pair[0], pair.Length > 1 ? pair[1] : string.Empty);
 			RespondWith(formattedString);
 		}
 
@@ -702,13 +702,13 @@ namespace Lib.Engine.Script
 			// The Wait callback clears the dialog handler when the server stops waiting, so a
 			// stale handler does not fire after the request has ended.
 			ScriptServer.Inst.Wait(Call.Make(Inst_OnDialogTagLoaded_Done));
-			UIManager.Inst.OnDialogTagChanged = Call<string>.Make(Inst_OnDialogTagLoaded);
+			UIManager.Inst.OnDialogTagLoaded += Inst_OnDialogTagLoaded;
 			mInstance.SuspendExecution();
 		}
 
 		void Inst_OnDialogTagLoaded_Done()
 		{
-			UIManager.Inst.OnDialogTagChanged = null;
+			UIManager.Inst.OnDialogTagLoaded -= Inst_OnDialogTagLoaded;
 		}
 
 		/// <summary>
@@ -855,8 +855,11 @@ namespace Lib.Engine.Script
 			// ~ steps are simple names and the object at that step must be a descendant of the object at the previous step,
 			//     such that there must exist a sequence of immediate children (possibly empty) leading to that object.
 			int slashi = path.IndexOfAny(new char[] {'/','#','~'});
-			// The first step marker must exist. If there is none, IndexOfAny returns -1 and
-			// Substring throws.
+			// The first step marker must exist. If there is none, the path finds nothing.
+			if (slashi < 0)
+			{
+				return null;
+			}
 			string step = path.Substring(slashi);
 			var root = UIRoot.list[0].transform;
 			return FindByPathNext(root, step);
@@ -990,8 +993,8 @@ namespace Lib.Engine.Script
 
 		void StructureDump(object o)
 		{
-			// A null object throws here, so callers must pass non-null. RespondWithDump checks for
-			// null first, but ReqEntityObjectInfo(x, y) does not.
+			// A null object throws here, so callers must pass non-null; RespondWithDump checks for
+			// null first.
 			Type t = o.GetType();
 			if (t == null)
 			{

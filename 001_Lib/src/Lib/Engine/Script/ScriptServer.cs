@@ -1,6 +1,5 @@
 using Lib.Core.Logging;
 using Lib.Core.Process;
-using Lib.Core.Traits;
 using Lib.Core.Utils;
 using Lib.Engine.Comms;
 using System;
@@ -241,11 +240,11 @@ namespace Lib.Engine.Script {
             mConnection.Disconnected += OnDisconnect;
 
 
-            mConnection.Connect("localhost", mHost, mPort, CONNECTION_TIMEOUT_MS);
-
             // Disconnected runs once per attempt; switching here stops a new connection being made
             // on every update.
             SwitchTo(State.Connecting);
+
+            mConnection.Connect("localhost", mHost, mPort, CONNECTION_TIMEOUT_MS);
         }
 
         private void Connecting() {

@@ -7,61 +7,37 @@ using UnityEngine;
 
 using Lib.Core.Process;
 using Lib.Core.Logging;
-using Lib.Core.Framework;
-using Lib.Core.Network;
 using Lib.Core.Utils;
 
 
-using Lib.Engine.Combat;
-using Lib.Engine.Combat.Ships;
 using Lib.Engine.Entity.UI;
 using Lib.Engine.Entity.UI.UIManagement;
 using Lib.Engine.Entity.UI.UIManagement.HH_ContextMenu;
 using Lib.Engine.Event;
 using Lib.Engine.GameData;
 using Lib.Engine.Audio;
-using Lib.Engine.Network;
 
 
 using Game;
-using Game.NetworkClient;
 using Game.Comms;
 using Game.Comms.Base;
 using Game.Comms.Framework;
-using Game.Comms.Login;
-using Game.Comms.Chat;
-using Game.Comms.Battle;
-using Game.Comms.Area;
 using Game.Controllers;
-using Game.Controllers.Accounts;
 using Game.Controllers.Alliance;
 using Game.Controllers.Base;
-using Game.Controllers.Battle;
-using Game.Controllers.Clan;
-using Game.Controllers.Databank;
 using Game.Controllers.Fleet;
-using Game.Controllers.Managers;
-using Game.Controllers.Modals;
 using Game.Controllers.Quest;
-using Game.Controllers.Research;
 using Game.Descriptor;
 using Game.Descriptor.Framework;
-using Game.Controllers.Research.DataElements;
-using Game.Controllers.Shiprepairs;
 using Game.Entity.Base;
 using Game.Entity.Area;
-using Game.Entity.Battle;
-using Game.Masters.Databank;
 using Game.UIControllers.AllianceDialog;
 using Game.UIControllers.Relocation;
 using Game.UIControllers.WhatsNew;
 
 
 using Assets.Game.Src.Game.UIControllers.AccountLinking;
-using Assets.Game.Src.Game.Controllers.Base.Modules.Specializations;
-using Game.Util;
 using Game.Entity;
-using Assets.Game.Src.Game.Masters.Base;
 using Game.UIControllers.PlayerFeed;
 
 namespace Assets.Game.Src.Game.UIControllers
@@ -229,7 +205,7 @@ namespace Assets.Game.Src.Game.UIControllers
 
 		public bool IsGuest()
 		{
-			return Singleton<global::Game.Accounts.GameLoginController>.Inst.PrimaryLoginType == SocialNetwork.Guest;
+			return Singleton<global::Game.Accounts.GameLoginController>.Inst.PrimaryLoginType == SocialNetwork.guest;
 		}
 
 		public bool NewUserHasBeenQueried
@@ -1668,12 +1644,12 @@ namespace Assets.Game.Src.Game.UIControllers
 			}
 		}
 
-		public void ShowLinkToGoogleDialog(Action callbackAfterGoogleIsPrimaryAccount)
+		public void ShowLinkToGoogleDialog(System.Action callbackAfterGoogleIsPrimaryAccount)
 		{
-			Singleton<UIManager>.Inst.QueueDialog("LINK_TO_GOOGLE", "UIAssets/Prefabs/Android-LoginWindowGPLonly.prefab", Call<GameObject>.Make<Action>(OnShowLinkToGoogleDialogLoaded, callbackAfterGoogleIsPrimaryAccount), 50, 0);
+			Singleton<UIManager>.Inst.QueueDialog("LINK_TO_GOOGLE", "UIAssets/Prefabs/Android-LoginWindowGPLonly.prefab", Call<GameObject>.Make<System.Action>(OnShowLinkToGoogleDialogLoaded, callbackAfterGoogleIsPrimaryAccount), 50, 0);
 		}
 
-		private void OnShowLinkToGoogleDialogLoaded(GameObject dialog, Action callbackAfterGoogleIsPrimaryAccount)
+		private void OnShowLinkToGoogleDialogLoaded(GameObject dialog, System.Action callbackAfterGoogleIsPrimaryAccount)
 		{
 			LoginControllerGoogleOnly loginController = dialog.GetComponent< LoginControllerGoogleOnly >();
 			if (loginController == null)

@@ -1,6 +1,3 @@
-using Game.UIControllers.Tags;
- 
-
 namespace Assets.Game.Src.Game.Descriptor.Framework
 {
     /// <summary>

@@ -1,0 +1,9 @@
+namespace Game.Controllers.Base
+{
+	/// <summary>
+	/// A ship of the base.
+	/// </summary>
+	public class BaseShipController : BaseObjectController
+	{
+	}
+}

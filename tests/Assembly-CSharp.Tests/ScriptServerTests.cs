@@ -1,0 +1,303 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using com.belvora.net.proto;
+using Game.Comms;
+using Game.Comms.Base;
+using Lib.Core.Process;
+using Lib.Core.Utils;
+using Lib.Engine.Entity.UI.UIManagement;
+using Lib.Engine.GameData;
+using Lib.Engine.Script;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+using Action = com.belvora.net.proto.Action;
+
+namespace Tests
+{
+	/// <summary>
+	/// A button of the test dialog that counts the clicks it gets.
+	/// </summary>
+	public class ScriptTestButton : MonoBehaviour
+	{
+		public int Clicks;
+
+		private void OnClick()
+		{
+			Clicks++;
+		}
+	}
+
+	/// <summary>
+	/// The debug script channel: the test plays the script server on a loopback socket that
+	/// ScriptServer connects to, types commands and reads the answers, while the bootstrap's frames
+	/// tick the client. The base debug commands go to a gateway the test plays on another socket.
+	/// Each test starts from an empty world and new managers.
+	/// </summary>
+	public class ScriptServerTests : IDisposable
+	{
+		const float FrameSeconds = 1.0f / 30.0f;
+		static readonly string ScriptDialog = Path.Combine(TestFolder(), "Prefabs", "ScriptDialog.prefab");
+
+		readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
+		readonly TcpListener mGatewayListener = new TcpListener(IPAddress.Loopback, 0);
+		readonly GatewayConnection mGateway = new GatewayConnection();
+		TcpClient mScriptClient;
+		StreamReader mReader;
+		NetworkStream mGatewayStream;
+
+		public ScriptServerTests()
+		{
+			PlayerLoop.Reset();
+			Renew<UIManager>();
+			Renew<Scheduler>();
+			Renew<ScriptServer>();
+			Renew<ScriptManager>();
+			new GameObject("Game").AddComponent<Game.Game>();
+			mListener.Start();
+			mGatewayListener.Start();
+			ScriptServer.Inst.Init("7", "localhost:" + Port(mListener), new BaseGatewayConnection(mGateway));
+		}
+
+		public void Dispose()
+		{
+			if (mScriptClient != null)
+			{
+				mScriptClient.Dispose();
+			}
+			if (mGatewayStream != null)
+			{
+				mGatewayStream.Dispose();
+			}
+			mListener.Stop();
+			mGatewayListener.Stop();
+			PlayerLoop.Reset();
+			// The other tests' frames tick a script server that was never started.
+			Renew<ScriptServer>();
+			Renew<ScriptManager>();
+		}
+
+		static string TestFolder([CallerFilePath] string file = "")
+		{
+			return Path.GetDirectoryName(file);
+		}
+
+		static void Renew<T>() where T : class, new()
+		{
+			typeof(Singleton<T>).GetField("sInst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
+		static int Port(TcpListener listener)
+		{
+			return ((IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		/// <summary>
+		/// Runs frames of the given length, and ticks the test's gateway, until done.
+		/// </summary>
+		void PumpUntil(Func<bool> done, float frameSeconds = FrameSeconds)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (!done() && clock.ElapsedMilliseconds < 5000)
+			{
+				PlayerLoop.RunFrame(frameSeconds);
+				mGateway.Update();
+				Thread.Sleep(5);
+			}
+			Assert.True(done(), "timed out");
+		}
+
+		T Pump<T>(Task<T> task, float frameSeconds = FrameSeconds)
+		{
+			PumpUntil(() => task.IsCompleted, frameSeconds);
+			return task.Result;
+		}
+
+		/// <summary>
+		/// Accepts the client's connection and returns its first line.
+		/// </summary>
+		string Accept()
+		{
+			mScriptClient = Pump(mListener.AcceptTcpClientAsync());
+			mReader = new StreamReader(mScriptClient.GetStream(), Encoding.ASCII);
+			return Pump(mReader.ReadLineAsync());
+		}
+
+		void Send(string command)
+		{
+			byte[] bytes = Encoding.ASCII.GetBytes(command + "\n");
+			mScriptClient.GetStream().Write(bytes, 0, bytes.Length);
+		}
+
+		/// <summary>
+		/// Reads the lines of an answer (data, then OK; or OK or ERR alone), joined with '|'.
+		/// </summary>
+		Task<string> ReadAnswer(int lines)
+		{
+			StreamReader reader = mReader;
+			return Task.Run(() =>
+			{
+				string answer = reader.ReadLine();
+				for (int i = 1; i < lines; ++i)
+				{
+					answer += "|" + reader.ReadLine();
+				}
+				return answer;
+			});
+		}
+
+		string Type(string command, int lines)
+		{
+			Send(command);
+			return Pump(ReadAnswer(lines));
+		}
+
+		void ConnectGateway()
+		{
+			mGateway.Connect("localhost", Port(mGatewayListener));
+			mGatewayStream = Pump(mGatewayListener.AcceptTcpClientAsync()).GetStream();
+			Assert.Equal((int)GPActions.GP_HELLO_WORLD, ReadGatewayFrame().actionId);
+		}
+
+		Action ReadGatewayFrame()
+		{
+			NetworkStream stream = mGatewayStream;
+			return Pump(Task.Run(() => (Action)GatewayConnection.Model.DeserializeWithLengthPrefix(stream, null, typeof(Action), PrefixStyle.Base128, 0)));
+		}
+
+		void SendGatewayLine(string msg)
+		{
+			MemoryStream payload = new MemoryStream();
+			GatewayConnection.Model.Serialize(payload, new GPBaseResponse { msg = msg });
+			Action action = new Action { handler = ActionHandler.GATEWAY, actionId = (int)GPActions.GP_BASE_RESPONSE, payload = payload.ToArray() };
+			GatewayConnection.Model.SerializeWithLengthPrefix(mGatewayStream, action, typeof(Action), PrefixStyle.Base128, 0);
+		}
+
+		[Fact]
+		public void ConnectsWithItsMockIdAndAnswersACommand()
+		{
+			Assert.Equal("c,7", Accept());
+
+			Assert.Equal("ReadyDebug|OK", Type("testDebug", 2));
+		}
+
+		[Fact]
+		public void ContextStringIsProcessedAsATemplate()
+		{
+			Context.Root["scriptTests.name"] = "Vega";
+			Context.Root["scriptTests.greeting"] = "Hello [/scriptTests.name]";
+			Accept();
+
+			Assert.Equal("Hello Vega|OK", Type("cs scriptTests.greeting", 2));
+		}
+
+		[Fact]
+		public void ObjectInfoAndClickReachADialogOpenedByTheUIManager()
+		{
+			Accept();
+			GameObject dialog = null;
+			UIManager.Inst.QueueDialog("script", ScriptDialog, Call<GameObject>.Make(loaded => dialog = loaded), 40, 0);
+			PumpUntil(() => dialog != null);
+			ScriptTestButton button = dialog.GetComponentsInChildren<ScriptTestButton>(false)[0];
+
+			Assert.Equal("Press|OK", Type("oi ~ScriptDialog/Button!UILabel.text", 2));
+			Assert.Equal("OK|OK", Type("oc ~ScriptDialog/Button", 2));
+			Assert.Equal(1, button.Clicks);
+		}
+
+		[Fact]
+		public void WaitForAContextValueAnswersOnceTheValueIsSet()
+		{
+			Context.Root["scriptTests.wait"] = "loading";
+			Accept();
+			Send("waitForContextExpectedValue scriptTests.wait ready");
+			Task<string> answer = ReadAnswer(2);
+			for (int i = 0; i < 30; ++i)
+			{
+				PlayerLoop.RunFrame(FrameSeconds);
+				Thread.Sleep(5);
+			}
+			Assert.False(answer.IsCompleted);
+
+			Context.Root["scriptTests.wait"] = "ready";
+
+			Assert.Equal("True|OK", Pump(answer));
+		}
+
+		[Fact]
+		public void BaseDebugCommandReachesTheGateway()
+		{
+			ConnectGateway();
+			Accept();
+
+			Assert.Equal("OK|OK", Type("bs add coins 100", 2));
+
+			Action frame = ReadGatewayFrame();
+			GPBaseMessage message = (GPBaseMessage)GatewayConnection.Model.Deserialize(new MemoryStream(frame.payload), null, typeof(GPBaseMessage));
+			Assert.Equal("DebugCommand,add coins 100", message.msg);
+		}
+
+		[Fact]
+		public void ScriptLineFromTheGatewayIsDispatched()
+		{
+			ConnectGateway();
+			Accept();
+			GameObject target = new GameObject("ScriptTarget");
+			target.transform.SetParent(UIManager.Inst.UIRoot.transform, false);
+
+			SendGatewayLine("crs,ss,1,unknown,0,sos,~ScriptTarget.name Feed,News");
+
+			PumpUntil(() => target.name == "Feed,News");
+		}
+
+		[Fact]
+		public void UnknownCommandAnswersErr()
+		{
+			Accept();
+
+			Assert.Equal("ERR", Type("noSuchCommand 1 2", 1));
+		}
+
+		[Fact]
+		public void TextWithoutAContextPathAndAnObjectPathWithoutAStepAreAnswered()
+		{
+			Context.Root["scriptTests.title"] = "Vega";
+			Accept();
+
+			Assert.Equal("Vega|OK", Type("ps [/scriptTests.title]", 2));
+			Assert.Equal("null path|OK", Type("oi Button", 2));
+		}
+
+		[Fact]
+		public void WaitPastItsTimeAnswersErr()
+		{
+			Context.Root["scriptTests.timeout"] = "same";
+			Accept();
+			float start = Time.time;
+			Send("waitForContextChange scriptTests.timeout same");
+
+			Assert.Equal("ERR", Pump(ReadAnswer(1), 0.5f));
+			Assert.True(Time.time - start >= 10.0f);
+		}
+
+		[Fact]
+		public void ReconnectsAfterTheServerClosesTheConnection()
+		{
+			Accept();
+
+			mScriptClient.Dispose();
+
+			Assert.Equal("c,7", Accept());
+			Assert.Equal("ReadyDebug|OK", Type("testDebug", 2));
+		}
+	}
+}
