@@ -1,5 +1,5 @@
 // Plain stand-in for NGUI, written for this project (not NGUI's code): a widget, only its
-// depth and its size. Nothing is drawn.
+// depth, its size and its colour. Nothing is drawn.
 using UnityEngine;
 
 /// <summary>A drawn UI element; within its panel, a widget of higher depth is drawn on top.</summary>
@@ -12,6 +12,16 @@ public class UIWidget : MonoBehaviour
     {
         get { return mDepth; }
         set { mDepth = value; }
+    }
+
+    [SerializeField]
+    private Color mColor = new Color(1f, 1f, 1f, 1f);
+
+    /// <summary>The tint it would be drawn with; white by default.</summary>
+    public Color color
+    {
+        get { return mColor; }
+        set { mColor = value; }
     }
 
     /// <summary>Size in pixels, centred on the object's position.</summary>

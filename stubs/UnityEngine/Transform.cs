@@ -9,6 +9,8 @@ namespace UnityEngine
     {
         private readonly List<Transform> m_Children = new List<Transform>();
         private Transform m_Parent;
+        /// <summary>Saved with the object, so a prefab can place it.</summary>
+        [SerializeField]
         private Vector3 m_LocalPosition;
 
         internal Transform()
@@ -50,6 +52,16 @@ namespace UnityEngine
         {
             get { return m_Parent is null ? m_LocalPosition : m_Parent.position + m_LocalPosition; }
             set { m_LocalPosition = m_Parent is null ? value : value - m_Parent.position; }
+        }
+
+        /// <summary>Maps world points to local ones: a move by minus the position (no rotation or scale here).</summary>
+        public Matrix4x4 worldToLocalMatrix
+        {
+            get
+            {
+                Vector3 p = position;
+                return new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f, m03 = -p.x, m13 = -p.y, m23 = -p.z };
+            }
         }
 
         internal List<Transform> Children

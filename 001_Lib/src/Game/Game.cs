@@ -3,6 +3,7 @@ using Game.Comms;
 using Game.Comms.Base;
 using Game.Comms.Framework;
 using Game.Entity;
+using Game.UIControllers.ChatDialog;
 using Lib.Core.Logging;
 using Lib.Core.Utils;
 using Lib.Engine.Entity.UI;
@@ -53,9 +54,9 @@ namespace Game
 		}
 
 		/// <summary>
-		/// Makes the UI root with the HUD layer (its notifications go to RootView), a layer for each
-		/// priority the screens queue dialogs on, and the toast layer, and hands them to the UI
-		/// manager; adds the UI camera and the context menu.
+		/// Makes the UI root with the HUD layer (its notifications go to RootView), the chat, a layer
+		/// for each priority the screens queue dialogs on, and the toast layer, and hands them to the
+		/// UI manager; adds the UI camera and the context menu.
 		/// </summary>
 		private void CreateUI()
 		{
@@ -65,6 +66,8 @@ namespace Game
 			ui.Init(root);
 			// The HUD, under the dialogs: the notifications.
 			RootView.Inst.NotificationManager = new HUDNotificationManager(AddLayer(root, "HUD"));
+			// The chat, with the HUD: it follows the base when the base relocates.
+			RootView.Inst.ChatController = AddLayer(root, "Chat").AddComponent<ChatUIController>();
 			// What's new, over everything.
 			ui.AddQueue(new DialogQueue(1, AddLayer(root, "Dialogs 1")));
 			// Error popups that must show over the others, even over a full screen; the coin store.
@@ -83,7 +86,7 @@ namespace Game
 			AddLayer(contextMenu, "InfoPanel").AddComponent<ContextMenuInfoPanel>();
 			RootView.Inst.ContextMenu = contextMenu.AddComponent<ContextMenu>();
 			contextMenu.SetActive(false);
-			log.Info("UI up: the HUD, dialog queues 1, 35, 40, 45 and 50 (full screen), the toast layer, the UI camera and the context menu (hidden) under ", root.name);
+			log.Info("UI up: the HUD, the chat, dialog queues 1, 35, 40, 45 and 50 (full screen), the toast layer, the UI camera and the context menu (hidden) under ", root.name);
 		}
 
 		private static GameObject AddLayer(GameObject root, string name)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Lib.Core.Utils;
 using Lib.Engine.GameData;
 
 namespace Game.Controllers
@@ -12,9 +13,10 @@ namespace Game.Controllers
 	/// {"base":{"class":"BaseController","m1":{"class":"ModuleController"}}}. Its Id is the node's
 	/// key and CurrentContext the node; the controllers of its child nodes are its objects, found
 	/// with FindObj, FindFirstObj and FindAllObjectsOf. A node has one controller for as long as
-	/// it lives, so handlers added to a controller stay on it.
+	/// it lives, so handlers added to a controller stay on it; once the node has left the data,
+	/// its controller is disposed at the next merge.
 	/// </summary>
-	public class GameController
+	public class GameController : Disposable
 	{
 		private const string CLASS_KEY = "class";
 
@@ -102,6 +104,15 @@ namespace Game.Controllers
 			}
 			foreach (GameController controller in controllers)
 			{
+				if (Context.Root.Exists(controller.mFullContextStr) != controller.mCurrentContext)
+				{
+					lock (sControllers)
+					{
+						sControllers.Remove(controller.mCurrentContext);
+					}
+					controller.Dispose();
+					continue;
+				}
 				string own = controller.mFullContextStr.TrimStart('/');
 				if (merged.Length == 0 || own == merged || own.StartsWith(merged + ".", StringComparison.Ordinal)
 					|| merged.StartsWith(own + ".", StringComparison.Ordinal))

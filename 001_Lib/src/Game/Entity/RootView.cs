@@ -54,6 +54,7 @@ namespace Game.Entity
 		private const string POPUP_PREFAB = "UIAssets/Prefabs/UI/Popups/GenericPopupDialog.prefab";
 		private const int POPUP_PRIORITY = 40;
 		private const string MESSAGE_BOX_PATH = "/dialog.messagebox.";
+		private const string STORE_PATH = "dialog.StoreMenu";
 
 		/// <summary>
 		/// The game server's commands and lines over the gateway; set by the bootstrap on start.
@@ -75,6 +76,23 @@ namespace Game.Entity
 		public BaseController BaseControl
 		{
 			get { return GameController.At<BaseController>(BASE_PATH); }
+		}
+
+		/// <summary>
+		/// Raised when the server's answer to BaseComms.Store() arrives: the store's data merged at
+		/// /dialog.StoreMenu.
+		/// </summary>
+		public event System.Action OnStoreReady;
+
+		/// <summary>
+		/// Called when the server has merged data at a path ("/" for the root).
+		/// </summary>
+		public void OnGameDataMerged(string path)
+		{
+			if (path.TrimStart('/') == STORE_PATH && OnStoreReady != null)
+			{
+				OnStoreReady();
+			}
 		}
 		/// <summary>
 		/// The context menu of the selected object; set by the bootstrap on start.
@@ -111,7 +129,7 @@ namespace Game.Entity
 		public PlatformComms PlatformComms { get; } = new PlatformComms();
 
 		/// <summary>
-		/// The chat; set by the chat screen while it is up.
+		/// The chat; set by the bootstrap with the HUD.
 		/// </summary>
 		public ChatUIController ChatController { get; set; }
 
@@ -173,6 +191,24 @@ namespace Game.Entity
 		}
 
 		/// <summary>
+		/// The ids of the equipment types ships take: the types under /objects whose "equipType" is
+		/// "ship", in the order they arrived.
+		/// </summary>
+		public string[] ShipEquipmentTypeList()
+		{
+			return EquipmentTypeList("ship");
+		}
+
+		/// <summary>
+		/// The ids of the component types modules take: the types under /objects whose "equipType"
+		/// is "module", in the order they arrived.
+		/// </summary>
+		public string[] ModuleComponentTypeList()
+		{
+			return EquipmentTypeList("module");
+		}
+
+		/// <summary>
 		/// Shows a view of the given kind (none for None), then calls onViewShown. Asking for the
 		/// kind already shown keeps that view. targetId names the planet or sector to show.
 		/// </summary>
@@ -204,6 +240,25 @@ namespace Game.Entity
 			{
 				RequestView(ViewType.Base, null, onReturned);
 			}
+		}
+
+		/// <summary>
+		/// Whether a map id (as a chat map link gives) names a map the player can go to: the sector
+		/// the base is in, the base's "sector".
+		/// </summary>
+		public bool IsValidMetaMapId(int mapId)
+		{
+			return mapId > 0 && mapId == BaseValue("sector", 0);
+		}
+
+		/// <summary>
+		/// Shows the sector map with the given id at the coordinates, marked there when highlight is
+		/// set. The sector view draws nothing, so the place is logged.
+		/// </summary>
+		public void NavigateToMetaViewCoords(int mapId, Vector2 coords, bool highlight)
+		{
+			RequestView(ViewType.Sector, mapId.ToString(), null);
+			log.Info("Sector ", mapId, " at ", coords, highlight ? ", marked" : string.Empty);
 		}
 
 		/// <summary>
@@ -265,6 +320,23 @@ namespace Game.Entity
 			default:
 				return null;
 			}
+		}
+
+		private static string[] EquipmentTypeList(string equipType)
+		{
+			System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+			Lib.Engine.GameData.Context objects = Lib.Engine.GameData.Context.Root.Exists("/objects") as Lib.Engine.GameData.Context;
+			if (objects != null)
+			{
+				foreach (string id in objects.Keys)
+				{
+					if (objects.GetValueOrElse(id + ".equipType", string.Empty) == equipType)
+					{
+						ids.Add(id);
+					}
+				}
+			}
+			return ids.ToArray();
 		}
 
 		private T BaseValue<T>(string key, T fallback)

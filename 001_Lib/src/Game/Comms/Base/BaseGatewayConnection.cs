@@ -5,6 +5,7 @@ using System.Linq;
 using Assets.Game.Src.Game.UIControllers;
 using com.belvora.net.proto;
 using Game.Controllers;
+using Game.Entity;
 using Lib.Core.Logging;
 using Lib.Core.Process;
 using Lib.Core.Utils;
@@ -76,6 +77,36 @@ namespace Game.Comms.Base
 		public void RequestBattleLogDetails(string id)
 		{
 			SendCommand("RequestBattleLogDetails", id);
+		}
+
+		public void RequestMysteryBoxInfo(string mysteryBoxId)
+		{
+			SendCommand("RequestMysteryBoxInfo", mysteryBoxId);
+		}
+
+		public void RequestOpenAll()
+		{
+			SendCommand("RequestOpenAll");
+		}
+
+		public void OpenMysteryBox(string boxId, string source)
+		{
+			SendCommand("OpenMysteryBox", boxId, source);
+		}
+
+		public void EditNewHull(string shipFactoryId, string hullId)
+		{
+			SendCommand("EditNewHull", shipFactoryId, hullId);
+		}
+
+		public void RefitHull(string shipFactoryId, string shipId)
+		{
+			SendCommand("RefitHull", shipFactoryId, shipId);
+		}
+
+		public void EquipToHull(string editId, string slotId, string componentId)
+		{
+			SendCommand("EquipToHull", editId, slotId, componentId);
 		}
 
 		public void QueryRelocate()
@@ -165,6 +196,7 @@ namespace Game.Comms.Base
 			Context.Root.Get(path).LoadJson(json);
 			log.Info("Context data merged at ", path);
 			GameController.OnGameDataMerged(path);
+			RootView.Inst.OnGameDataMerged(path);
 		}
 	}
 }

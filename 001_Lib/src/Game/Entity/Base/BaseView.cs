@@ -1,17 +1,21 @@
 using System.Collections.Generic;
 using Game.Controllers.Base;
 using Lib.Core.Logging;
+using Lib.Core.Utils;
+using Lib.Engine.Entity.UI.UIManagement;
 
 namespace Game.Entity.Base
 {
 	/// <summary>
 	/// The view of the player's base: an entity for each base object asked for (a Module for a
-	/// module). The screens it opens come with their own issues (research, repair yard, store);
-	/// until then it logs what it was asked to open.
+	/// module). It opens the research screen; the repair yard and the store come with their own
+	/// issues, until then it logs what it was asked to open.
 	/// </summary>
 	public class BaseView : CommonView
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(BaseView));
+
+		private const string RESEARCH_PREFAB = "UIAssets/Prefabs/Platforms/HandheldDevice/Research/Handheld-ResearchDialog.prefab";
 
 		private readonly Dictionary<string, BaseObject> mEntities = new Dictionary<string, BaseObject>();
 
@@ -41,9 +45,12 @@ namespace Game.Entity.Base
 			log.Info("Base view scrolls to ", target.Controller.Id, " in ", seconds, " s");
 		}
 
+		/// <summary>
+		/// Opens the research screen, asked for from the lab module with that id.
+		/// </summary>
 		public void SpawnResearchDialog(string controllerId)
 		{
-			log.Info("Research screen asked for module ", controllerId, "; it comes with the research screens");
+			Singleton<UIManager>.Inst.QueueDialog("Research", RESEARCH_PREFAB, null, 50, 10);
 		}
 
 		public void SpawnRepairYardAtFleet(string fleetId, string shipId)

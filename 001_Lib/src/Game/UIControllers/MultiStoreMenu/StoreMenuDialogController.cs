@@ -1,24 +1,20 @@
 using Lib.Core;
-using Lib.Core.Entities.Invasion;
 using Lib.Core.Logging;
 using Lib.Core.Process;
-using Lib.Core.UnityObjectWrappers;
 using Lib.Core.Utils;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
 using Lib.Engine.GameData;
-using Lib.Engine.UI;
-using Lib.Engine.UIManagement;
+using Lib.Engine.Entity.UI.UIManagement;
 using System;
 using System.Collections.Generic;
 using Game.Controllers;
 using Game.UIControllers.Blueprints;
 using Game.UIControllers.ItemMarket;
 using Game.UIControllers.ItemMarket.InitData;
-using Game.Utils.Item;
 using Game.Entity;
-using Game.UIControllers.Item.ContentsPopup;
 using UnityEngine;
+using Assets.Game.Src.Game.UIControllers;
 
 namespace Game.UIControllers.MultiStoreMenu {
 	/// <summary>
@@ -219,7 +215,7 @@ namespace Game.UIControllers.MultiStoreMenu {
 
 			switch (data.DialogOpenOverride) {
 			case "BuyCoins": {
-				Singleton<GameEventManager>.Inst.OpenBuyCoinsDialog(string.Empty, false);
+				Singleton<GameEventManager>.Inst.OpenBuyCoinsDialog();
 				break;
 			}
 

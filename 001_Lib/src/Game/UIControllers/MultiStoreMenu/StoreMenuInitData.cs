@@ -1,7 +1,7 @@
 using Lib.Core.Utils;
-using Lib.Engine.UIManagement;
+using Lib.Engine.Entity.UI.UIManagement;
 using Game.Entity;
-using Game.UIControllers.Item.ContentsPopup;
+using Assets.Game.Src.Game.UIControllers;
 
 namespace Game.UIControllers.MultiStoreMenu {
 

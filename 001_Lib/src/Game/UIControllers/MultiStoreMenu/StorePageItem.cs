@@ -2,7 +2,7 @@ using UnityEngine;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.GameData;
 using Lib.Core;
-using Game.UIControllers.Profile;
+using Assets.Game.Src.Game.UIControllers;
 
 namespace Game.UIControllers.MultiStoreMenu {
 
@@ -30,7 +30,7 @@ namespace Game.UIControllers.MultiStoreMenu {
 
 				// Keeps the prefab's default banner text when none is supplied.
 				if (!string.IsNullOrEmpty(PageData.DisplaySaleBannerText) && m_SaleBannerText != null) {
-					m_SaleBannerText.text = PageData.DisplaySaleBannerText;
+					m_SaleBannerText.text = Context.Scratch.Process(PageData.DisplaySaleBannerText);
 				}
 			}
 
@@ -47,7 +47,7 @@ namespace Game.UIControllers.MultiStoreMenu {
 
 			// The info popup is only shown if the page has a dialog tag or a description.
 			if (!string.IsNullOrEmpty(PageData.DialogTag) || !string.IsNullOrEmpty(description)) {
-				GameEventManager.Inst.AddPopupDialog("StorePageInfo", title, description, GenericPopupDialogController.OkButtonSetup(GenericPopupDialogController.ButtonType.GenBlue));
+				GameEventManager.Inst.AddPopupDialog("StorePageInfo", title, description, GenericPopupDialogController.OkButtonSetup(GenericPopupDialogController.ButtonType.GenBlue), null);
 			}
 		}
 	}

@@ -1,17 +1,12 @@
 using Lib.Core.TaskScheduler;
 using Lib.Core;
-using Lib.Core.UnityObjectWrappers;
 using Lib.Engine.Components;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.GameData;
-using Lib.Engine.UI;
-using Lib.Engine.UIManagement;
-using Lib.Engine.UnityObjectWrapperProxies;
-using Game.Event;
+using Lib.Engine.Entity.UI.UIManagement;
 using Game.UIControllers.Blueprints;
 using Game.UIControllers.Common;
 using Game.Entity;
-using Game.UIControllers.Item.ContentsPopup;
 using UnityEngine;
 
 

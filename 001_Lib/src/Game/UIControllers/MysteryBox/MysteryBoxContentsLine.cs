@@ -1,22 +1,17 @@
 using Lib.Core.TaskScheduler;
 using Lib.Core;
 
-using Lib.Core.Manifest;
-using Lib.Core.UnityObjectWrappers;
 using Lib.Core.Utils;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
-using Lib.Engine.Event.Timing;
 using Lib.Engine.GameData;
-using Lib.Engine.UI;
-using Lib.Engine.UIManagement;
-using Lib.Engine.Variables;
+using Lib.Engine.Entity.UI.UIManagement;
 using Game.Controllers;
 using Game.UIControllers.Common.ContextComponents;
 using Game.Entity;
-using Game.UIControllers.Profile.PlayerProfile;
 using UnityEngine;
 using Game.Utils;
+using Assets.Game.Src.Game.UIControllers;
 
 namespace Game.UIControllers.MysteryBox {
 	[RequireComponent(typeof(ContextPathComponent))]

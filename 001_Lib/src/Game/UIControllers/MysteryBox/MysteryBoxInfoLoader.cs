@@ -1,25 +1,15 @@
 using Lib.Core;
-using Lib.Core.Components;
-using Lib.Core.Entities;
-using Lib.Core.Entities.CPlayer;
-using Lib.Core.Entities.Invasion;
 using Lib.Core.Logging;
-using Lib.Core.Manifest;
 using Lib.Core.Process;
 using Lib.Core.TaskScheduler;
-using Lib.Core.Threading;
-using Lib.Core.UnityObjectWrappers;
 using Lib.Core.Utils;
 
 
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
 using Lib.Engine.GameData;
-using Lib.Engine.UI;
-using Lib.Engine.UIManagement;
-using Lib.Engine.Variables;
+using Lib.Engine.Entity.UI.UIManagement;
 using Game.Controllers;
-using Game.UIControllers.Chest;
 using Game.Entity;
 using Game.Utils;
 using UnityEngine;

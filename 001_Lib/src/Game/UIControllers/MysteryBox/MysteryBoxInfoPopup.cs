@@ -7,27 +7,18 @@ using Lib.Core.Utils;
 
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
-using Lib.Engine.Event.Timing;
 using Lib.Engine.Event;
 using Lib.Engine.GameData;
-using Lib.Engine.UIManagement;
+using Lib.Engine.Entity.UI.UIManagement;
 using Game.Controllers;
 using Game.UIControllers.Common.ContextComponents;
 using Game.Controllers.Base;
-using Game.UIControllers.Profile.Controller;
-using Game.UIControllers.Profile.PlayerProfile;
 
-using Game.UI;
-using Lib.Core.Threading;
 using Game.Entity;
-using Game.UIControllers.Chest;
-using Game.Entity.Drops;
 using Game.UIControllers.Common;
 using Game.Utils;
-using Game.UIControllers.MyProfile;
-using Lib.Engine;
-using Lib.Engine.UI;
 using UnityEngine;
+using Assets.Game.Src.Game.UIControllers;
 
 namespace Game.UIControllers.MysteryBox {
 	/// <summary>

@@ -5,25 +5,14 @@ using Lib.Core.Utils;
 using Lib.Engine.Audio;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
-using Lib.Engine.Event.Timing;
 using Lib.Engine.Event;
 using Lib.Engine.GameData;
-using Lib.Engine.UI;
-using Lib.Engine.UIManagement;
-using Lib.Engine.Variables;
+using Lib.Engine.Entity.UI.UIManagement;
 using System.Collections.Generic;
-using Lib.Core.EasyAssetStreaming;
 using Game.Controllers;
-using Game.UIControllers.Chest;
 using Game.Controllers.Base;
 using Game.Entity;
-using Game.UIControllers.Chests;
 using Game.UIControllers.Common;
-using Game.UIControllers.Item.ContentsPopup;
-using Game.Utils.Component.Tweening;
-using Lib.Core.TaldevexComponents;
-using Lib.Core.Resource;
-using Game.Entity.Drops;
 using UnityEngine;
 
 

@@ -1,23 +1,26 @@
-using Lib.Core.Logging;
+using UnityEngine;
 
 namespace Game.UIControllers.Relocation
 {
 	/// <summary>
-	/// Plays the relocation video and closes when it ends. This client plays no video: the video
-	/// ends as soon as it starts, and the dialog closes on its next frame.
+	/// Plays the relocation video full screen (the device's player returns when it has ended) and
+	/// closes on its next frame.
 	/// </summary>
 	public class RelocationVideo : DialogController
 	{
-		private static readonly Logger log = Log.GetLoggerForClass(typeof(RelocationVideo));
+		/// <summary>
+		/// The video, under StreamingAssets.
+		/// </summary>
+		private const string VIDEO_PATH = "Relocation.mp4";
 
 		private bool mPlaying;
 
 		/// <summary>
-		/// Starts the video.
+		/// Plays the video.
 		/// </summary>
 		public void Init()
 		{
-			log.Info("Relocation video (no playback in this client)");
+			Handheld.PlayFullScreenMovie(VIDEO_PATH, new Color(0.0f, 0.0f, 0.0f, 1.0f), FullScreenMovieControlMode.Hidden);
 			mPlaying = true;
 		}
 

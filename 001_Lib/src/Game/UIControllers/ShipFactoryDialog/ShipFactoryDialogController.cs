@@ -1,11 +1,14 @@
+using System.Collections.Generic;
+using Game.Controllers.Base;
+using Game.Entity;
 using Lib.Core.Logging;
 
 namespace Game.UIControllers.ShipFactoryDialog
 {
 	/// <summary>
-	/// The ship factory, where a ship of the base is edited or refitted.
+	/// The ship factory, where a ship of the base is edited or refitted: its hull's slot group.
 	/// </summary>
-	public class ShipFactoryDialogController : DialogController
+	public class ShipFactoryDialogController : ShipFactory.Components.ShipFactoryController
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(ShipFactoryDialogController));
 
@@ -20,6 +23,13 @@ namespace Game.UIControllers.ShipFactoryDialog
 			mShipId = shipId;
 			mIsRefit = isRefit;
 			log.Info("Ship factory opened for ship ", shipId, isRefit ? " (refit)" : " (edit)");
+			BaseShipController ship = RootView.Inst.BaseControl.FindObj<BaseShipController>(shipId);
+			if (ship == null)
+			{
+				log.Warn("No ship ", shipId, " in the base");
+				return;
+			}
+			ShowHulls(new List<BaseShipController> { ship }, isRefit);
 		}
 	}
 }

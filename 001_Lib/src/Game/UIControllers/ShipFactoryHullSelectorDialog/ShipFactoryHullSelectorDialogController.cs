@@ -1,11 +1,15 @@
+using System.Collections.Generic;
+using Game.Controllers.Base;
+using Game.Entity;
 using Lib.Core.Logging;
 
 namespace Game.UIControllers.ShipFactoryHullSelectorDialog
 {
 	/// <summary>
-	/// The ship factory's first step: choosing the hull of a new ship.
+	/// The ship factory's first step: choosing the hull of a new ship among the base's hulls
+	/// (its ships, less the edit instances), one slot group each in name order.
 	/// </summary>
-	public class ShipFactoryHullSelectorDialogController : DialogController
+	public class ShipFactoryHullSelectorDialogController : ShipFactory.Components.ShipFactoryController
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(ShipFactoryHullSelectorDialogController));
 
@@ -15,6 +19,15 @@ namespace Game.UIControllers.ShipFactoryHullSelectorDialog
 		public void Init()
 		{
 			log.Info("Hull selector opened");
+			List<BaseShipController> hulls = new List<BaseShipController>();
+			foreach (BaseShipController ship in RootView.Inst.BaseControl.FindAllObjectsOf<BaseShipController>())
+			{
+				if (!(ship is EditHullController))
+				{
+					hulls.Add(ship);
+				}
+			}
+			ShowHulls(hulls, false);
 		}
 	}
 }

@@ -1,6 +1,4 @@
-using Core.Utils;
 using Game.Controllers.Base;
-using Game.Controllers.Interfaces;
 using Game.Entity;
 using Game.UIControllers.TBar.Components;
 using Lib.Core.Utils;

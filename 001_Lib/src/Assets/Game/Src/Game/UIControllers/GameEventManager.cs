@@ -79,6 +79,8 @@ namespace Assets.Game.Src.Game.UIControllers
 
 		public const string EVENT_LANGUAGE_CHANGED = "lang";
 
+		public const string EVENT_EQUIP_DENIED = "eqd";		// evt,<editHullId>,eqd: the last EquipToHull refused
+
 		public const string EVENT_OPENCOINSSTORE = "bc";
 		public const string EVENT_CLOSECOINSSTORE = "bcc";
 		public const string EVENT_COINTRANSACTIONCOMPLETE = "ctc";
@@ -346,6 +348,10 @@ namespace Assets.Game.Src.Game.UIControllers
 			case EVENT_LANGUAGE_CHANGED:
 				Singleton<global::Game.Entity.RootView>.Inst.ResponseOnSetLanguage(tokens[3]);
 				break;
+
+			case EVENT_EQUIP_DENIED:
+				global::Game.UIControllers.ShipFactory.Components.HullSlotGroup.DenyEquip();
+				break;
 			}
 		}
 
@@ -365,7 +371,7 @@ namespace Assets.Game.Src.Game.UIControllers
 				return true;
 			case EVENT_CANCELCOINTRANSACTION:
 			case EVENT_CLOSECOINSSTORE:
-				GameEventManager.Inst.CloseCoinStoreUI(true);
+				GameEventManager.Inst.CloseCoinStoreUI(false);
 				return true;
 			case EVENT_BULK_PURCHASE_RESOURCES:
 				GameEventManager.Inst.LoadBulkBuyResources(tokens[1]);
@@ -1445,6 +1451,72 @@ namespace Assets.Game.Src.Game.UIControllers
 			Singleton<AudioEngine>.Inst.Play (Singleton<AudioEngine>.Inst.GetSoundFromBankName ("uibuttonbaseblueprints", null));
 		}
 
+		#region Mystery boxes
+
+		/// <summary>
+		/// Asks the player to open the box; "open" has the server open it. source names the screen
+		/// the box was opened from.
+		/// </summary>
+		public void SpawnMysteryUnboxingPopup(MysteryBoxController controller, string source)
+		{
+			GenericPopupDialogController.ButtonSetup[] buttonList = new GenericPopupDialogController.ButtonSetup[]{
+				new GenericPopupDialogController.ButtonSetup() { buttonType = GenericPopupDialogController.ButtonType.GenBlue, id = "open", label = "[/s.open_box:U]" },
+				new GenericPopupDialogController.ButtonSetup() { buttonType = GenericPopupDialogController.ButtonType.Red, id = "cancel", label = "[/s.contextbutton_cancel:U]", isBackButtonDefault = true }
+			};
+			AddPopupDialog("MysteryUnboxing",
+			               StringUtil.EmptyStringBuilder.Append("[").Append(controller.FullContextStr).Append(".type.name]").ToString(),
+			               "[/s.open_box_confirm]",
+			               buttonList,
+			               Call<GameObject>.Make<MysteryBoxController, string>(OnMysteryUnboxingButton, controller, source),
+			               true);
+		}
+
+		private void OnMysteryUnboxingButton(GameObject button, MysteryBoxController controller, string source)
+		{
+			if (button.name == "open" && !Disposable.IsNullOrDisposed(controller))
+			{
+				controller.Open(source);
+			}
+		}
+
+		public void SpawnOpenAllBoxesPopup()
+		{
+			Singleton<UIManager>.Inst.QueueDialog("MysteryUnboxAll", "UIAssets/Prefabs/MysteryBox/MysteryUnboxAllPopup.prefab", Call<GameObject>.Make(OnOpenAllBoxesPopupLoaded), 40, 0);
+		}
+
+		private void OnOpenAllBoxesPopupLoaded(GameObject dialog)
+		{
+			dialog.GetComponent<global::Game.UIControllers.MysteryBox.MysteryUnboxAllPopup>().Init();
+		}
+
+		/// <summary>
+		/// The contents of the mystery box with this id, without its drop chances.
+		/// </summary>
+		public void LoadMysteryBoxInfo(string id)
+		{
+			Singleton<UIManager>.Inst.QueueDialog("MysteryBoxInfo_" + id, "UIAssets/Prefabs/MysteryBox/MysteryBoxInfoPopup.prefab", Call<GameObject>.Make<string>(OnMysteryBoxInfoLoaded, id), 40, 0);
+		}
+
+		private void OnMysteryBoxInfoLoaded(GameObject dialog, string id)
+		{
+			dialog.GetComponent<global::Game.UIControllers.MysteryBox.MysteryBoxInfoPopup>().Init(id, string.Empty);
+		}
+
+		/// <summary>
+		/// The name and description of the item whose object is at path ("/objects.&lt;id&gt;").
+		/// </summary>
+		public void SpawnItemInfoPopup(string path)
+		{
+			AddPopupDialog("ItemInfo",
+			               StringUtil.EmptyStringBuilder.Append("[").Append(path).Append(".name]").ToString(),
+			               StringUtil.EmptyStringBuilder.Append("[").Append(path).Append(".description]").ToString(),
+			               GenericPopupDialogController.OkButtonSetup(GenericPopupDialogController.ButtonType.GenBlue),
+			               null,
+			               true);
+		}
+
+		#endregion
+
 		public void SpawnMissionsDialog(string missionId)
 		{
 			Singleton<UIManager>.Inst.QueueDialog ("Missions", "UIAssets/Prefabs/Missions/Missions2/MissionsDialog.prefab", Call<GameObject>.Make<string>(OnMissionsDialogLoaded, missionId), 50, 10);
@@ -1724,18 +1796,20 @@ namespace Assets.Game.Src.Game.UIControllers
 		}
 		
 		/// <summary>
-		/// tokens[3] == "1" means success and runs the full relocate sequence; otherwise the
-		/// blocker is closed and a non-empty tokens[4] is passed on as an action-denied reason.
+		/// The answer ends the wait: the blocker is closed and the timeout stopped. tokens[3] == "1"
+		/// means success and runs the full relocate sequence; otherwise a non-empty tokens[4] is
+		/// passed on as an action-denied reason.
 		/// </summary>
 		public void HandleRelocateComplete(string[] tokens)
 		{
+			Singleton<UIManager>.Inst.CloseDialogWithTag("RelocationBlocker");
+			Scheduler.Inst.SafeUnregisterAndDispose(ref mRelocateTimeOutProcess);
 			if(tokens[3] == "1")
 			{
 				PerformRelocate();
 			}
 			else
 			{
-				Singleton<UIManager>.Inst.CloseDialogWithTag("RelocationBlocker");
 				if(tokens[4] != string.Empty)
 				{
 					Singleton<RootView>.Inst.HandleActionDeniedEvent(tokens[4],"-1","-1");
@@ -1983,7 +2057,7 @@ namespace Assets.Game.Src.Game.UIControllers
 				string targetLocation = string.Empty;
 				Context relocateContext = Context.Root.Get("/dialog.relocate");
 				string relType = "random";
-				relocateContext.TryGetValue("target.type", out relType);
+				relType = relocateContext.GetValueOrElse("target.type", relType);
 				relocateContext.TryGetValue("target.id", out targetPlanetId);
 				relocateContext.TryGetValue("target.location", out targetLocation);
 				
@@ -2055,7 +2129,7 @@ namespace Assets.Game.Src.Game.UIControllers
 		/// <summary>
 		/// Builds the same "/dialog.relocate" friend data as OnFriendListRequestComplete, but from
 		/// alliance members. The local player is skipped, and only members with culled == 0 and
-		/// both name and location present are listed.
+		/// both name and location present are listed; a player in no alliance has none.
 		/// </summary>
 		private void CreateAllianceMemberList()
 		{
@@ -2063,7 +2137,7 @@ namespace Assets.Game.Src.Game.UIControllers
 			Context friendContext = Context.Root.Get("/dialog.relocate");
 			List<string> locationList = new List<string> ();
 			
-			List<AllianceMemberController> members = AllianceController.FindAllObjectsOf<AllianceMemberController> ().ToList ();
+			List<AllianceMemberController> members = AllianceController == null ? new List<AllianceMemberController> () : AllianceController.FindAllObjectsOf<AllianceMemberController> ().ToList ();
 
             foreach(var member in members)
             {

@@ -6,7 +6,6 @@ using Lib.Core.Process;
 using Lib.Engine.GameData;
 using Game.Entity;
 using Lib.Engine.Platform;
-using Lib.Engine.Comms.Misc;
 using MiniJSON;
 using Game.Descriptor.Framework;
 using Game.Comms.Framework;
@@ -60,8 +59,8 @@ namespace Game.UIControllers.BuyCoins.Platform.Implementation
 		private string mCurrencyCode = "USD";
 		private string mCurrentSku = String.Empty;
 		/// <summary>
-		/// Exactly five SKUs are read. If the server sends fewer than five credit blocks, the copy
-		/// loop throws on the missing index. Any block past the fifth never gets a store price.
+		/// The number of credit blocks and their SKUs, set from the server's blocks when they
+		/// arrive.
 		/// </summary>
 		private int mCreditBlocksLength = 5;
 		private string[] mGoogleSKUs = new string[5];
@@ -137,6 +136,8 @@ namespace Game.UIControllers.BuyCoins.Platform.Implementation
 			if (response.Successful && !String.IsNullOrEmpty(response.Data))
 			{
 				mBuyCoinsData = JSONUtils.DeserialiseStr<FrameworkTopupFullDescr>(response.Data);
+				mCreditBlocksLength = mBuyCoinsData.topup_data.credit_blocks.Length;
+				mGoogleSKUs = new string[mCreditBlocksLength];
 
 				for (int i = 0; i < mCreditBlocksLength; i++)
 				{

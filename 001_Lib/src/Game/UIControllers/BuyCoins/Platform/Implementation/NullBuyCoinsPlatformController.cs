@@ -16,7 +16,7 @@ namespace Game.UIControllers.BuyCoins.Platform.Implementation
     	{
 		}
     	
-    	public override void OnBlocksLoaded(Game.Comms.Framework.FrameworkResponse resp, Call<FrameworkTopupFullDescr> callback)
+    	public override void OnBlocksLoaded(global::Game.Comms.Framework.FrameworkResponse resp, Call<FrameworkTopupFullDescr> callback)
     	{
 			
 		}

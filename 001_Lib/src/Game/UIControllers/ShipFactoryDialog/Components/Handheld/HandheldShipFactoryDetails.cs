@@ -32,7 +32,7 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 		private global::Game.UIControllers.ItemSelector.Components.HandheldItemScrollerManager mItemScroller = null;
 		
 		[SerializeField]
-		private Game.UIControllers.Common.MultiStateButton.MultiStateButton mAddRemoveButton = null;
+		private global::Game.UIControllers.Common.MultiStateButton.MultiStateButton mAddRemoveButton = null;
 		
 		[SerializeField]
 		private GameObject mSlotGroupContainer;
@@ -54,9 +54,9 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 
 		private ItemSelector.Components.HandheldItemSelectorDialog mItemSelectorDialog;
 
-		private Game.UIControllers.TBar.Components.Item mCurrentSelectedItem;
+		private global::Game.UIControllers.TBar.Components.Item mCurrentSelectedItem;
 
-		private Game.UIControllers.TBar.Components.ItemSlot mCurrentSelectedItemSlot;
+		private global::Game.UIControllers.TBar.Components.ItemSlot mCurrentSelectedItemSlot;
 
 		private string mItemToBeSelected;
 		private int mFrameCounter;

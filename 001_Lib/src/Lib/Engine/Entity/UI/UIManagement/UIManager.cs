@@ -622,6 +622,29 @@ namespace Lib.Engine.Entity.UI.UIManagement
         }
 
         /// <summary>
+        /// Queues the dialog the init properties name, unless they refuse it (CanLoadDialog); once
+        /// loaded, a dialog that is an IPropertyInitialisableDialog of their type gets them.
+        /// </summary>
+        public void QueueDialog(DialogInitProperties properties)
+        {
+            if (!properties.CanLoadDialog())
+            {
+                return;
+            }
+            QueueDialog(properties.DialogTag, properties.PrefabPath, Call<GameObject>.Make<DialogInitProperties>(OnPropertiesDialogLoaded, properties), properties.PriorityQueue, properties.SubPriority);
+        }
+
+        private void OnPropertiesDialogLoaded(GameObject dialog, DialogInitProperties properties)
+        {
+            Type initialisable = typeof(IPropertyInitialisableDialog<>).MakeGenericType(properties.GetType());
+            DialogController controller = dialog.GetComponent<DialogController>();
+            if (initialisable.IsInstanceOfType(controller))
+            {
+                initialisable.GetMethod("InitDialog").Invoke(controller, new object[] { properties });
+            }
+        }
+
+        /// <summary>
         /// Loads without clearing toasts or hiding other queues. A HUD element queued while a
         /// full-screen dialog is up starts hidden, except on the modal tutorial layer.
         /// </summary>

@@ -7,8 +7,9 @@ using UnityEngine;
 namespace Assets.Game.Src.Game.UIControllers.AccountLinking
 {
 	/// <summary>
-	/// The window that signs in with Google to make Google the primary account. This client has
-	/// no Google sign-in: the sign-in button always fails, so the callback is never called.
+	/// The window that signs in with Google to make Google the primary account: its sign-in button
+	/// signs the player in to the device's social platform (Google's); once signed in, the
+	/// callback runs and the window closes.
 	/// </summary>
 	public class LoginControllerGoogleOnly : DialogController
 	{
@@ -34,7 +35,21 @@ namespace Assets.Game.Src.Game.UIControllers.AccountLinking
 
 		private void OnSignInPressed(GameObject button)
 		{
-			log.Warn("Google sign-in is not available in this client; Google is not the primary account");
+			Social.localUser.Authenticate(OnSignedIn);
+		}
+
+		private void OnSignedIn(bool signedIn)
+		{
+			if (!signedIn)
+			{
+				log.Warn("Google sign-in failed; Google is not the primary account");
+				return;
+			}
+			if (mCallbackAfterGoogleIsPrimaryAccount != null)
+			{
+				mCallbackAfterGoogleIsPrimaryAccount();
+			}
+			Close();
 		}
 	}
 }
