@@ -34,8 +34,8 @@ namespace Tests
 		public ChatRowTests()
 		{
 			PlayerLoop.Reset();
-			Renew<UIManager>();
-			Renew<Scheduler>();
+			TestClient.Renew<UIManager>();
+			TestClient.Renew<Scheduler>();
 			Context.Root.ClearData("instances");
 			Context.Root.Get("instances.base").LoadJson("{\"class\":\"BaseController\",\"sector\":1234}");
 			new GameObject("Game").AddComponent<Game.Game>();
@@ -53,11 +53,6 @@ namespace Tests
 		{
 			Context.Root.ClearData("instances");
 			PlayerLoop.Reset();
-		}
-
-		static void Renew<T>() where T : class, new()
-		{
-			typeof(Singleton<T>).GetField("sInst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		static void Frames(int count)

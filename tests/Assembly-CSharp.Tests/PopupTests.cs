@@ -29,8 +29,8 @@ namespace Tests
 		public PopupTests()
 		{
 			PlayerLoop.Reset();
-			Renew<UIManager>();
-			Renew<Scheduler>();
+			TestClient.Renew<UIManager>();
+			TestClient.Renew<Scheduler>();
 			mUI = UIManager.Inst;
 			new GameObject("Game").AddComponent<Game.Game>();
 			Frames(1);
@@ -42,11 +42,6 @@ namespace Tests
 		{
 			Context.Root.ClearData("/dialog.messagebox.test");
 			PlayerLoop.Reset();
-		}
-
-		static void Renew<T>() where T : class, new()
-		{
-			typeof(Singleton<T>).GetField("sInst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		static void Frames(int count)

@@ -58,10 +58,10 @@ namespace Tests
 		public ScriptServerTests()
 		{
 			PlayerLoop.Reset();
-			Renew<UIManager>();
-			Renew<Scheduler>();
-			Renew<ScriptServer>();
-			Renew<ScriptManager>();
+			TestClient.Renew<UIManager>();
+			TestClient.Renew<Scheduler>();
+			TestClient.Renew<ScriptServer>();
+			TestClient.Renew<ScriptManager>();
 			new GameObject("Game").AddComponent<Game.Game>();
 			mListener.Start();
 			mGatewayListener.Start();
@@ -82,18 +82,13 @@ namespace Tests
 			mGatewayListener.Stop();
 			PlayerLoop.Reset();
 			// The other tests' frames tick a script server that was never started.
-			Renew<ScriptServer>();
-			Renew<ScriptManager>();
+			TestClient.Renew<ScriptServer>();
+			TestClient.Renew<ScriptManager>();
 		}
 
 		static string TestFolder([CallerFilePath] string file = "")
 		{
 			return Path.GetDirectoryName(file);
-		}
-
-		static void Renew<T>() where T : class, new()
-		{
-			typeof(Singleton<T>).GetField("sInst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		static int Port(TcpListener listener)

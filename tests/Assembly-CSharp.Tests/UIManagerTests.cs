@@ -30,8 +30,8 @@ namespace Tests
 		public UIManagerTests()
 		{
 			PlayerLoop.Reset();
-			Renew<UIManager>();
-			Renew<Scheduler>();
+			TestClient.Renew<UIManager>();
+			TestClient.Renew<Scheduler>();
 			mUI = UIManager.Inst;
 			// As the host does; the bootstrap's Start, in the first frame, makes the game ready.
 			new GameObject("Game").AddComponent<Game.Game>();
@@ -45,12 +45,6 @@ namespace Tests
 		static string TestFolder([CallerFilePath] string file = "")
 		{
 			return Path.GetDirectoryName(file);
-		}
-
-		/// <summary>Drops the shared instance, so that the next Inst makes a new one.</summary>
-		static void Renew<T>() where T : class, new()
-		{
-			typeof(Singleton<T>).GetField("sInst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		static void Frames(int count)
