@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using com.belvora.net.proto;
 using Game;
+using Game.Comms;
 using ProtoBuf;
 
 using Action = com.belvora.net.proto.Action;
@@ -28,13 +29,12 @@ public static class Program
         "Type one message a line: 'ping', 'fw <correlationId> <true|false> [data]', or a line for the client (e.g. ctx,<path>,<json>).";
 
     private static readonly object s_SendLock = new object();
-    private static readonly CalvoLio s_Model = new CalvoLio();
     private static NetworkStream s_Client;
 
     public static int Main(string[] args)
     {
         Config config = new Config();
-        config.Load(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Config.json"));
+        config.Load(Path.Combine(UnityEngine.Application.streamingAssetsPath, "Config.json"));
         int listening = 0;
         foreach (IPAddress address in Dns.GetHostAddresses(config.GATEWAY_HOST))
         {
@@ -175,15 +175,7 @@ public static class Program
                 Console.WriteLine("No client connected, not sent");
                 return;
             }
-            MemoryStream payload = new MemoryStream();
-            s_Model.Serialize(payload, message);
-            Action action = new Action();
-            action.handler = ActionHandler.GATEWAY;
-            action.actionId = (int)actionId;
-            action.payload = payload.ToArray();
-            action.timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            MemoryStream frame = new MemoryStream();
-            s_Model.SerializeWithLengthPrefix(frame, action, typeof(Action), PrefixStyle.Base128, 0);
+            MemoryStream frame = GatewayConnection.Frame(actionId, message);
             try
             {
                 s_Client.Write(frame.GetBuffer(), 0, (int)frame.Length);

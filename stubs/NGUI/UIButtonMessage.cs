@@ -1,6 +1,5 @@
 // Plain stand-in for NGUI, written for this project (not NGUI's code): a button that calls a
 // script's method by name when it is clicked.
-using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -20,23 +19,6 @@ public class UIButtonMessage : MonoBehaviour
         {
             return;
         }
-        const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        GameObject receiver = target != null ? target : gameObject;
-        foreach (MonoBehaviour script in receiver.GetComponentsInChildren<MonoBehaviour>(true))
-        {
-            MethodInfo method = script.gameObject == receiver ? script.GetType().GetMethod(functionName, flags) : null;
-            if (method == null)
-            {
-                continue;
-            }
-            try
-            {
-                method.Invoke(script, method.GetParameters().Length == 0 ? null : new object[] { gameObject });
-            }
-            catch (TargetInvocationException e)
-            {
-                Debug.LogError(e.InnerException ?? e);
-            }
-        }
+        UICamera.Notify(target != null ? target : gameObject, functionName, gameObject);
     }
 }

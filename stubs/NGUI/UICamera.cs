@@ -80,7 +80,7 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>Calls the method named <paramref name="message"/> on each script of the object, with the argument if it takes one.</summary>
-    private static void Notify(GameObject go, string message, object arg)
+    internal static void Notify(GameObject go, string message, object arg)
     {
         const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         foreach (MonoBehaviour script in go.GetComponentsInChildren<MonoBehaviour>(true))

@@ -1,18 +1,11 @@
 // Plain stand-in for NGUI, written for this project (not NGUI's code): a grid that lays its
-// active children out in a row or a column, in name order when sorted.
-using System;
+// active children out in a row, in name order when sorted.
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>Places its active children cellWidth (a row) or cellHeight (a column) apart, from its origin.</summary>
+/// <summary>Places its active children cellWidth apart in a row, from its origin.</summary>
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-    }
-
     public enum Sorting
     {
         None,
@@ -21,14 +14,10 @@ public class UIGrid : MonoBehaviour
 
     public delegate void OnReposition();
 
-    public Arrangement arrangement = Arrangement.Horizontal;
-
     /// <summary>Alphabetic: the children in the order of their names (ordinal); None: in child order.</summary>
     public Sorting sorting = Sorting.None;
 
     public float cellWidth = 200f;
-
-    public float cellHeight = 200f;
 
     /// <summary>Set it to have the grid laid out at its next Update.</summary>
     public bool repositionNow;
@@ -63,9 +52,7 @@ public class UIGrid : MonoBehaviour
         }
         for (int i = 0; i < children.Count; ++i)
         {
-            children[i].localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(i * cellWidth, 0f, 0f)
-                : new Vector3(0f, -i * cellHeight, 0f);
+            children[i].localPosition = new Vector3(i * cellWidth, 0f, 0f);
         }
         if (onReposition != null)
         {

@@ -64,8 +64,7 @@ namespace UnityEngine
                 behaviour.m_Awoken = true;
                 Send(behaviour, "Awake");
             }
-            bool running = behaviour.m_Awoken && behaviour.m_Enabled && go.activeInHierarchy
-                && !behaviour.m_Dying && !behaviour.m_Destroyed && !go.m_Dying && !go.m_Destroyed;
+            bool running = behaviour.m_Awoken && behaviour.m_Enabled && go.activeInHierarchy;
             if (running != behaviour.m_Running)
             {
                 behaviour.m_Running = running;

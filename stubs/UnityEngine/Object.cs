@@ -28,13 +28,10 @@ namespace UnityEngine
             set { m_Name = value; }
         }
 
-        /// <summary>Copies a GameObject tree (or a component's tree, returning the copied component).</summary>
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return Instantiate(original, null);
-        }
-
-        /// <summary>Copies the tree under <paramref name="parent"/>, keeping its local position.</summary>
+        /// <summary>
+        /// Copies a GameObject tree (or a component's tree, returning the copied component) under
+        /// <paramref name="parent"/> (null: to the roots), keeping its local position.
+        /// </summary>
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             if (!IsAlive(original))

@@ -15,25 +15,27 @@ namespace UnityEngine
         private static readonly List<GameObject> s_Roots = new List<GameObject>();
         private static readonly List<Object> s_Destroys = new List<Object>();
 
-        /// <summary>True once Application.Quit has been called (until Reset).</summary>
-        public static bool QuitRequested
-        {
-            get { return Application.s_QuitRequested; }
-        }
-
         /// <summary>Runs one frame of <paramref name="deltaTime"/> seconds.</summary>
         public static void RunFrame(float deltaTime)
         {
             Time.Advance(deltaTime);
-            foreach (Behaviour behaviour in RunningScripts())
+            List<Behaviour> scripts = RunningScripts();
+            bool started = false;
+            foreach (Behaviour behaviour in scripts)
             {
                 if (behaviour.m_Running && !behaviour.m_Started)
                 {
                     behaviour.m_Started = true;
+                    started = true;
                     Messages.Send(behaviour, "Start");
                 }
             }
-            foreach (Behaviour behaviour in RunningScripts())
+            if (started)
+            {
+                // Only a Start can have changed the world since the walk: walk it again.
+                scripts = RunningScripts();
+            }
+            foreach (Behaviour behaviour in scripts)
             {
                 if (behaviour.m_Running && behaviour.m_Started)
                 {
@@ -106,24 +108,15 @@ namespace UnityEngine
             var scripts = new List<Behaviour>();
             foreach (GameObject root in s_Roots.ToArray())
             {
-                CollectScripts(root, scripts);
-            }
-            return scripts;
-        }
-
-        private static void CollectScripts(GameObject go, List<Behaviour> scripts)
-        {
-            foreach (Component component in go.Components)
-            {
-                if (component is MonoBehaviour script && script.m_Running)
+                foreach (MonoBehaviour script in root.GetComponentsInChildren<MonoBehaviour>(true))
                 {
-                    scripts.Add(script);
+                    if (script.m_Running)
+                    {
+                        scripts.Add(script);
+                    }
                 }
             }
-            foreach (Transform child in go.transform.Children)
-            {
-                CollectScripts(child.gameObject, scripts);
-            }
+            return scripts;
         }
 
         private static void RunDestroys()

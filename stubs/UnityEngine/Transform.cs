@@ -20,7 +20,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return m_Parent; }
-            set { SetParent(value); }
         }
 
         /// <summary>The topmost Transform above this one (itself if it has no parent).</summary>
@@ -72,11 +71,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return m_Children[index];
-        }
-
-        public void SetParent(Transform parent)
-        {
-            SetParent(parent, true);
         }
 
         /// <summary>Moves the object under <paramref name="parent"/> (null: to the roots).</summary>

@@ -88,6 +88,16 @@ namespace Game.Comms
 				log.Warn("Not connected to the gateway, ", actionId, " dropped");
 				return;
 			}
+			MemoryStream frame = Frame(actionId, message);
+			mConnection.Send(frame.GetBuffer(), 0, (int)frame.Length);
+		}
+
+		/// <summary>
+		/// The message as one frame: an Action (handler GATEWAY, this actionId, the message as its
+		/// payload, the time in ms) written by Model with a Base128 length prefix.
+		/// </summary>
+		public static MemoryStream Frame(GPActions actionId, object message)
+		{
 			MemoryStream payload = new MemoryStream();
 			Model.Serialize(payload, message);
 			Action action = new Action();
@@ -97,7 +107,7 @@ namespace Game.Comms
 			action.timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 			MemoryStream frame = new MemoryStream();
 			Model.SerializeWithLengthPrefix(frame, action, typeof(Action), PrefixStyle.Base128, 0);
-			mConnection.Send(frame.GetBuffer(), 0, (int)frame.Length);
+			return frame;
 		}
 
 		/// <summary>
