@@ -65,6 +65,15 @@ namespace Game.Controllers
 			return FindAllObjectsOf<T>().FirstOrDefault();
 		}
 
+		/// <summary>
+		/// The first child controller that is a T and matches, in the order the keys arrived; null
+		/// if none.
+		/// </summary>
+		public T FindFirstObj<T>(Func<T, bool> match) where T : GameController
+		{
+			return FindAllObjectsOf<T>().FirstOrDefault(match);
+		}
+
 		public IEnumerable<T> FindAllObjectsOf<T>() where T : GameController
 		{
 			List<T> found = new List<T>();
@@ -157,7 +166,7 @@ namespace Game.Controllers
 				}
 				controller = (GameController)Activator.CreateInstance(type);
 				controller.mId = id;
-				controller.mFullContextStr = path.StartsWith("/", StringComparison.Ordinal) ? path : "/" + path;
+				controller.mFullContextStr = path;
 				controller.mCurrentContext = node;
 				sControllers.AddOrUpdate(node, controller);
 			}

@@ -8,8 +8,7 @@ namespace Game.Controllers
 	{
 		public bool IsEnabled(string feature)
 		{
-			string value = CurrentContext.GetValueOrElse(feature, string.Empty);
-			return value == "1" || value == "true";
+			return CurrentContext.IsFlagSet(feature);
 		}
 	}
 }

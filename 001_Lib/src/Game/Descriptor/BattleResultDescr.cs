@@ -1,5 +1,5 @@
 using System.Text;
-using Newtonsoft.Json;
+using Lib.Engine.Utils;
 
 namespace Game.Descriptor
 {
@@ -26,7 +26,7 @@ namespace Game.Descriptor
 		/// </summary>
 		public static BattleResultDescr LoadFromBytes(byte[] bytes, string parentUrl)
 		{
-			return JsonConvert.DeserializeObject<BattleResultDescr>(Encoding.UTF8.GetString(bytes));
+			return JSONUtils.DeserialiseStr<BattleResultDescr>(Encoding.UTF8.GetString(bytes));
 		}
 	}
 }

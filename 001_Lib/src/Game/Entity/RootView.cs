@@ -169,8 +169,8 @@ namespace Game.Entity
 		{
 			get
 			{
-				string inCombat = BaseValue("inCombat", string.Empty);
-				return inCombat == "1" || inCombat == "true";
+				BaseController baseControl = BaseControl;
+				return baseControl != null && baseControl.CurrentContext.IsFlagSet("inCombat");
 			}
 		}
 

@@ -87,14 +87,7 @@ namespace Game.Controllers.Base
 		/// </summary>
 		public ModuleController GetCurrentBuildingModule(string kind)
 		{
-			foreach (ModuleController module in FindAllObjectsOf<ModuleController>())
-			{
-				if (module.CurrentContext.GetValueOrElse("building", string.Empty) == kind)
-				{
-					return module;
-				}
-			}
-			return null;
+			return FindFirstObj<ModuleController>(module => module.CurrentContext.GetValueOrElse("building", string.Empty) == kind);
 		}
 
 		/// <summary>
@@ -103,14 +96,7 @@ namespace Game.Controllers.Base
 		/// </summary>
 		public BlueprintController GetBlueprint(string typeId)
 		{
-			foreach (BlueprintController blueprint in FindAllObjectsOf<BlueprintController>())
-			{
-				if (blueprint.TypeId == typeId)
-				{
-					return blueprint;
-				}
-			}
-			return null;
+			return FindFirstObj<BlueprintController>(blueprint => blueprint.TypeId == typeId);
 		}
 
 		/// <summary>
@@ -118,14 +104,7 @@ namespace Game.Controllers.Base
 		/// </summary>
 		public BaseObjectController GetMainBaseObject(string tag)
 		{
-			foreach (BaseObjectController obj in FindAllObjectsOf<BaseObjectController>())
-			{
-				if (obj.CurrentContext.GetValueOrElse("type.tag", string.Empty) == tag)
-				{
-					return obj;
-				}
-			}
-			return null;
+			return FindFirstObj<BaseObjectController>(obj => obj.CurrentContext.GetValueOrElse("type.tag", string.Empty) == tag);
 		}
 
 		protected override void OnCreated()

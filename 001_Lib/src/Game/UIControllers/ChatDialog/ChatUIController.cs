@@ -82,8 +82,7 @@ namespace Game.UIControllers.ChatDialog
 			{
 				return false;
 			}
-			string ignored = Context.Root.GetValueOrElse(IGNORED_PATH + player.Id, string.Empty);
-			return ignored == "1" || ignored == "true";
+			return Context.Root.IsFlagSet(IGNORED_PATH + player.Id);
 		}
 
 		/// <summary>

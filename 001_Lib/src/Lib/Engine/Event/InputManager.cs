@@ -5,21 +5,19 @@ using UnityEngine;
 namespace Lib.Engine.Event
 {
     /// <summary>
-    /// The client's input, reached through InputManager.Inst. Input can be locked to one object,
-    /// so that only it gets input; the UI manager unlocks it (null) whenever it opens a dialog.
+    /// The client's input, reached through InputManager.Inst. The UI manager calls SetLocked(null)
+    /// whenever it opens a dialog; this stand-in keeps no input lock, so that call does nothing.
     /// </summary>
     public class InputManager : Singleton<InputManager>
     {
         private static readonly Logger log = Log.GetLoggerForClass(typeof(InputManager));
 
-        private GameObject mLockedTo;
-
         /// <summary>
-        /// Locks input to the object, or unlocks it with null.
+        /// Would lock input to the object, or unlock it with null; this stand-in keeps no lock, so
+        /// the call does nothing.
         /// </summary>
         public void SetLocked(GameObject lockedTo)
         {
-            mLockedTo = lockedTo;
         }
 
         /// <summary>

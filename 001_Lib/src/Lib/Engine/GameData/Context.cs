@@ -25,10 +25,6 @@ namespace Lib.Engine.GameData
 		/// </summary>
 		private const int MAX_DEPTH = 16;
 
-		/// <summary>
-		/// One lock for the whole tree, since a path may cross into Root or follow a link anywhere.
-		/// </summary>
-		private static readonly object sLock = new object();
 		private static readonly Context sRoot = new ContextMap();
 		private static readonly Context sScratch = new ContextMap();
 
@@ -59,12 +55,9 @@ namespace Lib.Engine.GameData
 		{
 			set
 			{
-				lock (sLock)
-				{
-					string key;
-					Context parent = (Context)Find(ParentPath(path, out key), true, null, 0);
-					parent.SetEntry(key, value);
-				}
+				string key;
+				Context parent = (Context)Find(ParentPath(path, out key), true, null, 0);
+				parent.SetEntry(key, value);
 			}
 		}
 
@@ -75,10 +68,7 @@ namespace Lib.Engine.GameData
 		{
 			get
 			{
-				lock (sLock)
-				{
-					return mKeys.ToArray();
-				}
+				return mKeys.ToArray();
 			}
 		}
 
@@ -95,10 +85,7 @@ namespace Lib.Engine.GameData
 		/// </summary>
 		public Context Get(string path, Func<Context> factory)
 		{
-			lock (sLock)
-			{
-				return (Context)Find(path, true, factory, 0);
-			}
+			return (Context)Find(path, true, factory, 0);
 		}
 
 		/// <summary>
@@ -111,10 +98,7 @@ namespace Lib.Engine.GameData
 			{
 				return null;
 			}
-			lock (sLock)
-			{
-				return Find(path, false, null, 0);
-			}
+			return Find(path, false, null, 0);
 		}
 
 		/// <summary>
@@ -139,18 +123,25 @@ namespace Lib.Engine.GameData
 		}
 
 		/// <summary>
+		/// Whether the value at a path reads as the text "1" or "true" (stored 1 and true do);
+		/// false when it is absent, holds a node or is anything else.
+		/// </summary>
+		public bool IsFlagSet(string path)
+		{
+			string value = GetValueOrElse(path, string.Empty);
+			return value == "1" || value == "true";
+		}
+
+		/// <summary>
 		/// Removes the value or node at a path; absent paths are left alone.
 		/// </summary>
 		public void ClearData(string path)
 		{
-			lock (sLock)
+			string key;
+			Context parent = Find(ParentPath(path, out key), false, null, 0) as Context;
+			if (parent != null)
 			{
-				string key;
-				Context parent = Find(ParentPath(path, out key), false, null, 0) as Context;
-				if (parent != null)
-				{
-					parent.RemoveEntry(key);
-				}
+				parent.RemoveEntry(key);
 			}
 		}
 
@@ -159,19 +150,16 @@ namespace Lib.Engine.GameData
 		/// </summary>
 		public IEnumerable<Context> GetValueIterator()
 		{
-			lock (sLock)
+			List<Context> children = new List<Context>();
+			foreach (string key in mKeys)
 			{
-				List<Context> children = new List<Context>();
-				foreach (string key in mKeys)
+				Context child = Follow(mEntries[key], false, 0) as Context;
+				if (child != null)
 				{
-					Context child = Follow(mEntries[key], false, 0) as Context;
-					if (child != null)
-					{
-						children.Add(child);
-					}
+					children.Add(child);
 				}
-				return children;
 			}
+			return children;
 		}
 
 		/// <summary>
@@ -180,26 +168,23 @@ namespace Lib.Engine.GameData
 		/// </summary>
 		public StringBuilder GetDebugString(StringBuilder builder, string indentStep, string indent, string filter)
 		{
-			lock (sLock)
+			foreach (string key in mKeys)
 			{
-				foreach (string key in mKeys)
+				if (filter != null && key.IndexOf(filter, StringComparison.Ordinal) < 0)
 				{
-					if (filter != null && key.IndexOf(filter, StringComparison.Ordinal) < 0)
-					{
-						continue;
-					}
-					object entry = mEntries[key];
-					Context child = entry as Context;
-					if (child == null)
-					{
-						builder.Append(indent).Append(key).Append(": ").Append(ToText(entry)).Append('\n');
-						continue;
-					}
-					bool isList = child is ContextList;
-					builder.Append(indent).Append(key).Append(isList ? " [\n" : " {\n");
-					child.GetDebugString(builder, indentStep, indent + indentStep, null);
-					builder.Append(indent).Append(isList ? "]\n" : "}\n");
+					continue;
 				}
+				object entry = mEntries[key];
+				Context child = entry as Context;
+				if (child == null)
+				{
+					builder.Append(indent).Append(key).Append(": ").Append(ToText(entry)).Append('\n');
+					continue;
+				}
+				bool isList = child is ContextList;
+				builder.Append(indent).Append(key).Append(isList ? " [\n" : " {\n");
+				child.GetDebugString(builder, indentStep, indent + indentStep, null);
+				builder.Append(indent).Append(isList ? "]\n" : "}\n");
 			}
 			return builder;
 		}
@@ -227,10 +212,7 @@ namespace Lib.Engine.GameData
 				reader.DateParseHandling = DateParseHandling.None;
 				data = JObject.Load(reader);
 			}
-			lock (sLock)
-			{
-				Merge(data);
-			}
+			Merge(data);
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using Lib.Core;
-using UnityEngine;
 
 namespace Lib.Engine.Components.GUI
 {
