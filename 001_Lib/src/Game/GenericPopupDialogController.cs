@@ -180,12 +180,7 @@ namespace Game
 		/// </summary>
 		public void AddButton(ButtonSetup setup)
 		{
-			GameObject button = NGUITools.AddChild(mButtonTemplate.transform.parent.gameObject, mButtonTemplate.gameObject);
-			button.name = setup.id;
-			button.transform.localPosition = mButtonTemplate.transform.localPosition + new Vector3(mButtons.Count * BUTTON_SPACING, 0.0f, 0.0f);
-			button.GetComponent<UILabel>().text = FindContext(setup.contextpath, mContext).Process(setup.label);
-			button.GetComponent<DialogButton>().OnClicked = Call<GameObject>.Make(OnButtonPressed);
-			button.SetActive(true);
+			GameObject button = mButtonTemplate.AddCopy(setup.id, new Vector3(mButtons.Count * BUTTON_SPACING, 0.0f, 0.0f), FindContext(setup.contextpath, mContext).Process(setup.label), Call<GameObject>.Make(OnButtonPressed));
 			mButtons.Add(button);
 			if (setup.isBackButtonDefault)
 			{

@@ -21,6 +21,22 @@ namespace Game.UIControllers
 		}
 
 		/// <summary>
+		/// Copies this button, an inactive template with a label of its own, beside it (under the
+		/// same parent): the copy is named name, placed at the template's local position plus
+		/// offset, shows text, calls onClicked when clicked and is activated.
+		/// </summary>
+		public GameObject AddCopy(string name, Vector3 offset, string text, Call<GameObject> onClicked)
+		{
+			GameObject copy = NGUITools.AddChild(transform.parent.gameObject, gameObject);
+			copy.name = name;
+			copy.transform.localPosition = transform.localPosition + offset;
+			copy.GetComponent<UILabel>().text = text;
+			copy.GetComponent<DialogButton>().OnClicked = onClicked;
+			copy.SetActive(true);
+			return copy;
+		}
+
+		/// <summary>
 		/// The click, sent to the object when it is pressed.
 		/// </summary>
 		public void OnClick()

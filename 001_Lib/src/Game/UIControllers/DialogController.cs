@@ -1,4 +1,5 @@
 using System;
+using Lib.Core;
 using Lib.Engine.Entity.UI.UIManagement;
 using UnityEngine;
 
@@ -9,7 +10,7 @@ namespace Game.UIControllers
 	/// Screens derive from it; they close through Close, which hands the dialog back to the UI
 	/// manager, and clean up in OnTaldevexDestroy.
 	/// </summary>
-	public class DialogController : MonoBehaviour
+	public class DialogController : TaldevexBehaviour
 	{
 		/// <summary>
 		/// Whether the back button closes the dialog.
@@ -55,16 +56,11 @@ namespace Game.UIControllers
 			(mUIManager ?? UIManager.Inst).CloseDialog(this);
 		}
 
-		private void OnDestroy()
-		{
-			OnTaldevexDestroy();
-		}
-
 		/// <summary>
 		/// Runs when the dialog is destroyed; overrides clean up and call the base, which raises
 		/// OnDialogClosed.
 		/// </summary>
-		protected virtual void OnTaldevexDestroy()
+		protected override void OnTaldevexDestroy()
 		{
 			Action onDialogClosed = OnDialogClosed;
 			OnDialogClosed = null;

@@ -1,5 +1,4 @@
 using Lib.Core.Process;
-using Lib.Core.TaskScheduler;
 using Lib.Core.Utils;
 using Lib.Engine.Entity.UI.UIManagement;
 
@@ -11,30 +10,17 @@ namespace Game.UIControllers.AccountLinking
 	/// queued) and then until no toast is showing. Then it calls its spawn call once and finishes.
 	/// Disposing it first drops the prompt.
 	/// </summary>
-	public class GuestUpgradeSpawnerProcess : BaseProcess
+	public class GuestUpgradeSpawnerProcess : ScheduledCall
 	{
 		private const float SPAWN_DELAY = 1.5f;
 
-		private readonly Call mOnSpawn;
-		private float mElapsed;
-
-		public GuestUpgradeSpawnerProcess(Call onSpawn)
+		public GuestUpgradeSpawnerProcess(Call onSpawn) : base(onSpawn, SPAWN_DELAY)
 		{
-			mOnSpawn = onSpawn;
 		}
 
-		public override bool Update(float deltaTime)
+		protected override bool IsReady()
 		{
-			mElapsed += deltaTime;
-			if (mElapsed < SPAWN_DELAY || Singleton<UIManager>.Inst.CurrentToast != null)
-			{
-				return false;
-			}
-			if (mOnSpawn != null)
-			{
-				mOnSpawn.Process();
-			}
-			return true;
+			return Singleton<UIManager>.Inst.CurrentToast == null;
 		}
 	}
 }

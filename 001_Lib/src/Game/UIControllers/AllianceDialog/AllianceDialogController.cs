@@ -10,7 +10,6 @@ namespace Game.UIControllers.AllianceDialog
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(AllianceDialogController));
 
 		private string mTab;
-		private int mPlayerLevel;
 
 		/// <summary>
 		/// Opens the screen at the tab (null for the first) for a player of the given level.
@@ -18,7 +17,6 @@ namespace Game.UIControllers.AllianceDialog
 		public void Init(string tab, int playerLevel)
 		{
 			mTab = tab;
-			mPlayerLevel = playerLevel;
 			log.Info("Alliance opened at tab ", tab, " for level ", playerLevel);
 		}
 

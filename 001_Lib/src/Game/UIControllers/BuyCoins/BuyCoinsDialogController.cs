@@ -104,12 +104,7 @@ namespace Game.UIControllers.BuyCoins
 			for (int i = 0; i < creditBlocks.Length; ++i)
 			{
 				FrameworkCreditsBlockDescr creditBlock = creditBlocks[i];
-				GameObject block = NGUITools.AddChild(mBlockTemplate.transform.parent.gameObject, mBlockTemplate.gameObject);
-				block.name = "Block" + creditBlock.blockid;
-				block.transform.localPosition = mBlockTemplate.transform.localPosition + new Vector3(0.0f, -i * BLOCK_SPACING, 0.0f);
-				block.GetComponent<UILabel>().text = creditBlock.cost;
-				block.GetComponent<DialogButton>().OnClicked = Call<GameObject>.Make(OnBlockPressed, creditBlock);
-				block.SetActive(true);
+				mBlockTemplate.AddCopy("Block" + creditBlock.blockid, new Vector3(0.0f, -i * BLOCK_SPACING, 0.0f), creditBlock.cost, Call<GameObject>.Make(OnBlockPressed, creditBlock));
 			}
 			log.Info("Coin store shows ", creditBlocks.Length, " blocks");
 		}

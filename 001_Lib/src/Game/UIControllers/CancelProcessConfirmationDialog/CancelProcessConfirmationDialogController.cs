@@ -8,14 +8,11 @@ namespace Game.UIControllers.CancelProcessConfirmationDialog
 	/// </summary>
 	public class CancelProcessConfirmationDialogController : GenericPopupDialogController
 	{
-		private ModuleController mModule;
-
 		/// <summary>
-		/// Sets the module whose process would be cancelled.
+		/// Takes the module whose process would be cancelled; the dialog keeps nothing of it.
 		/// </summary>
 		public void InitProcessDialog(ModuleController module)
 		{
-			mModule = module;
 		}
 	}
 }

@@ -5,7 +5,6 @@ using Lib.Core.Utils;
 using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
 using Lib.Engine.GameData;
-using Lib.Engine.Entity.UI.UIManagement;
 using Game.Controllers;
 using Game.UIControllers.Common.ContextComponents;
 using Game.Entity;

@@ -7,7 +7,6 @@ using Lib.Engine.Components.GUI;
 using Lib.Engine.Components;
 using Lib.Engine.Event;
 using Lib.Engine.GameData;
-using Lib.Engine.Entity.UI.UIManagement;
 using System.Collections.Generic;
 using Game.Controllers;
 using Game.Controllers.Base;

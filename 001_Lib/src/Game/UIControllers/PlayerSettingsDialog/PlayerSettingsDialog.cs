@@ -10,16 +10,11 @@ namespace Game.UIControllers.PlayerSettingsDialog
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(PlayerSettingsDialog));
 
-		private string mTab;
-		private FeedManager mFeedManager;
-
 		/// <summary>
 		/// Opens the settings at the tab (null for the first), with the feed they list.
 		/// </summary>
 		public void Init(string tab, FeedManager feedManager)
 		{
-			mTab = tab;
-			mFeedManager = feedManager;
 			log.Info("Player settings opened at tab ", tab);
 		}
 	}

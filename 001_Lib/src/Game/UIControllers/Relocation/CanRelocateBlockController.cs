@@ -11,14 +11,11 @@ namespace Game.UIControllers.Relocation
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(CanRelocateBlockController));
 
-		private string mStage;
-
 		/// <summary>
-		/// Sets the step the blocker waits on; called again as the relocation moves on.
+		/// Logs the step the blocker waits on; called again as the relocation moves on.
 		/// </summary>
 		public void Init(string stage)
 		{
-			mStage = stage;
 			log.Info("Relocation blocker at ", stage);
 		}
 	}

@@ -48,12 +48,7 @@ namespace Game.UIControllers.Relocation
 				{
 					continue;
 				}
-				GameObject row = NGUITools.AddChild(mRowTemplate.transform.parent.gameObject, mRowTemplate.gameObject);
-				row.name = id;
-				row.transform.localPosition = mRowTemplate.transform.localPosition - new Vector3(0.0f, rows * ROW_SPACING, 0.0f);
-				row.GetComponent<UILabel>().text = relocateContext.GetValueOrElse(FRIENDS_KEY + id + ".name", id);
-				row.GetComponent<DialogButton>().OnClicked = Call<GameObject>.Make(OnFriendPressed);
-				row.SetActive(true);
+				mRowTemplate.AddCopy(id, new Vector3(0.0f, -(rows * ROW_SPACING), 0.0f), relocateContext.GetValueOrElse(FRIENDS_KEY + id + ".name", id), Call<GameObject>.Make(OnFriendPressed));
 				++rows;
 			}
 		}

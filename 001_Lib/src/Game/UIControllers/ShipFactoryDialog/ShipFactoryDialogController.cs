@@ -12,16 +12,11 @@ namespace Game.UIControllers.ShipFactoryDialog
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(ShipFactoryDialogController));
 
-		private string mShipId;
-		private bool mIsRefit;
-
 		/// <summary>
 		/// Shows the ship with the given id, to refit it or to edit it.
 		/// </summary>
 		public void LoadDialogFromShipId(string shipId, bool isRefit)
 		{
-			mShipId = shipId;
-			mIsRefit = isRefit;
 			log.Info("Ship factory opened for ship ", shipId, isRefit ? " (refit)" : " (edit)");
 			BaseShipController ship = RootView.Inst.BaseControl.FindObj<BaseShipController>(shipId);
 			if (ship == null)

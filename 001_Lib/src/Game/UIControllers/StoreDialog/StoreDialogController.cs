@@ -9,16 +9,11 @@ namespace Game.UIControllers.StoreDialog
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(StoreDialogController));
 
-		private string mTab;
-		private string mBlueprintId;
-
 		/// <summary>
 		/// Opens the store at the tab with the blueprint selected (either may be null).
 		/// </summary>
 		public void Init(string tab, string blueprintId)
 		{
-			mTab = tab;
-			mBlueprintId = blueprintId;
 			log.Info("Store opened at tab ", tab, ", blueprint ", blueprintId);
 		}
 	}

@@ -4,7 +4,7 @@ namespace Lib.Core.Process
 {
     /// <summary>
     /// Runs a call once, on the first frame at which the given seconds of scheduler time have
-    /// passed since it started running, and then finishes.
+    /// passed since it started running (and IsReady holds), and then finishes.
     /// </summary>
     public class ScheduledCall : BaseProcess
     {
@@ -21,7 +21,7 @@ namespace Lib.Core.Process
         public override bool Update(float deltaTime)
         {
             mElapsed += deltaTime;
-            if (mElapsed < mDelay)
+            if (mElapsed < mDelay || !IsReady())
             {
                 return false;
             }
@@ -29,6 +29,15 @@ namespace Lib.Core.Process
             {
                 mCall.Process();
             }
+            return true;
+        }
+
+        /// <summary>
+        /// Asked on each frame once the seconds have passed; the call waits while it is false.
+        /// Always true here; subclasses add their own condition.
+        /// </summary>
+        protected virtual bool IsReady()
+        {
             return true;
         }
     }

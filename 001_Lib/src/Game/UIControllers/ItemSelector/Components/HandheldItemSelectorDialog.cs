@@ -26,19 +26,12 @@ namespace Game.UIControllers.ItemSelector.Components
 		[SerializeField]
 		private GameObject mItemPrefab;
 
-		private bool mEquipOnSelect;
-
-		private Call<Item> mOnItemSelected;
-
 		/// <summary>
 		/// Lists the items; with equipOnSelect a click closes the selector once the item is
-		/// selected. onItemSelected, when given, gets the item selected.
+		/// selected. onItemSelected is not used: the opener hears the click itself.
 		/// </summary>
 		public void Init(IBarType barType, string slotType, bool equipOnSelect, Call<Item> onItemSelected)
 		{
-			mEquipOnSelect = equipOnSelect;
-			mOnItemSelected = onItemSelected;
-
 			string[] types = barType == IBarType.Ship ? RootView.Inst.ShipEquipmentTypeList() : RootView.Inst.ModuleComponentTypeList();
 			List<string> paths = new List<string>();
 			foreach (string type in types)
@@ -66,6 +59,10 @@ namespace Game.UIControllers.ItemSelector.Components
 			base.OnTaldevexDestroy();
 		}
 
+		/// <summary>
+		/// Only enabled items raise the click, and the list's items are enabled only with
+		/// equipOnSelect, so a click on one of them selects it and closes the selector.
+		/// </summary>
 		private void OnItemClicked(Item item, ItemSlot slot)
 		{
 			if (!mItemScroller.Items.Contains(item))
@@ -73,14 +70,7 @@ namespace Game.UIControllers.ItemSelector.Components
 				return;
 			}
 			mItemScroller.SelectItem(item);
-			if (mOnItemSelected != null)
-			{
-				mOnItemSelected.Process(item);
-			}
-			if (mEquipOnSelect)
-			{
-				Close();
-			}
+			Close();
 		}
 	}
 }

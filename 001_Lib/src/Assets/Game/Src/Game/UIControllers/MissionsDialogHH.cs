@@ -10,16 +10,11 @@ namespace Assets.Game.Src.Game.UIControllers
 	{
 		private static readonly Logger log = Log.GetLoggerForClass(typeof(MissionsDialogHH));
 
-		private string mTab;
-		private string mMissionId;
-
 		/// <summary>
 		/// Opens the dialog at the tab ("active", ...) with the mission selected.
 		/// </summary>
 		public void Init(string tab, string missionId)
 		{
-			mTab = tab;
-			mMissionId = missionId;
 			log.Info("Missions opened at tab ", tab, ", mission ", missionId);
 		}
 	}

@@ -16,19 +16,16 @@ namespace Assets.Game.Src.Game.UIControllers.AccountLinking
 		[SerializeField]
 		private DialogButton mGoogleButton;
 
-		private AccountLinkType mLinkType;
-
 		private void Awake()
 		{
 			mGoogleButton.OnClicked = Call<GameObject>.Make(OnGooglePressed);
 		}
 
 		/// <summary>
-		/// Sets what the linking does with the guest's base.
+		/// Takes what the linking does with the guest's base, which is logged.
 		/// </summary>
 		public void Init(AccountLinkType linkType)
 		{
-			mLinkType = linkType;
 			log.Info("Account linking opened: ", linkType);
 		}
 
