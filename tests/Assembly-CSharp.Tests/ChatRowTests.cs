@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Game.Entity;
 using Game.UIControllers.ChatDialog;
 using Game.UIControllers.ChatDialog.Components;
@@ -22,7 +21,6 @@ namespace Tests
 	/// </summary>
 	public class ChatRowTests : IDisposable
 	{
-		const float FrameSeconds = 1.0f / 30.0f;
 		const string RowPrefab = "UIAssets/Prefabs/Chat/ChatRow.prefab";
 
 		readonly GameObject mList;
@@ -57,7 +55,7 @@ namespace Tests
 
 		static void Frames(int count)
 		{
-			PlayerLoop.Run(FrameSeconds, count);
+			PlayerLoop.Run(TestClient.FrameSeconds, count);
 		}
 
 		ChatRowController MakeRow(ChatMessageInfo message, ChatChannelType channel)

@@ -5,15 +5,11 @@ using System.IO;
 using System.Threading;
 using Assets.Game.Src.Game.UIControllers;
 using com.belvora.net.proto;
-using Game.Comms;
 using Game.UIControllers;
 using Game.UIControllers.BuyCoins;
 using Lib.Engine.Entity.UI.UIManagement;
 using MiniJSON;
-using UnityEngine;
 using Xunit;
-
-using Action = com.belvora.net.proto.Action;
 
 namespace Tests
 {
@@ -67,30 +63,16 @@ namespace Tests
 		GPFrameworkApiMessage OpenStore()
 		{
 			mClient.ServerSends("evt,coins,bc");
-			mClient.PumpUntil(() => UIManager.Inst.GetDialogPackageWithTag("Buy Coins") != null && UIManager.Inst.GetDialogPackageWithTag("Buy Coins").Dialog != null);
+			mClient.Opened("Buy Coins");
 			mStore = (BuyCoinsDialogController)UIManager.Inst.GetDialogPackageWithTag("Buy Coins").Dialog;
-			return FrameworkCall("GetCreditsBlock");
+			return mClient.ReadFrameworkCall("GetCreditsBlock");
 		}
 
 		/// <summary>The store showing the test's two blocks.</summary>
 		void OpenStoreWithBlocks()
 		{
-			Answer(OpenStore(), true, Blocks);
+			mClient.Answer(OpenStore(), true, Blocks);
 			mClient.PumpUntil(() => TestClient.FindInUI("Block2") != null);
-		}
-
-		GPFrameworkApiMessage FrameworkCall(string endpointId)
-		{
-			Action action = mClient.ReadFrame();
-			Assert.Equal((int)GPActions.GP_FRAMEWORK_API_MESSAGE, action.actionId);
-			GPFrameworkApiMessage message = (GPFrameworkApiMessage)GatewayConnection.Model.Deserialize(new MemoryStream(action.payload), null, typeof(GPFrameworkApiMessage));
-			Assert.Equal(endpointId, message.endpointId);
-			return message;
-		}
-
-		void Answer(GPFrameworkApiMessage call, bool success, string data)
-		{
-			mClient.Send(GPActions.GP_FRAMEWORK_API_RESPONSE, new GPFrameworkApiResponse { correlationId = call.correlationId, success = success, data = data });
 		}
 
 		/// <summary>Clicks the block and answers its payment start; the stand-in's purchase is
@@ -99,9 +81,9 @@ namespace Tests
 		{
 			TestClient.FindInUI("Block1").GetComponent<DialogButton>().OnClick();
 			Assert.False(BlocksShown);
-			GPFrameworkApiMessage put = FrameworkCall("PutGooglePayment");
+			GPFrameworkApiMessage put = mClient.ReadFrameworkCall("PutGooglePayment");
 			Assert.Equal(new Dictionary<string, object> { { "blockid", "1" }, { "transaction_id", "42" } }, Json.Deserialize(put.data));
-			Answer(put, true, paymentStart);
+			mClient.Answer(put, true, paymentStart);
 			Stopwatch clock = Stopwatch.StartNew();
 			while (!Logged.Contains("Got payment start response") && clock.ElapsedMilliseconds < 5000)
 			{
@@ -120,7 +102,7 @@ namespace Tests
 			GPFrameworkApiMessage call = OpenStore();
 			mClient.Frames(1);
 			Assert.Equal("Loading the store...", Status);
-			Answer(call, true, Blocks);
+			mClient.Answer(call, true, Blocks);
 			mClient.PumpUntil(() => TestClient.FindInUI("Block2") != null);
 
 			Assert.Equal("$0.99", TestClient.FindInUI("Block1").GetComponent<UILabel>().text);
@@ -151,14 +133,14 @@ namespace Tests
 			BuyBlock1("{\"developerPayload\":\"dp1\"}");
 			GoogleIABManager.RaisePurchaseSucceeded(new GooglePurchase { productId = "coins_100", developerPayload = "dp1", signature = "sig", originalJson = "{\"orderId\":\"o1\"}" });
 
-			GPFrameworkApiMessage post = FrameworkCall("PostGooglePayment");
+			GPFrameworkApiMessage post = mClient.ReadFrameworkCall("PostGooglePayment");
 			Assert.Equal(new Dictionary<string, object> { { "developerPayload", "dp1" }, { "signature", "sig" }, { "receipt", "{\"orderId\":\"o1\"}" } }, Json.Deserialize(post.data));
 			mClient.Frames(3);
 			Assert.Equal("Payment received, confirming...", Status);
 			Assert.DoesNotContain("Coin purchase", Logged);
 			Assert.DoesNotContain("consumeProduct", Logged);
 
-			Answer(post, true, "{\"productPrice\":\"0.99\"}");
+			mClient.Answer(post, true, "{\"productPrice\":\"0.99\"}");
 			mClient.PumpUntil(() => Logged.Contains("Coin purchase paid"));
 			Assert.Contains("GoogleIAB.consumeProduct coins_100", Logged);
 			Assert.Contains("Purchase pixels: 0.99", Logged);
@@ -171,7 +153,7 @@ namespace Tests
 		[Fact]
 		public void AFailedBlocksAnswerShowsTheStatusLabelAndNoBlocks()
 		{
-			Answer(OpenStore(), false, string.Empty);
+			mClient.Answer(OpenStore(), false, string.Empty);
 			mClient.PumpUntil(() => Status == "The store could not be loaded.");
 
 			Assert.Null(TestClient.FindInUI("Block1"));
@@ -194,7 +176,7 @@ namespace Tests
 			OpenStoreWithBlocks();
 			BuyBlock1("{\"developerPayload\":\"dp1\"}");
 			GoogleIABManager.RaisePurchaseSucceeded(new GooglePurchase { productId = "coins_100", developerPayload = "dp1", signature = "sig", originalJson = "{}" });
-			Answer(FrameworkCall("PostGooglePayment"), true, "{\"accepted\":true}");
+			mClient.Answer(mClient.ReadFrameworkCall("PostGooglePayment"), true, "{\"accepted\":true}");
 			mClient.PumpUntil(() => BlocksShown);
 
 			Assert.Equal("The payment failed.", Status);

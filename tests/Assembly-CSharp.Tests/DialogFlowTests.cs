@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Assets.Game.Src.Game.UIControllers;
 using Assets.Game.Src.Game.UIControllers.AccountLinking;
 using com.belvora.net.proto;
-using Game.Comms;
 using Game.Entity;
 using Game.UIControllers;
 using Game.UIControllers.StoreDialog;
 using Lib.Engine.Entity.UI;
 using Lib.Engine.Entity.UI.UIManagement;
-using Lib.Engine.GameData;
 using UnityEngine;
 using Xunit;
-
-using Action = com.belvora.net.proto.Action;
 
 namespace Tests
 {
@@ -39,18 +34,6 @@ namespace Tests
 		public void Dispose()
 		{
 			mClient.Dispose();
-		}
-
-		GameObject Opened(string tag)
-		{
-			mClient.PumpUntil(() => Dialog(tag) != null);
-			return Dialog(tag);
-		}
-
-		static GameObject Dialog(string tag)
-		{
-			DialogPackage package = UIManager.Inst.GetDialogPackageWithTag(tag);
-			return package == null || package.Dialog == null ? null : package.Dialog.gameObject;
 		}
 
 		void Press(GameObject dialog, string button)
@@ -79,18 +62,9 @@ namespace Tests
 			return null;
 		}
 
-		GPFrameworkApiMessage ReadFrameworkCall(string endpointId)
-		{
-			Action action = mClient.ReadFrame();
-			Assert.Equal((int)GPActions.GP_FRAMEWORK_API_MESSAGE, action.actionId);
-			GPFrameworkApiMessage call = (GPFrameworkApiMessage)GatewayConnection.Model.Deserialize(new MemoryStream(action.payload), null, typeof(GPFrameworkApiMessage));
-			Assert.Equal(endpointId, call.endpointId);
-			return call;
-		}
-
 		void Answer(GPFrameworkApiMessage call, bool success, string data)
 		{
-			mClient.Send(GPActions.GP_FRAMEWORK_API_RESPONSE, new GPFrameworkApiResponse { correlationId = call.correlationId, success = success, data = data });
+			mClient.Answer(call, success, data);
 			mClient.ServerSends("ctx,dialogFlowTests,{}");
 		}
 
@@ -101,28 +75,28 @@ namespace Tests
 		public void ARandomRelocationRunsFromTheQueryToTheVideo()
 		{
 			GameEventManager.Inst.QueryRelocate();
-			Assert.NotNull(Opened("RelocationBlocker"));
+			Assert.NotNull(mClient.Opened("RelocationBlocker"));
 			Assert.Equal("QueryRelocate", mClient.ReadCommand());
 
 			mClient.ServerSends("evt,base,sr,90,30,0,1,en_US,0");
-			GameObject relocation = Opened("Relocation");
-			Assert.Null(Dialog("RelocationBlocker"));
+			GameObject relocation = mClient.Opened("Relocation");
+			Assert.Null(TestClient.Dialog("RelocationBlocker"));
 			Assert.Equal("30", Text(relocation, "FreeTime"));
 			Assert.Equal("90", Text(relocation, "InstantTime"));
 
 			Press(relocation, "Random");
-			Assert.NotNull(Opened("RelocationBlocker"));
+			Assert.NotNull(mClient.Opened("RelocationBlocker"));
 			Assert.Equal("PurchaseRelocate", mClient.ReadCommand());
 			mClient.ServerSends("evt,base,rlm,1");
-			GameObject confirm = Opened("GenericPopup_relocateconfirm");
+			GameObject confirm = mClient.Opened("GenericPopup_relocateconfirm");
 			Assert.Equal("Relocate your base to a random location?", Text(confirm, "Message"));
 			Press(confirm, "ok");
 			Assert.Equal("RelocateRandom", mClient.ReadCommand());
 
 			mClient.ServerSends("evt,base,rlc,1");
-			mClient.PumpUntil(() => mLoaded.Contains("RelocationVid") && Dialog("RelocationVid") == null);
-			Assert.Null(Dialog("RelocationBlocker"));
-			Assert.Null(Dialog("Relocation"));
+			mClient.PumpUntil(() => mLoaded.Contains("RelocationVid") && TestClient.Dialog("RelocationVid") == null);
+			Assert.Null(TestClient.Dialog("RelocationBlocker"));
+			Assert.Null(TestClient.Dialog("Relocation"));
 			Assert.Equal(RootView.ViewType.Base, RootView.Inst.CurrentViewType);
 		}
 
@@ -130,21 +104,21 @@ namespace Tests
 		public void AFriendOnAPlanetTheServerKeepsIsTheRelocationTarget()
 		{
 			mClient.ServerSends("evt,base,sr,0,0,0,1,en_US,0");
-			Press(Opened("Relocation"), "Friends");
-			GPFrameworkApiMessage call = ReadFrameworkCall("GetFriendsData");
+			Press(mClient.Opened("Relocation"), "Friends");
+			GPFrameworkApiMessage call = mClient.ReadFrameworkCall("GetFriendsData");
 			Answer(call, true, "{\"friends\":[{\"nickname\":\"Ann_B\",\"userid\":\"u1\",\"location\":\"p3\",\"level\":5},"
 				+ "{\"nickname\":\"Cy\",\"userid\":\"u2\",\"location\":\"p4\",\"level\":2}]}");
 			Assert.Equal("FilterFriendsPlanetsListForRelocation,en_US p3,p4", mClient.ReadCommand());
 
 			mClient.ServerSends("evt,base,fpl,p3");
-			GameObject friends = Opened("RelocationFriends");
+			GameObject friends = mClient.Opened("RelocationFriends");
 			Assert.Equal("Ann B", Text(friends, "u1"));
 			Assert.Null(Text(friends, "u2"));
 			Press(friends, "u1");
-			Opened("RelocationBlocker");
+			mClient.Opened("RelocationBlocker");
 			Assert.Equal("PurchaseRelocate", mClient.ReadCommand());
 			mClient.ServerSends("evt,base,rlm,1");
-			GameObject confirm = Opened("GenericPopup_relocateconfirm");
+			GameObject confirm = mClient.Opened("GenericPopup_relocateconfirm");
 			Assert.Equal("Relocate your base to p3?", Text(confirm, "Message"));
 			Press(confirm, "ok");
 			Assert.Equal("Relocate,u1,p3", mClient.ReadCommand());
@@ -159,12 +133,12 @@ namespace Tests
 		{
 			mClient.ServerSends("ctx,instances.base,{\"Event\":\"" + (inEvent ? "true" : "false") + "\"}");
 			GameEventManager.Inst.QueryRelocate();
-			Opened("RelocationBlocker");
+			mClient.Opened("RelocationBlocker");
 
 			mClient.ServerSends(line);
-			Assert.Equal(message, Text(Opened("ErrorPopup_relocateinitfail"), "Message"));
-			Assert.Null(Dialog("RelocationBlocker"));
-			Assert.Null(Dialog("Relocation"));
+			Assert.Equal(message, Text(mClient.Opened("ErrorPopup_relocateinitfail"), "Message"));
+			Assert.Null(TestClient.Dialog("RelocationBlocker"));
+			Assert.Null(TestClient.Dialog("Relocation"));
 		}
 
 		[Fact]
@@ -172,15 +146,15 @@ namespace Tests
 		{
 			mClient.ServerSends("ctx,dialog.messagebox.fleetout,{\"title\":\"No\",\"message\":\"A fleet is out.\",\"buttons\":[{\"id\":\"ok\",\"label\":\"OK\"}]}");
 			GameEventManager.Inst.PurchaseRelocate();
-			Opened("RelocationBlocker");
+			mClient.Opened("RelocationBlocker");
 			Assert.Equal("PurchaseRelocate", mClient.ReadCommand());
 			mClient.ServerSends("evt,base,rlm,1");
-			Press(Opened("GenericPopup_relocateconfirm"), "ok");
+			Press(mClient.Opened("GenericPopup_relocateconfirm"), "ok");
 			Assert.Equal("RelocateRandom", mClient.ReadCommand());
 
 			mClient.ServerSends("evt,base,rlc,0,fleetout");
-			Assert.Equal("A fleet is out.", Text(Opened("GenericPopup_fleetout"), "Message"));
-			Assert.Null(Dialog("RelocationBlocker"));
+			Assert.Equal("A fleet is out.", Text(mClient.Opened("GenericPopup_fleetout"), "Message"));
+			Assert.Null(TestClient.Dialog("RelocationBlocker"));
 			Assert.DoesNotContain("RelocationVid", mLoaded);
 		}
 
@@ -189,14 +163,14 @@ namespace Tests
 		{
 			GameEventManager.Inst.SpawnRelocAllianceMemberSelector();
 
-			Assert.Equal("No allies available", Text(Opened("GenericPopup_noalliesavail"), "Title"));
+			Assert.Equal("No allies available", Text(mClient.Opened("GenericPopup_noalliesavail"), "Title"));
 		}
 
 		[Fact]
 		public void ANewUserSaleAnswerAddsTheNotificationWhoseClickAsksForTheCoinStore()
 		{
 			GameEventManager.Inst.CheckNUS();
-			Answer(ReadFrameworkCall("GetCreditsBlockTimer"), true, "{\"error\":0,\"timer_data\":{\"nus_time_remaining\":3600}}");
+			Answer(mClient.ReadFrameworkCall("GetCreditsBlockTimer"), true, "{\"error\":0,\"timer_data\":{\"nus_time_remaining\":3600}}");
 
 			Transform sale = TestClient.FindInUI("newuser");
 			Assert.NotNull(sale);
@@ -210,26 +184,26 @@ namespace Tests
 			mClient.ServerSends("ctx,instances.login,{\"primaryLoginType\":\"guest\"}");
 			GameEventManager.Inst.SpawnRelocFriendSelector();
 
-			Press(Opened("GenericPopup_PROMPT_TO_ACCOUNT_LINK"), "ok");
-			GameObject linking = Opened("Account Linking");
+			Press(mClient.Opened("GenericPopup_PROMPT_TO_ACCOUNT_LINK"), "ok");
+			GameObject linking = mClient.Opened("Account Linking");
 			Assert.NotNull(linking.GetComponent<AccountLinkingDialogController>());
 			Press(linking, "Google");
-			Assert.NotNull(Opened("LINK_TO_GOOGLE").GetComponent<LoginControllerGoogleOnly>());
+			Assert.NotNull(mClient.Opened("LINK_TO_GOOGLE").GetComponent<LoginControllerGoogleOnly>());
 		}
 
 		[Fact]
 		public void ReleaseNotesOpenWhatsNewButAFailedAnswerNothing()
 		{
 			GameEventManager.Inst.SpawnReleaseNotes("5");
-			GPFrameworkApiMessage call = ReadFrameworkCall("GetReleaseNotes");
+			GPFrameworkApiMessage call = mClient.ReadFrameworkCall("GetReleaseNotes");
 			Assert.Equal(new[] { "5" }, call.@params);
 			Answer(call, false, string.Empty);
 			mClient.Frames(3);
 			Assert.DoesNotContain("WhatsNew", mLoaded);
 
 			GameEventManager.Inst.SpawnReleaseNotes("6");
-			Answer(ReadFrameworkCall("GetReleaseNotes"), true, "{\"error\":0,\"releaseNotes\":{\"popupTitle\":\"Warp gates\",\"body\":\"Faster travel.\"}}");
-			GameObject whatsNew = Opened("WhatsNew");
+			Answer(mClient.ReadFrameworkCall("GetReleaseNotes"), true, "{\"error\":0,\"releaseNotes\":{\"popupTitle\":\"Warp gates\",\"body\":\"Faster travel.\"}}");
+			GameObject whatsNew = mClient.Opened("WhatsNew");
 			Assert.Equal("Warp gates", Text(whatsNew, "Title"));
 			Assert.Equal("Faster travel.", Text(whatsNew, "Body"));
 		}
@@ -238,14 +212,14 @@ namespace Tests
 		public void TheStoreNeedsFeatureEvents()
 		{
 			GameEventManager.Inst.SpawnStoreDialog("modules", "bp1");
-			GameObject disabled = Opened("GenericPopup_eventdisabled");
+			GameObject disabled = mClient.Opened("GenericPopup_eventdisabled");
 			Assert.Equal("Events are disabled at the moment.", Text(disabled, "Message"));
 			Press(disabled, "ok");
-			Assert.Null(Dialog("Store"));
+			Assert.Null(TestClient.Dialog("Store"));
 
 			mClient.ServerSends("ctx,instances.base.features,{\"events\":1}");
 			GameEventManager.Inst.SpawnStoreDialog("modules", "bp1");
-			Assert.NotNull(Opened("Store").GetComponent<StoreDialogController>());
+			Assert.NotNull(mClient.Opened("Store").GetComponent<StoreDialogController>());
 		}
 	}
 }

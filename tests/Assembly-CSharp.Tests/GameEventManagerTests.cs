@@ -1,12 +1,10 @@
 using System;
 using System.IO;
-using Game;
 using Game.Entity;
 using Game.UIControllers;
 using Game.UIControllers.BuyCoins;
 using Lib.Engine.Entity.UI.UIManagement;
 using Lib.Engine.GameData;
-using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -43,7 +41,7 @@ namespace Tests
 
 		DialogPackage OpenedDialog(string tag)
 		{
-			mClient.PumpUntil(() => UIManager.Inst.GetDialogPackageWithTag(tag) != null && UIManager.Inst.GetDialogPackageWithTag(tag).Dialog != null);
+			mClient.Opened(tag);
 			return UIManager.Inst.GetDialogPackageWithTag(tag);
 		}
 

@@ -1,28 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using System.Threading.Tasks;
-using com.belvora.net.proto;
-using Game.Comms;
-using Game.Comms.Base;
 using Game.Controllers;
 using Game.Controllers.Base;
 using Game.Controllers.Quest;
 using Game.Entity;
 using Lib.Core.Process;
-using Lib.Core.Utils;
 using Lib.Engine.Entity.UI;
-using Lib.Engine.GameData;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
-
-using Action = com.belvora.net.proto.Action;
 
 namespace Tests
 {
@@ -32,82 +18,17 @@ namespace Tests
 	/// </summary>
 	public class GameModelTests : IDisposable
 	{
-		const float FrameSeconds = 1.0f / 30.0f;
-
-		readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
-		readonly GatewayConnection mGateway = new GatewayConnection();
-		TcpClient mServer;
-		int mSent;
-
-		public GameModelTests()
-		{
-			PlayerLoop.Reset();
-			Context.Root.ClearData("instances");
-			new BaseGatewayConnection(mGateway);
-			mListener.Start();
-		}
+		readonly TestClient mClient = new TestClient();
 
 		public void Dispose()
 		{
-			if (mServer != null)
-			{
-				mServer.Dispose();
-			}
-			mListener.Stop();
-			Context.Root.ClearData("instances");
-			PlayerLoop.Reset();
-		}
-
-		/// <summary>
-		/// Sends the line as the gateway does and ticks the client until it has been handled.
-		/// </summary>
-		void ServerSends(string line)
-		{
-			if (mServer == null)
-			{
-				mGateway.Connect("localhost", ((IPEndPoint)mListener.LocalEndpoint).Port);
-				Task<TcpClient> accept = mListener.AcceptTcpClientAsync();
-				PumpUntil(() => accept.IsCompleted);
-				mServer = accept.Result;
-			}
-			++mSent;
-			Write(line);
-			Write("ctx,gameModelTests,{\"sent\":" + mSent + "}");
-			PumpUntil(() => Context.Root.GetValueOrElse("/gameModelTests.sent", 0) == mSent);
-		}
-
-		void Write(string line)
-		{
-			MemoryStream payload = new MemoryStream();
-			GatewayConnection.Model.Serialize(payload, new GPBaseResponse { msg = line });
-			Action action = new Action { handler = ActionHandler.GATEWAY, actionId = (int)GPActions.GP_BASE_RESPONSE, payload = payload.ToArray() };
-			GatewayConnection.Model.SerializeWithLengthPrefix(mServer.GetStream(), action, typeof(Action), PrefixStyle.Base128, 0);
-		}
-
-		void PumpUntil(Func<bool> done)
-		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!done() && clock.ElapsedMilliseconds < 5000)
-			{
-				mGateway.Update();
-				Thread.Sleep(5);
-			}
-			Assert.True(done(), "timed out");
-		}
-
-		static void Frames(int count)
-		{
-			for (int i = 0; i < count; ++i)
-			{
-				PlayerLoop.RunFrame(FrameSeconds);
-				Singleton<Scheduler>.Inst.Update(FrameSeconds);
-			}
+			mClient.Dispose();
 		}
 
 		[Fact]
 		public void ControllersAreTheGameDataTheServerSendsAndNewObjectsAreAnnounced()
 		{
-			ServerSends("ctx,instances,{\"base\":{\"class\":\"BaseController\",\"lastFeedReadTime\":1500,"
+			mClient.ServerSends("ctx,instances,{\"base\":{\"class\":\"BaseController\",\"lastFeedReadTime\":1500,"
 				+ "\"m1\":{\"class\":\"ModuleController\",\"building\":\"build\"},\"notes\":{\"a\":1},"
 				+ "\"missions\":{\"class\":\"MissionsController\",\"M7\":{\"state\":\"claim\"}}}}");
 
@@ -124,7 +45,7 @@ namespace Tests
 
 			List<string> added = new List<string>();
 			baseControl.OnNewBaseObject += obj => added.Add(obj.Id);
-			ServerSends("ctx,instances.base,{\"s1\":{\"class\":\"BaseShipController\"},\"m1\":{\"building\":\"edit\"}}");
+			mClient.ServerSends("ctx,instances.base,{\"s1\":{\"class\":\"BaseShipController\"},\"m1\":{\"building\":\"edit\"}}");
 
 			Assert.Same(baseControl, RootView.Inst.BaseControl);
 			Assert.Equal(new[] { "s1" }, added);
@@ -134,7 +55,7 @@ namespace Tests
 		[Fact]
 		public void ReturningToBaseShowsTheBaseViewWhoseControllerIsTheBaseThenRunsTheCall()
 		{
-			ServerSends("ctx,instances,{\"base\":{\"class\":\"BaseController\"}}");
+			mClient.ServerSends("ctx,instances,{\"base\":{\"class\":\"BaseController\"}}");
 			RootView.Inst.RequestView(RootView.ViewType.Planet, "p3", null);
 			Assert.Null(RootView.Inst.CurrentController);
 			List<string> calls = new List<string>();
@@ -159,14 +80,14 @@ namespace Tests
 				0.0f, "Base", 20, Call.Make<string>(calls.Add, "research"));
 			int closed = 0;
 			research.OnClose += () => ++closed;
-			Frames(2);
+			mClient.Frames(2);
 			Assert.Equal("NotificationNUS(Clone)", sale.transform.GetChild(0).name);
 			Assert.Equal("NotificationItem(Clone)", research.transform.GetChild(0).name);
 
 			sale.OnClick();
 			research.OnClick();
 			research.OnClick();
-			Frames(1);
+			mClient.Frames(1);
 
 			Assert.Equal(new[] { "sale", "research" }, calls);
 			Assert.True(sale.HasBeenRead);
@@ -174,7 +95,7 @@ namespace Tests
 			Assert.Equal(1, hud.transform.childCount);
 
 			manager.RemoveAllNotificationsByType("NewUser");
-			Frames(1);
+			mClient.Frames(1);
 			Assert.Equal(0, hud.transform.childCount);
 		}
 	}

@@ -46,12 +46,6 @@ namespace Tests
 		const string TwoBoxes = ",\"b1\":{\"class\":\"MysteryBoxController\",\"type\":\">!/objects.box_gold\"},"
 			+ "\"b2\":{\"class\":\"MysteryBoxController\",\"type\":\">!/objects.box_small\"}";
 
-		GameObject Opened(string tag)
-		{
-			mClient.PumpUntil(() => UIManager.Inst.GetDialogPackageWithTag(tag) != null && UIManager.Inst.GetDialogPackageWithTag(tag).Dialog != null);
-			return UIManager.Inst.GetDialogPackageWithTag(tag).Dialog.gameObject;
-		}
-
 		static List<string> Labels(Transform rows, string label)
 		{
 			List<string> texts = new List<string>();
@@ -68,7 +62,7 @@ namespace Tests
 			SendBase(TwoBoxes);
 			MysteryBoxController box = RootView.Inst.BaseControl.FindObj<MysteryBoxController>("b1");
 			UIManager.Inst.QueueDialog("MysteryBoxInfo", InfoPrefab, Call<GameObject>.Make(dialog => dialog.GetComponent<MysteryBoxInfoPopup>().Init(box, string.Empty)), 40, 0);
-			Transform popup = Opened("MysteryBoxInfo").transform;
+			Transform popup = mClient.Opened("MysteryBoxInfo").transform;
 			Transform rows = StoreMenuTests.Child(popup, "Contents/List/Table/Rows");
 			Assert.Equal("RequestMysteryBoxInfo,box_gold", mClient.ReadCommand());
 			Assert.True(StoreMenuTests.Child(popup, "Open").gameObject.activeSelf);
@@ -91,7 +85,7 @@ namespace Tests
 		{
 			SendBase(TwoBoxes);
 			GameEventManager.Inst.SpawnOpenAllBoxesPopup();
-			Transform popup = Opened("MysteryUnboxAll").transform;
+			Transform popup = mClient.Opened("MysteryUnboxAll").transform;
 			Assert.Equal("RequestOpenAll", mClient.ReadCommand());
 			Assert.Equal("Opening 2 boxes...", StoreMenuTests.Child(popup, "0/Loading").GetComponent<UILabel>().text);
 			Assert.Equal(0, Context.Root.GetValueOrElse("/dialog.allBoxesPopup.state", -1));
@@ -121,7 +115,7 @@ namespace Tests
 		{
 			SendBase(TwoBoxes);
 			GameEventManager.Inst.SpawnOpenAllBoxesPopup();
-			Opened("MysteryUnboxAll");
+			mClient.Opened("MysteryUnboxAll");
 			mClient.Frames((int)((WaitSeconds - 1f) / TestClient.FrameSeconds));
 			Assert.NotNull(UIManager.Inst.GetDialogPackageWithTag("MysteryUnboxAll"));
 

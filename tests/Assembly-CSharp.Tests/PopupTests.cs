@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Game;
 using Game.UIControllers;
 using Lib.Core.Process;
@@ -18,7 +17,6 @@ namespace Tests
 	/// </summary>
 	public class PopupTests : IDisposable
 	{
-		const float FrameSeconds = 1.0f / 30.0f;
 		const string PopupPrefab = "UIAssets/Prefabs/UI/Popups/GenericPopupDialog.prefab";
 		const string PopupTag = "GenericPopup_test";
 
@@ -46,7 +44,7 @@ namespace Tests
 
 		static void Frames(int count)
 		{
-			PlayerLoop.Run(FrameSeconds, count);
+			PlayerLoop.Run(TestClient.FrameSeconds, count);
 		}
 
 		void OnLoaded(GameObject popup)

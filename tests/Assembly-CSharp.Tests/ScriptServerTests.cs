@@ -1,26 +1,19 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using com.belvora.net.proto;
-using Game.Comms;
-using Game.Comms.Base;
+using Game.Entity;
 using Lib.Core.Process;
-using Lib.Core.Utils;
 using Lib.Engine.Entity.UI.UIManagement;
 using Lib.Engine.GameData;
 using Lib.Engine.Script;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
-
-using Action = com.belvora.net.proto.Action;
 
 namespace Tests
 {
@@ -45,27 +38,20 @@ namespace Tests
 	/// </summary>
 	public class ScriptServerTests : IDisposable
 	{
-		const float FrameSeconds = 1.0f / 30.0f;
 		static readonly string ScriptDialog = Path.Combine(TestFolder(), "Prefabs", "ScriptDialog.prefab");
 
 		readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
-		readonly TcpListener mGatewayListener = new TcpListener(IPAddress.Loopback, 0);
-		readonly GatewayConnection mGateway = new GatewayConnection();
 		TcpClient mScriptClient;
 		StreamReader mReader;
-		NetworkStream mGatewayStream;
+		readonly TestClient mClient;
 
 		public ScriptServerTests()
 		{
-			PlayerLoop.Reset();
-			TestClient.Renew<UIManager>();
-			TestClient.Renew<Scheduler>();
 			TestClient.Renew<ScriptServer>();
 			TestClient.Renew<ScriptManager>();
-			new GameObject("Game").AddComponent<Game.Game>();
+			mClient = new TestClient();
 			mListener.Start();
-			mGatewayListener.Start();
-			ScriptServer.Inst.Init("7", "localhost:" + Port(mListener), new BaseGatewayConnection(mGateway));
+			ScriptServer.Inst.Init("7", "localhost:" + Port(mListener), RootView.Inst.BaseComms);
 		}
 
 		public void Dispose()
@@ -74,13 +60,8 @@ namespace Tests
 			{
 				mScriptClient.Dispose();
 			}
-			if (mGatewayStream != null)
-			{
-				mGatewayStream.Dispose();
-			}
 			mListener.Stop();
-			mGatewayListener.Stop();
-			PlayerLoop.Reset();
+			mClient.Dispose();
 			// The other tests' frames tick a script server that was never started.
 			TestClient.Renew<ScriptServer>();
 			TestClient.Renew<ScriptManager>();
@@ -96,24 +77,9 @@ namespace Tests
 			return ((IPEndPoint)listener.LocalEndpoint).Port;
 		}
 
-		/// <summary>
-		/// Runs frames of the given length, and ticks the test's gateway, until done.
-		/// </summary>
-		void PumpUntil(Func<bool> done, float frameSeconds = FrameSeconds)
+		T Pump<T>(Task<T> task, float frameSeconds = TestClient.FrameSeconds)
 		{
-			Stopwatch clock = Stopwatch.StartNew();
-			while (!done() && clock.ElapsedMilliseconds < 5000)
-			{
-				PlayerLoop.RunFrame(frameSeconds);
-				mGateway.Update();
-				Thread.Sleep(5);
-			}
-			Assert.True(done(), "timed out");
-		}
-
-		T Pump<T>(Task<T> task, float frameSeconds = FrameSeconds)
-		{
-			PumpUntil(() => task.IsCompleted, frameSeconds);
+			mClient.PumpUntil(() => task.IsCompleted, frameSeconds);
 			return task.Result;
 		}
 
@@ -156,27 +122,6 @@ namespace Tests
 			return Pump(ReadAnswer(lines));
 		}
 
-		void ConnectGateway()
-		{
-			mGateway.Connect("localhost", Port(mGatewayListener));
-			mGatewayStream = Pump(mGatewayListener.AcceptTcpClientAsync()).GetStream();
-			Assert.Equal((int)GPActions.GP_HELLO_WORLD, ReadGatewayFrame().actionId);
-		}
-
-		Action ReadGatewayFrame()
-		{
-			NetworkStream stream = mGatewayStream;
-			return Pump(Task.Run(() => (Action)GatewayConnection.Model.DeserializeWithLengthPrefix(stream, null, typeof(Action), PrefixStyle.Base128, 0)));
-		}
-
-		void SendGatewayLine(string msg)
-		{
-			MemoryStream payload = new MemoryStream();
-			GatewayConnection.Model.Serialize(payload, new GPBaseResponse { msg = msg });
-			Action action = new Action { handler = ActionHandler.GATEWAY, actionId = (int)GPActions.GP_BASE_RESPONSE, payload = payload.ToArray() };
-			GatewayConnection.Model.SerializeWithLengthPrefix(mGatewayStream, action, typeof(Action), PrefixStyle.Base128, 0);
-		}
-
 		[Fact]
 		public void ConnectsWithItsMockIdAndAnswersACommand()
 		{
@@ -201,7 +146,7 @@ namespace Tests
 			Accept();
 			GameObject dialog = null;
 			UIManager.Inst.QueueDialog("script", ScriptDialog, Call<GameObject>.Make(loaded => dialog = loaded), 40, 0);
-			PumpUntil(() => dialog != null);
+			mClient.PumpUntil(() => dialog != null);
 			ScriptTestButton button = dialog.GetComponentsInChildren<ScriptTestButton>(false)[0];
 
 			Assert.Equal("Press|OK", Type("oi ~ScriptDialog/Button!UILabel.text", 2));
@@ -218,7 +163,7 @@ namespace Tests
 			Task<string> answer = ReadAnswer(2);
 			for (int i = 0; i < 30; ++i)
 			{
-				PlayerLoop.RunFrame(FrameSeconds);
+				PlayerLoop.RunFrame(TestClient.FrameSeconds);
 				Thread.Sleep(5);
 			}
 			Assert.False(answer.IsCompleted);
@@ -231,27 +176,23 @@ namespace Tests
 		[Fact]
 		public void BaseDebugCommandReachesTheGateway()
 		{
-			ConnectGateway();
 			Accept();
 
 			Assert.Equal("OK|OK", Type("bs add coins 100", 2));
 
-			Action frame = ReadGatewayFrame();
-			GPBaseMessage message = (GPBaseMessage)GatewayConnection.Model.Deserialize(new MemoryStream(frame.payload), null, typeof(GPBaseMessage));
-			Assert.Equal("DebugCommand,add coins 100", message.msg);
+			Assert.Equal("DebugCommand,add coins 100", mClient.ReadCommand());
 		}
 
 		[Fact]
 		public void ScriptLineFromTheGatewayIsDispatched()
 		{
-			ConnectGateway();
 			Accept();
 			GameObject target = new GameObject("ScriptTarget");
 			target.transform.SetParent(UIManager.Inst.UIRoot.transform, false);
 
-			SendGatewayLine("crs,ss,1,unknown,0,sos,~ScriptTarget.name Feed,News");
+			mClient.Send(GPActions.GP_BASE_RESPONSE, new GPBaseResponse { msg = "crs,ss,1,unknown,0,sos,~ScriptTarget.name Feed,News" });
 
-			PumpUntil(() => target.name == "Feed,News");
+			mClient.PumpUntil(() => target.name == "Feed,News");
 		}
 
 		[Fact]

@@ -67,19 +67,9 @@ namespace Tests
 			return TestClient.FindInUI(name);
 		}
 
-		/// <summary>The object of that name below the parent, searched depth first; null if none.</summary>
 		static Transform Find(Transform parent, string name)
 		{
-			for (int i = 0; i < parent.childCount; ++i)
-			{
-				Transform child = parent.GetChild(i);
-				Transform found = child.name == name ? child : Find(child, name);
-				if (found != null)
-				{
-					return found;
-				}
-			}
-			return null;
+			return TestClient.Find(parent, name);
 		}
 
 		/// <summary>
@@ -96,9 +86,9 @@ namespace Tests
 		/// </summary>
 		GameObject Opened(string tag)
 		{
-			mClient.PumpUntil(() => UIManager.Inst.GetDialogPackageWithTag(tag) != null && UIManager.Inst.GetDialogPackageWithTag(tag).Dialog != null);
+			GameObject dialog = mClient.Opened(tag);
 			mClient.Frames(3);
-			return UIManager.Inst.GetDialogPackageWithTag(tag).Dialog.gameObject;
+			return dialog;
 		}
 
 		/// <summary>
@@ -199,26 +189,17 @@ namespace Tests
 				"500_Ship_Special", "550_Base_Special", "600_Ship_Weapon", "650_Base_Weapon" }, ChildNamesInOrder(Find(dialog.transform, "Grid")));
 		}
 
-		[Fact]
-		public void AnItemRestrictedToAnotherHullCategoryIsNotListed()
+		[Theory]
+		[InlineData("laser001", "laser002")] // laser002 is restricted to another hull category
+		[InlineData("laser004", "laser003")] // laser003's blueprint has no pieces
+		public void TheDetailsListOnlyItemsTheHullMayTake(string listed, string notListed)
 		{
 			OpenShipFactory();
 			Click(Find(Find("w1"), "laser001"));
 
-			List<string> listed = ItemsOf(Find("Details").gameObject);
-			Assert.Contains("laser001", listed);
-			Assert.DoesNotContain("laser002", listed);
-		}
-
-		[Fact]
-		public void ABlueprintItemIsListedOnlyWithPiecesOfItsBlueprint()
-		{
-			OpenShipFactory();
-			Click(Find(Find("w1"), "laser001"));
-
-			List<string> listed = ItemsOf(Find("Details").gameObject);
-			Assert.DoesNotContain("laser003", listed);
-			Assert.Contains("laser004", listed);
+			List<string> items = ItemsOf(Find("Details").gameObject);
+			Assert.Contains(listed, items);
+			Assert.DoesNotContain(notListed, items);
 		}
 	}
 }

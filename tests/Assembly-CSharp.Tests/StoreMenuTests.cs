@@ -42,12 +42,6 @@ namespace Tests
 				+ "\"market\":{\"class\":\"ItemMarketController\",\"cat\":{\"w\":{\"key\":\"weapons\",\"visType\":\"weapons\",\"sortOrder\":2,\"hasNew\":1}}}}}");
 		}
 
-		GameObject Opened(string tag)
-		{
-			mClient.PumpUntil(() => UIManager.Inst.GetDialogPackageWithTag(tag) != null && UIManager.Inst.GetDialogPackageWithTag(tag).Dialog != null);
-			return UIManager.Inst.GetDialogPackageWithTag(tag).Dialog.gameObject;
-		}
-
 		/// <summary>The object at the path of names below the parent.</summary>
 		internal static Transform Child(Transform parent, string path)
 		{
@@ -69,7 +63,7 @@ namespace Tests
 		{
 			SendBase("0");
 			UIManager.Inst.QueueDialog(StoreMenuInitData());
-			Transform rows = Child(Opened("StoreMenu").transform, "1/Table/Rows");
+			Transform rows = Child(mClient.Opened("StoreMenu").transform, "1/Table/Rows");
 			Assert.Equal("Store", mClient.ReadCommand());
 
 			mClient.ServerSends("ctx,dialog.StoreMenu,{\"storePages\":[{\"type\":\"bp\",\"sortOrder\":3},{\"type\":\"coins\",\"sortOrder\":1}]}");
@@ -88,7 +82,7 @@ namespace Tests
 			UICamera.FakePress(rows.GetChild(0).position, () => { });
 			Assert.Equal("CoinStore", mClient.ReadCommand());
 			mClient.ServerSends("evt,coins,bc");
-			Assert.IsType<BuyCoinsDialogController>(Opened("Buy Coins").GetComponent<BuyCoinsDialogController>());
+			Assert.IsType<BuyCoinsDialogController>(mClient.Opened("Buy Coins").GetComponent<BuyCoinsDialogController>());
 		}
 
 		[Fact]
@@ -97,7 +91,7 @@ namespace Tests
 			SendBase("1");
 			UIManager.Inst.QueueDialog(StoreMenuInitData());
 
-			Assert.NotNull(Opened("GenericPopup_buaim"));
+			Assert.NotNull(mClient.Opened("GenericPopup_buaim"));
 			Assert.Null(UIManager.Inst.GetDialogPackageWithTag("StoreMenu"));
 		}
 	}

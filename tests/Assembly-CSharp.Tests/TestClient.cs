@@ -57,7 +57,7 @@ namespace Tests
 			mServer.ReadTimeout = 5000;
 			// The hello, sent once the client has handled its connect.
 			PumpUntil(() => mServer.DataAvailable);
-			ReadFrame();
+			Assert.Equal((int)GPActions.GP_HELLO_WORLD, ReadFrame().actionId);
 		}
 
 		public void Dispose()
@@ -102,18 +102,50 @@ namespace Tests
 		/// <summary>The next command line the client sends to the server.</summary>
 		public string ReadCommand()
 		{
-			Action action = ReadFrame();
-			Assert.Equal((int)GPActions.GP_BASE_MESSAGE, action.actionId);
-			return ((GPBaseMessage)GatewayConnection.Model.Deserialize(new MemoryStream(action.payload), null, typeof(GPBaseMessage))).msg;
+			return Read<GPBaseMessage>(GPActions.GP_BASE_MESSAGE).msg;
 		}
 
-		public void PumpUntil(Func<bool> done)
+		/// <summary>The next framework call the client sends, which must be to that endpoint.</summary>
+		public GPFrameworkApiMessage ReadFrameworkCall(string endpointId)
+		{
+			GPFrameworkApiMessage call = Read<GPFrameworkApiMessage>(GPActions.GP_FRAMEWORK_API_MESSAGE);
+			Assert.Equal(endpointId, call.endpointId);
+			return call;
+		}
+
+		public void Answer(GPFrameworkApiMessage call, bool success, string data)
+		{
+			Send(GPActions.GP_FRAMEWORK_API_RESPONSE, new GPFrameworkApiResponse { correlationId = call.correlationId, success = success, data = data });
+		}
+
+		T Read<T>(GPActions actionId)
+		{
+			Action action = ReadFrame();
+			Assert.Equal((int)actionId, action.actionId);
+			return (T)GatewayConnection.Model.Deserialize(new MemoryStream(action.payload), null, typeof(T));
+		}
+
+		/// <summary>The loaded dialog with the tag; null while there is none.</summary>
+		public static GameObject Dialog(string tag)
+		{
+			DialogPackage package = UIManager.Inst.GetDialogPackageWithTag(tag);
+			return package == null || package.Dialog == null ? null : package.Dialog.gameObject;
+		}
+
+		/// <summary>Pumps until the dialog with the tag is loaded, and returns it.</summary>
+		public GameObject Opened(string tag)
+		{
+			PumpUntil(() => Dialog(tag) != null);
+			return Dialog(tag);
+		}
+
+		public void PumpUntil(Func<bool> done, float frameSeconds = FrameSeconds)
 		{
 			Stopwatch clock = Stopwatch.StartNew();
 			while (!done() && clock.ElapsedMilliseconds < 5000)
 			{
 				Gateway.Update();
-				PlayerLoop.RunFrame(FrameSeconds);
+				PlayerLoop.RunFrame(frameSeconds);
 				Thread.Sleep(2);
 			}
 			Assert.True(done(), "timed out");
@@ -130,7 +162,8 @@ namespace Tests
 			return Find(UIRoot.list[0].transform, name);
 		}
 
-		static Transform Find(Transform parent, string name)
+		/// <summary>The object of that name below the parent, searched depth first; null if none.</summary>
+		public static Transform Find(Transform parent, string name)
 		{
 			for (int i = 0; i < parent.childCount; ++i)
 			{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using Game.Entity;
 using Game.UIControllers;
@@ -20,7 +19,6 @@ namespace Tests
 	/// </summary>
 	public class UIManagerTests : IDisposable
 	{
-		const float FrameSeconds = 1.0f / 30.0f;
 		static readonly string TestDialog = Path.Combine(TestFolder(), "Prefabs", "TestDialog.prefab");
 
 		readonly UIManager mUI;
@@ -49,7 +47,7 @@ namespace Tests
 
 		static void Frames(int count)
 		{
-			PlayerLoop.Run(FrameSeconds, count);
+			PlayerLoop.Run(TestClient.FrameSeconds, count);
 		}
 
 		void Queue(string tag, int priority, int subPriority)
