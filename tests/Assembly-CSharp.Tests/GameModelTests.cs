@@ -98,5 +98,24 @@ namespace Tests
 			mClient.Frames(1);
 			Assert.Equal(0, hud.transform.childCount);
 		}
+
+		[Fact]
+		public void ShownNotificationsEachTakeTheirOwnClickAndCloseUpWhenOneCloses()
+		{
+			HUDNotificationManager manager = RootView.Inst.NotificationManager;
+			List<string> calls = new List<string>();
+			foreach (string key in new[] { "a", "b", "c" })
+			{
+				manager.AddNotification("Player", key, key, key, true, false, true, false, 0.0f, "Base", 1, Call.Make<string>(calls.Add, key));
+			}
+			mClient.Frames(1);
+			Vector3 secondSpot = TestClient.FindInUI("b").position;
+
+			UICamera.FakePress(secondSpot, () => { });
+			mClient.Frames(1);
+			UICamera.FakePress(secondSpot, () => { });
+
+			Assert.Equal(new[] { "b", "c" }, calls);
+		}
 	}
 }

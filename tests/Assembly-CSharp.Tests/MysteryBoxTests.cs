@@ -81,6 +81,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AFifthRowsInfoOpensTheItemsTextsProcessedAgainstTheItem()
+		{
+			mClient.ServerSends("ctx,objects,{\"laser001\":{\"type\":\"laser001\",\"name\":\"Laser\",\"level\":\"2\",\"description\":\"Fires [level:L] beams\"}}");
+			SendBase(TwoBoxes);
+			MysteryBoxController box = RootView.Inst.BaseControl.FindObj<MysteryBoxController>("b1");
+			UIManager.Inst.QueueDialog("MysteryBoxInfo", InfoPrefab, Call<GameObject>.Make(dialog => dialog.GetComponent<MysteryBoxInfoPopup>().Init(box, string.Empty)), 40, 0);
+			Transform popup = mClient.Opened("MysteryBoxInfo").transform;
+			mClient.ReadCommand();
+			string coins = "{\"path\":\"objects.coins\",\"itemType\":\"Coins\",\"max\":10},";
+			mClient.ServerSends("ctx,instances.base.mysteryBoxInfo.box_gold,{\"contents\":[" + coins + coins + coins + coins
+				+ "{\"path\":\"objects.laser001\",\"itemType\":\"Item\",\"max\":1}]}");
+			mClient.Frames(1);
+
+			UICamera.FakePress(StoreMenuTests.Child(popup, "Contents/List/Table/Rows").GetChild(4).position + new Vector3(150f, 0f, 0f), () => { });
+			mClient.Frames(2);
+			Assert.NotNull(TestClient.Dialog("MysteryBoxInfo"));
+			UIManager.Inst.CloseDialogWithTag("MysteryBoxInfo");
+			GameObject info = mClient.Opened("GenericPopup_ItemInfo");
+
+			Assert.Equal("Fires II beams", StoreMenuTests.Child(info.transform, "Message").GetComponent<UILabel>().text);
+		}
+
+		[Fact]
 		public void OpenAllListsTheRewardsByRarityThenInventoryOrder()
 		{
 			SendBase(TwoBoxes);

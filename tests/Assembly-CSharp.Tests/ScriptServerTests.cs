@@ -174,6 +174,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AWaitThatTimedOutIsDroppedSoTheNextWaitGetsItsOwnAnswer()
+		{
+			Context.Root["scriptTests.wait"] = "loading";
+			Accept();
+			Send("waitForContextExpectedValue scriptTests.wait ready");
+			Assert.Equal("ERR", Pump(ReadAnswer(1), 1.0f));
+			Send("wd");
+			Task<string> answer = ReadAnswer(2);
+			for (int i = 0; i < 30; ++i)
+			{
+				PlayerLoop.RunFrame(TestClient.FrameSeconds);
+				Thread.Sleep(5);
+			}
+
+			Context.Root["scriptTests.wait"] = "ready";
+			mClient.Frames(3);
+			UIManager.Inst.QueueDialog("script", ScriptDialog, Call<GameObject>.Make(loaded => { }), 40, 0);
+
+			Assert.Equal("script|OK", Pump(answer));
+		}
+
+		[Fact]
 		public void BaseDebugCommandReachesTheGateway()
 		{
 			Accept();

@@ -86,6 +86,11 @@ namespace Lib.Engine.Script
 			RespondWith("ReadyDebug");
 		}
 
+		public override void DropWait()
+		{
+			mSuspendReason = SuspendReason.None;
+		}
+
 		public static float ToFloat(string s)
 		{
 			float f = 0f;

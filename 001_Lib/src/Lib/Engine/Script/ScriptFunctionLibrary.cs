@@ -28,6 +28,13 @@ namespace Lib.Engine.Script
 			return ScriptUpdateState.Running;
 		}
 
+		/// <summary>
+		/// The wait ended unanswered: forget what the instance was suspended for.
+		/// </summary>
+		public virtual void DropWait()
+		{
+		}
+
 		protected void Register(string name, Action function)
 		{
 			mInstance.Register(name, 0, args => function());

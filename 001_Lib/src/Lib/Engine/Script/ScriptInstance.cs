@@ -74,6 +74,18 @@ namespace Lib.Engine.Script
 			mSuspended = true;
 		}
 
+		/// <summary>
+		/// Ends the suspension with no result; each library drops what it was waiting for.
+		/// </summary>
+		public void DropWait()
+		{
+			mSuspended = false;
+			foreach (ScriptFunctionLibrary library in mLibraries)
+			{
+				library.DropWait();
+			}
+		}
+
 		public void Update(float dt)
 		{
 			if (!mSuspended)

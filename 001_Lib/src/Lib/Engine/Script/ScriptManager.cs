@@ -56,6 +56,18 @@ namespace Lib.Engine.Script
 			}
 		}
 
+		/// <summary>
+		/// Ends the wait of the instance with that id unanswered: its comms has answered for it.
+		/// </summary>
+		public void DropWait(string id)
+		{
+			ScriptInstance instance;
+			if (mInstances.TryGetValue(id, out instance))
+			{
+				instance.DropWait();
+			}
+		}
+
 		public void Update(float dt)
 		{
 			foreach (ScriptInstance instance in mInstances.Values)

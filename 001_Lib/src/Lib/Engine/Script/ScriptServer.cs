@@ -312,6 +312,8 @@ namespace Lib.Engine.Script {
                     // Cleared after running so one callback fires for one timeout only.
                     onTimeout = null;
                 }
+                // The wait that timed out is dropped, so it answers no later command.
+                Singleton<ScriptManager>.Inst.DropWait("ss");
                 Send("ERR");
                 // Reset so the next dispatched command is not treated as waiting.
                 isWaiting = false;

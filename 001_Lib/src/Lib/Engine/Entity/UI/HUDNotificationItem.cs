@@ -12,6 +12,8 @@ namespace Lib.Engine.Entity.UI
         private HUDNotificationManager mManager;
         private string mNoteType;
         private string mKey;
+        private string mTitle;
+        private string mBody;
         private Call mOnClick;
         private bool mCloseOnClick;
         private bool mClosed;
@@ -39,13 +41,34 @@ namespace Lib.Engine.Entity.UI
             get { return mKey; }
         }
 
-        internal void Init(HUDNotificationManager manager, string noteType, string key, Call onClick, bool closeOnClick)
+        internal void Init(HUDNotificationManager manager, string noteType, string key, string title, string body,
+            Call onClick, bool closeOnClick)
         {
             mManager = manager;
             mNoteType = noteType;
             mKey = key;
+            mTitle = title;
+            mBody = body;
             mOnClick = onClick;
             mCloseOnClick = closeOnClick;
+        }
+
+        /// <summary>
+        /// Shows the title and body on the labels named Title and Body of its prefab's object.
+        /// </summary>
+        internal void ShowTexts(GameObject look)
+        {
+            foreach (UILabel label in look.GetComponentsInChildren<UILabel>(true))
+            {
+                if (label.name == "Title")
+                {
+                    label.text = mTitle;
+                }
+                else if (label.name == "Body")
+                {
+                    label.text = mBody;
+                }
+            }
         }
 
         /// <summary>

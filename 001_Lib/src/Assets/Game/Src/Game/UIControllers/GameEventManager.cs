@@ -1507,9 +1507,9 @@ namespace Assets.Game.Src.Game.UIControllers
 		/// </summary>
 		public void SpawnItemInfoPopup(string path)
 		{
-			AddPopupDialog("ItemInfo",
-			               StringUtil.EmptyStringBuilder.Append("[").Append(path).Append(".name]").ToString(),
-			               StringUtil.EmptyStringBuilder.Append("[").Append(path).Append(".description]").ToString(),
+			// The texts are processed against the item, so their own templates read its values.
+			Context item = Context.Root.Get(path);
+			AddPopupDialog("ItemInfo", item.Process("[name]"), item.Process("[description]"),
 			               GenericPopupDialogController.OkButtonSetup(GenericPopupDialogController.ButtonType.GenBlue),
 			               null,
 			               true);
