@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
@@ -182,11 +183,9 @@ namespace Tests
 			Assert.Equal("ERR", Pump(ReadAnswer(1), 1.0f));
 			Send("wd");
 			Task<string> answer = ReadAnswer(2);
-			for (int i = 0; i < 30; ++i)
-			{
-				PlayerLoop.RunFrame(TestClient.FrameSeconds);
-				Thread.Sleep(5);
-			}
+			// Until wd waits: the socket's reads may lag the frames.
+			FieldInfo state = typeof(ScriptServer).GetField("mState", BindingFlags.NonPublic | BindingFlags.Instance);
+			mClient.PumpUntil(() => state.GetValue(ScriptServer.Inst).ToString() == "Waiting");
 
 			Context.Root["scriptTests.wait"] = "ready";
 			mClient.Frames(3);
