@@ -56,13 +56,21 @@ namespace Tests
 			return texts;
 		}
 
-		[Fact]
-		public void TheInfoPopupFillsWhenItsBoxInfoArrivesAndIgnoresAnotherBoxs()
+		/// <summary>
+		/// Sends the base with its two boxes and opens the info popup on the gold one.
+		/// </summary>
+		Transform OpenInfoPopupOnTheGoldBox()
 		{
 			SendBase(TwoBoxes);
 			MysteryBoxController box = RootView.Inst.BaseControl.FindObj<MysteryBoxController>("b1");
 			UIManager.Inst.QueueDialog("MysteryBoxInfo", InfoPrefab, Call<GameObject>.Make(dialog => dialog.GetComponent<MysteryBoxInfoPopup>().Init(box, string.Empty)), 40, 0);
-			Transform popup = mClient.Opened("MysteryBoxInfo").transform;
+			return mClient.Opened("MysteryBoxInfo").transform;
+		}
+
+		[Fact]
+		public void TheInfoPopupFillsWhenItsBoxInfoArrivesAndIgnoresAnotherBoxs()
+		{
+			Transform popup = OpenInfoPopupOnTheGoldBox();
 			Transform rows = StoreMenuTests.Child(popup, "Contents/List/Table/Rows");
 			Assert.Equal("RequestMysteryBoxInfo,box_gold", mClient.ReadCommand());
 			Assert.True(StoreMenuTests.Child(popup, "Open").gameObject.activeSelf);
@@ -84,10 +92,7 @@ namespace Tests
 		public void AFifthRowsInfoOpensTheItemsTextsProcessedAgainstTheItem()
 		{
 			mClient.ServerSends("ctx,objects,{\"laser001\":{\"type\":\"laser001\",\"name\":\"Laser\",\"level\":\"2\",\"description\":\"Fires [level:L] beams\"}}");
-			SendBase(TwoBoxes);
-			MysteryBoxController box = RootView.Inst.BaseControl.FindObj<MysteryBoxController>("b1");
-			UIManager.Inst.QueueDialog("MysteryBoxInfo", InfoPrefab, Call<GameObject>.Make(dialog => dialog.GetComponent<MysteryBoxInfoPopup>().Init(box, string.Empty)), 40, 0);
-			Transform popup = mClient.Opened("MysteryBoxInfo").transform;
+			Transform popup = OpenInfoPopupOnTheGoldBox();
 			mClient.ReadCommand();
 			string coins = "{\"path\":\"objects.coins\",\"itemType\":\"Coins\",\"max\":10},";
 			mClient.ServerSends("ctx,instances.base.mysteryBoxInfo.box_gold,{\"contents\":[" + coins + coins + coins + coins
