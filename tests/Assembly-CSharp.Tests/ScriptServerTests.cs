@@ -217,11 +217,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void UnknownCommandAnswersErr()
+		public void UnknownCommandsAndCommandsThatFailAnswerErr()
 		{
 			Accept();
 
 			Assert.Equal("ERR", Type("noSuchCommand 1 2", 1));
+			// A name is no number to compare.
+			Assert.Equal("ERR|OK", Type("waitForParameter ~Toasts.name 5 <", 2));
 		}
 
 		[Fact]
@@ -232,6 +234,7 @@ namespace Tests
 
 			Assert.Equal("Vega|OK", Type("ps [/scriptTests.title]", 2));
 			Assert.Equal("null path|OK", Type("oi Button", 2));
+			Assert.Equal("null object|OK", Type("mei 5000 5000", 2));
 		}
 
 		[Fact]

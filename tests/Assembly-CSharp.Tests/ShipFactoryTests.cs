@@ -6,6 +6,8 @@ using Game.Controllers.Base;
 using Game.Entity;
 using Game.Entity.Base;
 using Game.UIControllers.ManageModuleDialog;
+using Game.UIControllers.ManageModuleDialog.Components.Handheld;
+using Game.UIControllers.ShipFactoryDialog.Components.Handheld;
 using Game.UIControllers.TBar.Components;
 using Lib.Core.Process;
 using Lib.Engine.Entity.UI.UIManagement;
@@ -122,6 +124,14 @@ namespace Tests
 		public void AnItemClickedInTheSelectorIsEquippedInTheSelectedShipSlot()
 		{
 			OpenShipFactory();
+			// No slot is selected yet: the inventory opens nothing and the best item is placed nowhere.
+			Click(Find("Inventory"));
+			HandheldShipFactoryDetails details = Find("Details").GetComponent<HandheldShipFactoryDetails>();
+			details.EquipHighestLevelItem("laser");
+			mClient.Frames(3);
+			Assert.Null(UIManager.Inst.GetDialogPackageWithTag("ItemSelector"));
+			Assert.False(details.enabled);
+
 			Click(Find("w2"));
 			Click(Find(Opened("ItemSelector").transform, "laser001"));
 
@@ -137,6 +147,11 @@ namespace Tests
 				Call<GameObject>.Make(dialog => dialog.GetComponent<ManageModuleV2Controller>().Init(Base.FindObj<EditModuleController>("em1"))), 50, 10);
 			mClient.PumpUntil(() => Find("b1") != null);
 			mClient.Frames(3);
+			// No slot is selected yet: the best item is placed nowhere.
+			HandheldManageModuleDetails details = Find("Details").GetComponent<HandheldManageModuleDetails>();
+			details.EquipHighestLevelItem("mgun");
+			mClient.Frames(3);
+			Assert.False(details.enabled);
 			Click(Find("b1"));
 			Click(Find(Opened("ItemSelector").transform, "mgun001"));
 

@@ -10,6 +10,7 @@ namespace Lib.Engine.Descriptor
     using Newtonsoft.Json;
     using System;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Runtime.InteropServices;
     using UnityEngine;
 
@@ -281,19 +282,19 @@ namespace Lib.Engine.Descriptor
             /// <summary>
             /// The text form is "Umin,Vmin,Umax,Vmax,HotspotX,HotspotY". U and V alternate here,
             /// unlike the field order. With fewer than 6 parts the struct is left unchanged.
-            /// Convert.ToSingle parses using the current culture.
+            /// Numbers are read and written in the invariant culture, with a '.' decimal point.
             /// </summary>
             public void FromString(string str)
             {
                 string[] split = str.Split(new char[] { ',' });
                 if (split.Length >= 6)
                 {
-                    this.Umin = Convert.ToSingle(split[0]);
-                    this.Vmin = Convert.ToSingle(split[1]);
-                    this.Umax = Convert.ToSingle(split[2]);
-                    this.Vmax = Convert.ToSingle(split[3]);
-                    this.HotspotX = Convert.ToSingle(split[4]);
-                    this.HotspotY = Convert.ToSingle(split[5]);
+                    this.Umin = Convert.ToSingle(split[0], CultureInfo.InvariantCulture);
+                    this.Vmin = Convert.ToSingle(split[1], CultureInfo.InvariantCulture);
+                    this.Umax = Convert.ToSingle(split[2], CultureInfo.InvariantCulture);
+                    this.Vmax = Convert.ToSingle(split[3], CultureInfo.InvariantCulture);
+                    this.HotspotX = Convert.ToSingle(split[4], CultureInfo.InvariantCulture);
+                    this.HotspotY = Convert.ToSingle(split[5], CultureInfo.InvariantCulture);
                 }
             }
 
@@ -301,7 +302,7 @@ namespace Lib.Engine.Descriptor
             {
                 // Writes the same order with a trailing comma. Splitting that gives 7 parts, and
                 // the empty last part is ignored by FromString.
-                return (this.Umin.ToString() + "," + this.Vmin.ToString() + "," + this.Umax.ToString() + "," + this.Vmax.ToString() + "," + this.HotspotX.ToString() + "," + this.HotspotY.ToString() + ",");
+                return (this.Umin.ToString(CultureInfo.InvariantCulture) + "," + this.Vmin.ToString(CultureInfo.InvariantCulture) + "," + this.Umax.ToString(CultureInfo.InvariantCulture) + "," + this.Vmax.ToString(CultureInfo.InvariantCulture) + "," + this.HotspotX.ToString(CultureInfo.InvariantCulture) + "," + this.HotspotY.ToString(CultureInfo.InvariantCulture) + ",");
             }
         }
 

@@ -89,6 +89,7 @@ namespace Lib.Engine.Descriptor
             this.Layers = serializer.SerializeArrayOfClasses<Layer>(this.Layers);
             this.BackgroundSize.Val = serializer.SerializeVec2(this.BackgroundSize.Val);
             this.MinRadius = serializer.SerializeFloat(this.MinRadius);
+            this.MaxRadius = serializer.SerializeFloat(this.MaxRadius);
             this.XOffset = serializer.SerializeFloat(this.XOffset);
             this.YOffset = serializer.SerializeFloat(this.YOffset);
             this.DistanceMultiplier = serializer.SerializeFloat(this.DistanceMultiplier);

@@ -274,7 +274,7 @@ namespace Lib.Engine.Descriptor
                 this.Time = serializer.SerializeFloat(this.Time);
                 this.Width = serializer.SerializeFloat(this.Width);
                 this.Height = serializer.SerializeFloat(this.Height);
-                this.AngleRad = serializer.SerializeFloat(this.Angle);
+                this.Angle = serializer.SerializeFloat(this.Angle);
                 this.Color.r = serializer.SerializeByte(this.Color.r);
                 this.Color.g = serializer.SerializeByte(this.Color.g);
                 this.Color.b = serializer.SerializeByte(this.Color.b);

@@ -42,7 +42,9 @@ namespace Lib.Engine.Descriptor
             /// These bits are recomputed by InitSpriteAtlasInstance, so Reset clears them before it
             /// runs again.
             /// </summary>
-            FlagsToClearOnReset = RandomScale |
+            FlagsToClearOnReset = RandomOffset |
+                                  RandomScale |
+                                  RandomRotation |
                                   RandomLifeTime |
                                   ShieldEffect,
         }
@@ -207,10 +209,9 @@ namespace Lib.Engine.Descriptor
             float uWidth = (spriteInfo.Umax - spriteInfo.Umin) / (float)this.GridX;
             float vHeight = (spriteInfo.Vmax - spriteInfo.Vmin) / (float)this.GridY;
 
-            // When Mirrored, numUvs already counts twice the frames and is then doubled again, so
-            // the array holds four times the frame count. Only the first two quarters are filled.
+            // When Mirrored, numUvs counts the frames twice: the normal run, then the mirrored one.
             int numUvs = this.GridX * this.GridY * (this.Mirrored ? 2 : 1);
-            this.UVs = new Vector4[this.Mirrored ? numUvs * 2 : numUvs];
+            this.UVs = new Vector4[numUvs];
             int index = 0;
             for (int y = 0; y < this.GridY; ++y)
             {

@@ -14,6 +14,7 @@ namespace Lib.Engine.Entity
         #region Variables
 
         private GfxDisplay mBackground;
+        private bool mDisposed;
 
         #endregion
         
@@ -34,6 +35,12 @@ namespace Lib.Engine.Entity
 
         private void OnDisplayLoaded(GfxDisplay disp)
         {
+            if (mDisposed)
+            {
+                // The entity went before its display came: the display is released at once.
+                disp.Dispose();
+                return;
+            }
             BackgroundDescr d = Descr as BackgroundDescr; 
             mBackground = disp;
 
@@ -59,6 +66,7 @@ namespace Lib.Engine.Entity
 
         public override void Dispose()
         {
+            mDisposed = true;
             MeshDispose();
             base.Dispose();
         }

@@ -148,11 +148,15 @@ namespace Lib.Engine.Script
 				}
 				return ScriptUpdateState.Running;
 
-			// ObtainCurrentParameterValue may respond with "ERR" first. The comparison below can
-			// then overwrite that result with "True" in the same frame, because the last
-			// RespondWith wins.
+			// ObtainCurrentParameterValue may respond with an error first (the path is not
+			// found, or the value is no number for an ordered comparison); that answer stands and
+			// no comparison is made.
 			case SuspendReason.WaitForParameterToEqualValue:
 				ObtainCurrentParameterValue();
+				if (mSuspendReason != SuspendReason.WaitForParameterToEqualValue)
+				{
+					return ScriptUpdateState.Running;
+				}
 				switch(this.mCurrentTargetComparison)
 				{
 				// "==" compares the raw strings, so non-numeric values work with it. The other

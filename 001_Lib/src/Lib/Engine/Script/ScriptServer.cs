@@ -175,7 +175,7 @@ namespace Lib.Engine.Script {
             // Returns to the state saved on entering Waiting before replying, so the next queued
             // command can be dispatched.
             SwitchToPrev();
-            Send("ERR");
+            Send("OK");
         }
 
         public void ReturnScriptVariable(string id, string responseId, string data) {
@@ -277,8 +277,9 @@ namespace Lib.Engine.Script {
                     }
 
                     // Cleared before dispatch so that a Wait() call made during Dispatch is seen
-                    // afterwards and the reply is deferred.
+                    // afterwards and the reply is deferred, with only its own timeout callback.
                     isWaiting = false;
+                    onTimeout = null;
                     cmdStr = string.Join(",", cmd.tokens);
                     log.Info("[", mState, "] Dispatch[", cmdStr, "]");
                     if (Singleton<ScriptManager>.Inst.Dispatch(cmd.tokens)) {

@@ -29,7 +29,7 @@ namespace Game.UIControllers.ChatDialog.Components
 		/// x and y have one to three each. For example, "1234,56,7" gives groups 1234, 56 and 7.
 		/// Only the first match in a message becomes a link.
 		/// </summary>
-		private static readonly Regex LOCATION_HYPERLINK_EXP = new Regex(@"(\d{3,})\,(\d{1,3})\,(\d{1,3})", RegexOptions.Singleline);
+		private static readonly Regex LOCATION_HYPERLINK_EXP = new Regex(@"([0-9]{3,})\,([0-9]{1,3})\,([0-9]{1,3})", RegexOptions.Singleline);
 		#endregion
 
 		#region Private Serialised Field
@@ -145,6 +145,7 @@ namespace Game.UIControllers.ChatDialog.Components
 			// Rows are reused, so any link state from an earlier message is cleared before the new
 			// one is set up.
 			BodyCollider.enabled = false;
+			ScrollViewEnabled(false);
 			mHyperlinkMatch = null;
 			mMessageInfo = info;
 			
@@ -227,7 +228,7 @@ namespace Game.UIControllers.ChatDialog.Components
 			if(mMessageInfo.MessageType == ChatMessageType.Chat)
 			{
 				getSize(BodyLabel);
-				if(!mMessageInfo.Player.IsLocalPlayer && mController != null && mController.IgnoreIconEnabled)
+				if(!mMessageInfo.Player.IsLocalPlayer && !mMessageInfo.Announcement && mController != null && mController.IgnoreIconEnabled)
 				{
 					// The ignore button's space is counted under the same conditions used to show
 					// it. A hidden button does not add height.

@@ -1629,9 +1629,8 @@ namespace Assets.Game.Src.Game.UIControllers
 		#region Guest Upgrade
 		/// <summary>
 		/// Spawns the upgrade prompt when the level passes a threshold. Example: previous 4, new 11
-		/// crosses 5 and 10. Each crossing overwrites the field and registers a new process, so
-		/// with two crossings the first one is no longer referenced. Only one spawner is allowed
-		/// while it is active.
+		/// crosses 5 and 10, which registers one process for the first crossing. Only one spawner
+		/// is allowed while it is active.
 		/// </summary>
 		public void OnGuestLevelUp(int level)
 		{
@@ -1652,6 +1651,7 @@ namespace Assets.Game.Src.Game.UIControllers
 						log.Info("OnGuestLevelUp. Matched Trigger Level. Current Level: ", level, " matched prompt level: ", promptLevel);
 						mGuestUpgradeSpawnerProcess = new global::Game.UIControllers.AccountLinking.GuestUpgradeSpawnerProcess(Call.Make(PromptUserToUpgradeFromGuest));
 						Scheduler.Inst.Register(mGuestUpgradeSpawnerProcess);
+						break;
 					}
 				}
 			}

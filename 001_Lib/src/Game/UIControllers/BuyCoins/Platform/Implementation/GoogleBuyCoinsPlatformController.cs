@@ -114,8 +114,8 @@ namespace Game.UIControllers.BuyCoins.Platform.Implementation
 		{
 			log.Error("Billing not supported for Google, error: ", error);
 
-			// Passing null tells the dialog that loading failed. mBuyCoinsCallback is set only in
-			// OnBlocksLoaded, so this needs the block response to have arrived first.
+			// Passing null tells the dialog that loading failed. mBuyCoinsCallback is set once the
+			// blocks are asked for (LoadBlocks), so the dialog hears it even before they arrive.
 			mPurchaseStatusLabel = Context.Root.Process("[/s.purchase_not_supported]");
 			mBuyCoinsData = null;
 			mBuyCoinsCallback.Process(mBuyCoinsData);
@@ -123,6 +123,7 @@ namespace Game.UIControllers.BuyCoins.Platform.Implementation
 
 		public override void LoadBlocks(Call<FrameworkTopupFullDescr> callback)
 		{
+			mBuyCoinsCallback = callback;
 			Singleton<RootView>.Inst.FrameworkComms.GetCreditsBlock(Call<FrameworkResponse>.Make(OnBlocksLoaded, callback));
 			mPurchaseStatusLabel = Context.Root.Process("[/s.purchase_load_belvora]");
 		}

@@ -111,9 +111,9 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
                         mItemScroller.SelectItem(item);
                     }
 
-                    // Needs a selected slot: the deferred path reads it without a null check, and
-                    // an occupied slot is left untouched.
-                    if (mCurrentSelectedItemSlot.Occupied == null)
+                    // Only an empty selected slot is filled; with no slot selected (a slot group
+                    // was set since) or an occupied one, nothing is placed.
+                    if (mCurrentSelectedItemSlot != null && mCurrentSelectedItemSlot.Occupied == null)
                         AddItemToSlot(item);
 
                     mUpdateItem = false;

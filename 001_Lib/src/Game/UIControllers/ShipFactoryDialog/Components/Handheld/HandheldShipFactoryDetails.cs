@@ -152,9 +152,9 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 					
 
 
-					// Assumes a slot is selected; an empty slot is filled with the found item, an
-					// occupied one is left as is.
-					if (mCurrentSelectedItemSlot.Occupied == null)
+					// An empty selected slot is filled with the found item; an occupied one is left
+					// as is, and with no slot selected nothing is filled.
+					if (mCurrentSelectedItemSlot != null && mCurrentSelectedItemSlot.Occupied == null)
 					{
 						AddItemToSlot(item);
 					}
@@ -691,9 +691,15 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 			}
 		}
 
+		/// <summary>
+		/// The selector lists the selected slot's items, so with no slot selected it is not opened.
+		/// </summary>
 		public void OnInventoryButtonPressed()
 		{
-			SpawnItemSelector(false);
+			if (CurrentSelectedItemSlot != null)
+			{
+				SpawnItemSelector(false);
+			}
 		}
 
 	}
