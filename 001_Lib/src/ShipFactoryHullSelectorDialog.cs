@@ -6,6 +6,6 @@ using Lib.Engine.Entity.UI.UIManagement;
 /// <summary>
 /// Empty internal class with no members.
 /// </summary>
-internal class SHipFactoryHullSelectorDialog
+internal class ShipFactoryHullSelectorDialog
 {
 }
