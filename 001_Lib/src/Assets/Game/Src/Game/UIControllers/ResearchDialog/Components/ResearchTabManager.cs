@@ -21,44 +21,44 @@ namespace Assets.Game.Src.Game.UIControllers.ResearchDialog.Components
 
         protected override string SetSlotSortingName(CategoryFilterTab tab)
         {
-            string fil = tab.Filter.ToString();
+            string filter = tab.Filter.ToString();
 
-            bool fileContainsBase = fil.Contains("Base");
+            bool filterContainsBase = filter.Contains("Base");
 
             // A filter matching no keyword gets only "_" plus the filter, for example "_Misc".
             System.Text.StringBuilder labelBuilder = Lib.Core.Utils.StringUtil.EmptyStringBuilder;
-            if (fil.Contains("Hull"))
+            if (filter.Contains("Hull"))
             {
                 labelBuilder.Append(mHull);
             }
-            else if (fil.Contains("Armor"))
+            else if (filter.Contains("Armor"))
             {
-                if (fileContainsBase)
+                if (filterContainsBase)
                     labelBuilder.Append(mArmor + 50);
                 else
                     labelBuilder.Append(mArmor);
             }
-            else if (fil.Contains("Cargo"))
+            else if (filter.Contains("Cargo"))
             {
                 labelBuilder.Append(mCargo);
             }
-            else if (fil.Contains("Shield"))
+            else if (filter.Contains("Shield"))
             {
-                if (fileContainsBase)
+                if (filterContainsBase)
                     labelBuilder.Append(mShield + 50);
                 else
                     labelBuilder.Append(mShield);
             }
-            else if (fil.Contains("Special"))
+            else if (filter.Contains("Special"))
             {
-                if (fileContainsBase)
+                if (filterContainsBase)
                     labelBuilder.Append(mSpecial + 50);
                 else
                     labelBuilder.Append(mSpecial);
             }
-            else if (fil.Contains("Weapon"))
+            else if (filter.Contains("Weapon"))
             {
-                if (fileContainsBase)
+                if (filterContainsBase)
                     labelBuilder.Append(mWeapons + 50);
                 else
                     labelBuilder.Append(mWeapons);
@@ -66,7 +66,7 @@ namespace Assets.Game.Src.Game.UIControllers.ResearchDialog.Components
 
             // For filter "ArmorBase" the key is "250_ArmorBase".
             labelBuilder.Append('_');
-            labelBuilder.Append(fil);
+            labelBuilder.Append(filter);
 
             return labelBuilder.ToString();
         }

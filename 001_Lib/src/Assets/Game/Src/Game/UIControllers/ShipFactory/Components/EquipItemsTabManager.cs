@@ -19,34 +19,34 @@ namespace Assets.Game.Src.Game.UIControllers.ShipFactory.Components
 
         protected override string SetSlotSortingName(global::Game.UIControllers.TBar.Components.CategoryFilterTab tab)
         {
-            string fil = tab.Filter.ToString();
+            string filter = tab.Filter.ToString();
 
             System.Text.StringBuilder labelBuilder = Lib.Core.Utils.StringUtil.EmptyStringBuilder;
 
-            if (fil.Contains("Armor"))
+            if (filter.Contains("Armor"))
             {
                 labelBuilder.Append(mArmor);
             }
-            else if (fil.Contains("Cargo"))
+            else if (filter.Contains("Cargo"))
             {
                 labelBuilder.Append(mCargo);
             }
-            else if (fil.Contains("Shield"))
+            else if (filter.Contains("Shield"))
             {
                 labelBuilder.Append(mShield);
             }
-            else if (fil.Contains("Special"))
+            else if (filter.Contains("Special"))
             {
                 labelBuilder.Append(mSpecial);
             }
-            else if (fil.Contains("Weapon"))
+            else if (filter.Contains("Weapon"))
             {
                 labelBuilder.Append(mWeapons);
             }
 
             // For filter "Weapon" the key is "100_Weapon"; unmatched filters start with "_".
             labelBuilder.Append('_');
-            labelBuilder.Append(fil);
+            labelBuilder.Append(filter);
 
             return labelBuilder.ToString();
         }
