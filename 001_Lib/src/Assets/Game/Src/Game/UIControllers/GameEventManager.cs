@@ -670,7 +670,7 @@ namespace Assets.Game.Src.Game.UIControllers
 					break;
 				case EVENT_UPGRADECOMPLETE:			//Facility
 					{
-						string moduleDBSubstitution = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[objects.").Append (eventTokens [3]).Append (".tag]").ToString ());
+						string moduleTag = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[objects.").Append (eventTokens [3]).Append (".tag]").ToString ());
 						Context feedContext = Context.Root.Get("dialog.notificationController.feedBuilder");
 						feedContext.ClearData("name");
 						feedContext.ClearData("level");
@@ -679,7 +679,7 @@ namespace Assets.Game.Src.Game.UIControllers
 
 						// Upgrades whose tag is "Outpost" use the bridge feed text; the
 						// notification and sound are the same for both branches.
-						if (moduleDBSubstitution == "Outpost") {		//Base Level Up
+						if (moduleTag == "Outpost") {		//Base Level Up
 							if (addToFeed) {
 								FeedManager.AddFeedData ("Building", feedContext.Process ("[/s.feed_BridgeUpgradeComplete]"), timeInLong, Call.Make<string>(OnClosePlayerSettingsAndLocateModule, controllerId));
 							}
@@ -732,10 +732,10 @@ namespace Assets.Game.Src.Game.UIControllers
 					break;
 				case EVENT_MODULEEDITCOMPLETE: //Edit Module Complete
 					{
-						string moduleDBSubstitution = Context.Root.Process(StringUtil.EmptyStringBuilder.Append("[objects.").Append(eventTokens[3]).Append(".name]").ToString());
+						string moduleName = Context.Root.Process(StringUtil.EmptyStringBuilder.Append("[objects.").Append(eventTokens[3]).Append(".name]").ToString());
 						Context feedContext = Context.Root.Get("dialog.notificationController.feedBuilder");
 						feedContext.ClearData("name");
-						feedContext["name"] = moduleDBSubstitution;
+						feedContext["name"] = moduleName;
 
 						// Module refits raise a notification but never add a feed entry.
 						if (isRead == false) {
@@ -753,9 +753,9 @@ namespace Assets.Game.Src.Game.UIControllers
 				case EVENT_NEW_TIMED_MISSION:
 					{
 						if (isRead == false) {
-							string mPath = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[missions.").Append (eventTokens [4]).Append (".name]").ToString ());
+							string missionName = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[missions.").Append (eventTokens [4]).Append (".name]").ToString ());
 							HUDNotificationManager.AddNotification("Mission", "DailyMission",
-							                                       Context.Root.Process ("[/s.notification_DailyMission_upper]"), mPath,
+							                                       Context.Root.Process ("[/s.notification_DailyMission_upper]"), missionName,
 							                                       true, false, true, false, time, "Base,Planet,Sector", 4, Call.Make<string>(OnNewDailyMissionClick, eventTokens [4]));
 						}
 					}
@@ -808,10 +808,10 @@ namespace Assets.Game.Src.Game.UIControllers
 					break;
 				case EVENT_CONSTRUCTIONCOMPLETE:			//Ship
 					{
-						string shipDBSubstitution = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[instances.base.").Append (eventTokens [3]).Append (".type.name]").ToString ());
+						string shipName = Context.Root.Process (StringUtil.EmptyStringBuilder.Append ("[instances.base.").Append (eventTokens [3]).Append (".type.name]").ToString ());
 						Context feedContext = Context.Root.Get("dialog.notificationController.feedBuilder");
 						feedContext.ClearData("name");
-						feedContext["name"] = shipDBSubstitution;
+						feedContext["name"] = shipName;
 						if (addToFeed) {
 							FeedManager.AddFeedData ("Ship", feedContext.Process ("[/s.feed_ShipComplete]"), timeInLong, Call.Make(OnConstructionCompleteFeedClick));
 						}
@@ -834,9 +834,9 @@ namespace Assets.Game.Src.Game.UIControllers
 
 							// The positional return sound plays only in the base view.
 							if (mInitialPersistentEventsReceived && CurrentView is BaseView) {
-								SoundInitParams sp = Singleton<AudioEngine>.Inst.GetSoundFromBankName ("uifleetreturned", fleet);
-								sp.SetPos (Singleton<AudioEngine>.Inst.ListenerPosition);
-								Singleton<AudioEngine>.Inst.Play (sp);
+								SoundInitParams soundParams = Singleton<AudioEngine>.Inst.GetSoundFromBankName ("uifleetreturned", fleet);
+								soundParams.SetPos (Singleton<AudioEngine>.Inst.ListenerPosition);
+								Singleton<AudioEngine>.Inst.Play (soundParams);
 							}
 
 							// Uses Time.time instead of the server time, so the notification is
@@ -1066,14 +1066,14 @@ namespace Assets.Game.Src.Game.UIControllers
                 break;
             case EVENT_MISSION_PRIZE_SHIP_AWARDED:
                 string prizeShipPath = StringUtil.EmptyStringBuilder.Append("/objects.").Append(eventTokens[3]).ToString();
-                Call constCallBack = Call.Make(OnConstructionCompleteClick);
+                Call constructionCallBack = Call.Make(OnConstructionCompleteClick);
                 string shipAwardedText = Context.Root.Process("[/s.dialog_firstweekrewards_shipawarded_visual_title_value]");
                 if(isRead == false)
                 {
                     HUDNotificationManager.AddNotification("Reward","FWRReward_" + eventTokens[3],
                         shipAwardedText,
                         string.Empty,
-                        true,false,true,false,time,"Base",2, constCallBack, "UIAssets/Prefabs/UI/HUD/NotificationItemFWR.prefab", prizeShipPath,string.Empty);
+                        true,false,true,false,time,"Base",2, constructionCallBack, "UIAssets/Prefabs/UI/HUD/NotificationItemFWR.prefab", prizeShipPath,string.Empty);
                 }
                 if (addToFeed)
                 {
@@ -1088,7 +1088,7 @@ namespace Assets.Game.Src.Game.UIControllers
                         if (prizeContext.TryGetValue<string>("name", out prizeName))
                         {
                             prizeName = prizeContext.Process(prizeName);
-                            FeedManager.AddFeedData("FirstWeekRetention", StringUtil.EmptyStringBuilder.Append(shipAwardedText).Append(": ").Append(prizeName).ToString(), timeInLong, constCallBack, prizeShipPath);
+                            FeedManager.AddFeedData("FirstWeekRetention", StringUtil.EmptyStringBuilder.Append(shipAwardedText).Append(": ").Append(prizeName).ToString(), timeInLong, constructionCallBack, prizeShipPath);
                         }
                     }
                 }
@@ -1197,7 +1197,7 @@ namespace Assets.Game.Src.Game.UIControllers
 			}
 		}
 
-		private void OnAcceptMissingModuleClick(GameObject g)
+		private void OnAcceptMissingModuleClick(GameObject button)
 		{
 
 		}
@@ -1241,26 +1241,26 @@ namespace Assets.Game.Src.Game.UIControllers
                     
 	    }
 		
-		private void OnNewDailyMissionClick(string mId)
+		private void OnNewDailyMissionClick(string missionId)
 		{
 			if((CurrentViewType == RootView.ViewType.Base && (CurrentView is BaseView)) ||
 			   (CurrentViewType == RootView.ViewType.Planet && (CurrentView is PlanetView)) ||
 			   (CurrentViewType == RootView.ViewType.Sector && (CurrentView is SectorView)))
 			{
-				SpawnMissionsDialog(mId);
+				SpawnMissionsDialog(missionId);
 			}
 		}
 
-		private void OnMissionCompleteClick(string mId)
+		private void OnMissionCompleteClick(string missionId)
 		{
 			if ((CurrentViewType == RootView.ViewType.Base && CurrentView is BaseView) ||
 				(CurrentViewType == RootView.ViewType.Planet && (CurrentView is PlanetView)) ||
 				(CurrentViewType == RootView.ViewType.Sector && (CurrentView is SectorView)))
 			{
-				SpawnMissionsDialog(mId);
+				SpawnMissionsDialog(missionId);
 			}
 
-			string popupMessageKey = StringUtil.EmptyStringBuilder.Append("Mission").Append(mId).ToString();
+			string popupMessageKey = StringUtil.EmptyStringBuilder.Append("Mission").Append(missionId).ToString();
 			// Only the first matching item is dropped from the list; the HUD item itself is closed
 			// by the notification manager's own click handling.
 			for(int i = 0; i < mMissionItems.Count; i++)
@@ -1348,8 +1348,8 @@ namespace Assets.Game.Src.Game.UIControllers
 
 		public void SpawnStoreDialog (string tab, string blueprintId)
 		{
-			GameFeatureController gfc = this.BaseController.GameFeatures;
-			if (gfc != null && gfc.IsEnabled ("events"))
+			GameFeatureController gameFeatures = this.BaseController.GameFeatures;
+			if (gameFeatures != null && gameFeatures.IsEnabled ("events"))
 			{
 				Singleton<UIManager>.Inst.QueueDialog ("Store", "UIAssets/Prefabs/ConstructDialog/ConstructDialog.prefab", Call<GameObject>.Make<string, string> (OnStoreDialogLoaded, tab, blueprintId), 50, 10);
 			}
@@ -1841,8 +1841,7 @@ namespace Assets.Game.Src.Game.UIControllers
 		public void HandleReceivedFilteredPlanetListForRelocation(string[] tokens)
 		{
 			// Split the returned ids into the format id_location,[id_location,], to allow easy name lookup in the context.
-			var
-				strb = new StringBuilder();
+			var planetIdList = new StringBuilder();
 			
 			// With fewer than 3 tokens nothing is called, so no dialog opens and the blocker is
 			// left as is.
@@ -1851,14 +1850,14 @@ namespace Assets.Game.Src.Game.UIControllers
 				// Player has valid planet ids to relocate to.	
 				for (int i = 2; i < tokens.Length; ++i)
 				{
-					strb.Append(tokens[i]);
+					planetIdList.Append(tokens[i]);
 					if (i <= tokens.Length - 1)
 					{
-						strb.Append(",");
+						planetIdList.Append(",");
 					}
 				}
 				
-				GenerateFriendsList(strb.ToString());
+				GenerateFriendsList(planetIdList.ToString());
 			}
 		}
 		
@@ -2056,12 +2055,12 @@ namespace Assets.Game.Src.Game.UIControllers
 				string targetPlanetId = string.Empty;
 				string targetLocation = string.Empty;
 				Context relocateContext = Context.Root.Get("/dialog.relocate");
-				string relType = "random";
-				relType = relocateContext.GetValueOrElse("target.type", relType);
+				string targetType = "random";
+				targetType = relocateContext.GetValueOrElse("target.type", targetType);
 				relocateContext.TryGetValue("target.id", out targetPlanetId);
 				relocateContext.TryGetValue("target.location", out targetLocation);
 				
-				if(relType == "random")
+				if(targetType == "random")
 				{
 					BaseComms.RelocateRandom();
 				}
@@ -2098,9 +2097,9 @@ namespace Assets.Game.Src.Game.UIControllers
 		
 		private void OnRelocateAnimationLoad(GameObject go)
 		{
-			RelocationVideo reloc = go.GetComponent< RelocationVideo > ();
-			DebugUtils.Assert(reloc != null,"Unable to find component: RelocationVideo");
-			reloc.Init();
+			RelocationVideo relocationVideo = go.GetComponent< RelocationVideo > ();
+			DebugUtils.Assert(relocationVideo != null,"Unable to find component: RelocationVideo");
+			relocationVideo.Init();
 		}
 		
 		private void RequestFriendsData()
@@ -2146,10 +2145,10 @@ namespace Assets.Game.Src.Game.UIControllers
                 {
                     var memberContext = member.CurrentContext;
                     int culled;
-                    string n,loc;
-                    if(memberContext.TryGetValue("culled",out culled) && culled == 0 && memberContext.TryGetValue("name", out n) && memberContext.TryGetValue("location",out loc))
+                    string name,location;
+                    if(memberContext.TryGetValue("culled",out culled) && culled == 0 && memberContext.TryGetValue("name", out name) && memberContext.TryGetValue("location",out location))
                     {
-                        string l = member.Level.ToString();
+                        string level = member.Level.ToString();
 
 	                    // Commas are written before each id after the first, so skipped members
 	                    // never leave stray separators.
@@ -2161,14 +2160,14 @@ namespace Assets.Game.Src.Game.UIControllers
 
 	                    // Underscores in names are shown as spaces; the same rule is used for
 	                    // friends and battle-report names.
-	                    friendContext["friendsList." + id + ".name"]		= n.Replace('_', ' ');
-	                    friendContext["friendsList." + id + ".location"] 	= loc;
-	                    friendContext["friendsList." + id + ".level"] 	= l;
+	                    friendContext["friendsList." + id + ".name"]		= name.Replace('_', ' ');
+	                    friendContext["friendsList." + id + ".location"] 	= location;
+	                    friendContext["friendsList." + id + ".level"] 	= level;
 	
 	                    // Ignore 0 for alliance members as they are placed somewhere else and you dont know where. Filters can catch them again from an alliance level up event.
-	                    if (loc != "0" && !locationList.Contains (loc))
+	                    if (location != "0" && !locationList.Contains (location))
 	                    {
-		                    locationList.Add (loc);
+		                    locationList.Add (location);
 		                }
                     }
                 }
@@ -2530,9 +2529,9 @@ namespace Assets.Game.Src.Game.UIControllers
 			Singleton<UIManager>.Inst.QueueDialog ("WhatsNew", "UIAssets/Prefabs/WhatsNew/WhatsNewDlg.prefab", Call<GameObject>.Make<FrameworkReleaseNotesDescr>(OnWhatsNewDialogLoad, descr), 1, 5);
 		}
 		
-		public void OnWhatsNewDialogLoad(GameObject obj, FrameworkReleaseNotesDescr descr)
+		public void OnWhatsNewDialogLoad(GameObject dialog, FrameworkReleaseNotesDescr descr)
 		{
-			WhatsNewController controller = obj.GetComponent< WhatsNewController > ();
+			WhatsNewController controller = dialog.GetComponent< WhatsNewController > ();
 			if (controller != null)
 			{
 				controller.Init (descr);
@@ -2546,12 +2545,12 @@ namespace Assets.Game.Src.Game.UIControllers
 			if(resp.Successful)
 			{
 				log.Info ("Received initial What's New response: ", resp.Data);
-				FrameworkReleaseNotesDescr json = Lib.Engine.Utils.JSONUtils.DeserialiseStr<FrameworkReleaseNotesDescr>(resp.Data);
-				if(json.error != 0 || json.releaseNotes == null)
+				FrameworkReleaseNotesDescr releaseNotesDescr = Lib.Engine.Utils.JSONUtils.DeserialiseStr<FrameworkReleaseNotesDescr>(resp.Data);
+				if(releaseNotesDescr.error != 0 || releaseNotesDescr.releaseNotes == null)
 				{
 					return;
 				}
-				SpawnWhatsNewDialog(json);
+				SpawnWhatsNewDialog(releaseNotesDescr);
 			}
 		}
 
@@ -2682,8 +2681,8 @@ namespace Assets.Game.Src.Game.UIControllers
 
 		public void SpawnAllianceDialog (string tab = null)
 		{
-			GameFeatureController gfc = this.BaseController.GameFeatures;
-			if (gfc != null && gfc.IsEnabled ("alliances"))
+			GameFeatureController gameFeatures = this.BaseController.GameFeatures;
+			if (gameFeatures != null && gameFeatures.IsEnabled ("alliances"))
 			{
 				Singleton<UIManager>.Inst.QueueDialog( "Alliance", "UIAssets/Prefabs/Alliance/Alliance.prefab", Call<GameObject>.Make<string>(OnAllianceDialogLoaded, tab), 50, 10);
 			}
@@ -2774,9 +2773,9 @@ namespace Assets.Game.Src.Game.UIControllers
 		private void OnContextCancelPopupLoaded(object obj, string context, Call<GameObject> callback, ModuleController controller, string contextBindString)
 		{
 			GameObject dialog = obj as GameObject;
-			global::Game.UIControllers.CancelProcessConfirmationDialog.CancelProcessConfirmationDialogController cancelProccessPopupDialog = dialog.GetComponent<global::Game.UIControllers.CancelProcessConfirmationDialog.CancelProcessConfirmationDialogController>();
-			cancelProccessPopupDialog.InitProcessDialog(controller);
-			cancelProccessPopupDialog.Init(context, callback, contextBindString);
+			global::Game.UIControllers.CancelProcessConfirmationDialog.CancelProcessConfirmationDialogController cancelProcessPopupDialog = dialog.GetComponent<global::Game.UIControllers.CancelProcessConfirmationDialog.CancelProcessConfirmationDialogController>();
+			cancelProcessPopupDialog.InitProcessDialog(controller);
+			cancelProcessPopupDialog.Init(context, callback, contextBindString);
 		}
 
 		private void OnAllianceInfoPopupLoaded(object obj, string allianceId, Call<string> onInviteAccepted, AllianceInfoBasic info = null)
@@ -2837,9 +2836,9 @@ namespace Assets.Game.Src.Game.UIControllers
 			}
 		}
 		
-		private void OnMissionResourcesFullConfirmation(GameObject g, string missionId)
+		private void OnMissionResourcesFullConfirmation(GameObject button, string missionId)
 		{
-			if(g.name == "yes" && BaseController != null)
+			if(button.name == "yes" && BaseController != null)
 			{
 				MissionsController missionsController = BaseController.FindFirstObj<MissionsController>();
 				if(missionsController != null)
