@@ -251,8 +251,7 @@ namespace Assets.Game.Src.Game.UIControllers
 							MissionsController missionController = CurrentController.FindFirstObj<MissionsController> ();
 
 							if (missionController != null && missionContext != null) {
-								string missionsControllerId = missionController.Id;
-								Singleton<global::Game.Entity.RootView>.Inst.BaseComms.SeeCompletedMission (missionsControllerId, tokens [i]);
+								Singleton<global::Game.Entity.RootView>.Inst.BaseComms.SeeCompletedMission (missionController.Id, tokens [i]);
 
 								// IsDesktop always returns false, so on this build only the else
 								// branch runs.
@@ -607,8 +606,7 @@ namespace Assets.Game.Src.Game.UIControllers
 							{
 								if (eventTokens.Length > 4)
 								{
-									int previousLevelInt = int.Parse( eventTokens[4] );
-									PreviousLevel = previousLevelInt;
+									PreviousLevel = int.Parse( eventTokens[4] );
 									
 									// On a fresh level up, the previous level will not be set! 
 									if(IsGuest())
@@ -1123,7 +1121,7 @@ namespace Assets.Game.Src.Game.UIControllers
 
 			if(CurrentViewType == RootView.ViewType.Base && CurrentView is BaseView)
 			{
-				((CurrentView as BaseView)).SpawnResearchDialog (controllerId);
+				(CurrentView as BaseView).SpawnResearchDialog (controllerId);
 				Singleton<AudioEngine>.Inst.Play(Singleton<AudioEngine>.Inst.GetSoundFromBankName("uibuttonresearch", null));
 			}
 			else
@@ -2055,8 +2053,7 @@ namespace Assets.Game.Src.Game.UIControllers
 				string targetPlanetId = string.Empty;
 				string targetLocation = string.Empty;
 				Context relocateContext = Context.Root.Get("/dialog.relocate");
-				string targetType = "random";
-				targetType = relocateContext.GetValueOrElse("target.type", targetType);
+				string targetType = relocateContext.GetValueOrElse("target.type", "random");
 				relocateContext.TryGetValue("target.id", out targetPlanetId);
 				relocateContext.TryGetValue("target.location", out targetLocation);
 				
@@ -2239,7 +2236,7 @@ namespace Assets.Game.Src.Game.UIControllers
 								string level 	= friendEntry["level"].ToString();
 								
 								
-								friendList.Append(id.ToString());
+								friendList.Append(id);
 								
 								// The comma rule uses the list index, so a skipped non-dictionary
 								// last entry leaves a trailing comma in friendIds.
@@ -2248,9 +2245,9 @@ namespace Assets.Game.Src.Game.UIControllers
 									friendList.Append(",");
 								}
 								
-								friendContext["friendsList." + id.ToString() + ".name"]		= name.Replace('_', ' ');
-								friendContext["friendsList." + id.ToString() + ".location"] = location;
-								friendContext["friendsList." + id.ToString() + ".level"] 	= level;
+								friendContext["friendsList." + id + ".name"]		= name.Replace('_', ' ');
+								friendContext["friendsList." + id + ".location"] = location;
+								friendContext["friendsList." + id + ".level"] 	= level;
 								
 								
 								// Ignore 0 for friends as they are placed somewhere else and you dont know where. Filters can catch them again for an level up event.
@@ -2331,8 +2328,7 @@ namespace Assets.Game.Src.Game.UIControllers
 				}
 			}
 			
-			string availList = string.Join(",", availableFriends.ToArray());
-			relocateContext["friendIds"] = availList;
+			relocateContext["friendIds"] = string.Join(",", availableFriends.ToArray());
 
             if(availableFriends.Count > 0)
             {
@@ -2869,8 +2865,7 @@ namespace Assets.Game.Src.Game.UIControllers
 			if (longStamp == 0)
 				return 0f;
 			
-			float msStamp = longStamp / 1000f;
-			return msStamp;
+			return longStamp / 1000f;
 		}
 		
 		/// <summary>
