@@ -1893,9 +1893,8 @@ namespace Assets.Game.Src.Game.UIControllers
 		}
 		
 		/// <summary>
-		/// Unparsable times leave -1 in the ints because TryParse writes 0 on failure only when the
-		/// string is not a number... TryParse sets the out value to 0 on failure, so an unparsable
-		/// time starts a zero-length timer.
+		/// TryParse sets the out value to 0 on failure, so an unparsable time starts a zero-length
+		/// timer.
 		/// </summary>
 		public void SpawnBaseRelocationDialog(string instTimeRemaining, string freeTimeRemaining)
 		{
@@ -2391,8 +2390,7 @@ namespace Assets.Game.Src.Game.UIControllers
 			}
 			Call completeCallback = Call.Make (OnRelocateFreeTimerComplete);
 			mRelocateFreeProcess = new ProgressProcess ();
-			// Counts from duration down to 0 and writes progress into timerContext. A duration of
-			// -1 comes through when the server value failed to parse in SpawnBaseRelocationDialog.
+			// Counts from duration down to 0 and writes progress into timerContext.
 			mRelocateFreeProcess.Init (completeCallback, duration, 0, timerContext);			
 			
 			Scheduler.Inst.Register (mRelocateFreeProcess);
