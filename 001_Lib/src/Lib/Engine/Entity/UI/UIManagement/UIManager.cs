@@ -15,8 +15,8 @@ using Debug = UnityEngine.Debug;
 using Component = UnityEngine.Component;
 using GameObject = UnityEngine.GameObject;
 using Application = UnityEngine.Application;
-using CameraFlags = UnityEngine.CameraClearFlags;
-using Cameras = UnityEngine.Camera;
+using CameraClearFlags = UnityEngine.CameraClearFlags;
+using Camera = UnityEngine.Camera;
 using RenderTexture = UnityEngine.RenderTexture;
 
 namespace Lib.Engine.Entity.UI.UIManagement
