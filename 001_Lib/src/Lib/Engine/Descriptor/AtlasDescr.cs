@@ -108,12 +108,12 @@ namespace Lib.Engine.Descriptor
             // loaded.
             if (this.mLoadMips && (!Singleton<DataManager>.Inst.IsFileOnDisk(this.Url)))
             {
-                Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.mMipUrl, Lib.Core.Process.Call<Descr>.Make(new Lib.Core.Process.Delegate<Descr>(this.OnAtlasTextureLoadedMip)));
-                Singleton<DescrManager>.Inst.Load(this.Url, Lib.Core.Process.Call<Descr>.Make(new Lib.Core.Process.Delegate<Descr>(this.OnAtlasTextureLoaded)));
+                Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.mMipUrl, Call<Descr>.Make(this.OnAtlasTextureLoadedMip));
+                Singleton<DescrManager>.Inst.Load(this.Url, Call<Descr>.Make(this.OnAtlasTextureLoaded));
             }
             else
             {
-                Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.Url, Lib.Core.Process.Call<Descr>.Make(new Lib.Core.Process.Delegate<Descr>(this.OnAtlasTextureLoaded)));
+                Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.Url, Call<Descr>.Make(this.OnAtlasTextureLoaded));
             }
         }
 
@@ -130,9 +130,9 @@ namespace Lib.Engine.Descriptor
                 this.mLoadStarted = true;
                 if (this.mLoadMips && (!Singleton<DataManager>.Inst.IsFileOnDisk(this.Url)))
                 {
-                    Singleton<DataManager>.Inst.Load(this.mMipUrl, Lib.Core.Process.Call<object>.Make(new Lib.Core.Process.Delegate<object>(this.OnAtlasTextureLoadedMipReload)), null);
+                    Singleton<DataManager>.Inst.Load(this.mMipUrl, Call<object>.Make(this.OnAtlasTextureLoadedMipReload), null);
                 }
-                Singleton<DataManager>.Inst.Load(this.Url, Lib.Core.Process.Call<object>.Make(new Lib.Core.Process.Delegate<object>(this.OnAtlasTextureLoadedReload)), null);
+                Singleton<DataManager>.Inst.Load(this.Url, Call<object>.Make(this.OnAtlasTextureLoadedReload), null);
             }
         }
 
@@ -326,8 +326,8 @@ namespace Lib.Engine.Descriptor
             {
                 for (int i = 0; i < this.FrameInfo.Length; i++)
                 {
-                    this.FrameInfo[i].Width = Math.Abs((float)(((float)textureWidth) * (this.FrameInfo[i].Umax - this.FrameInfo[i].Umin)));
-                    this.FrameInfo[i].Height = Math.Abs((float)(((float)textureHeight) * (this.FrameInfo[i].Vmax - this.FrameInfo[i].Vmin)));
+                    this.FrameInfo[i].Width = Math.Abs(textureWidth * (this.FrameInfo[i].Umax - this.FrameInfo[i].Umin));
+                    this.FrameInfo[i].Height = Math.Abs(textureHeight * (this.FrameInfo[i].Vmax - this.FrameInfo[i].Vmin));
                     this.FrameInfo[i].X = this.FrameInfo[i].HotspotX;
                     this.FrameInfo[i].Y = this.FrameInfo[i].HotspotY;
                 }

@@ -25,7 +25,7 @@ namespace Lib.Engine.Descriptor
         public float TotalZMin = 8500f;
         public float TotalZDistance = 7500f;
         public string AlphaBlendMode = "lerp";
-        public Color32 Color = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+        public Color32 Color = new Color32(255, 255, 255, 255);
         public int LODLevel = 1;
 
         /// <summary>
@@ -110,9 +110,9 @@ namespace Lib.Engine.Descriptor
         /// </summary>
         public override GfxMeshAtlasInstance CreateMeshInstance()
         {
-            GfxMeshAtlasInstanceBackground item = new GfxMeshAtlasInstanceBackground(this);
-            this.ProcessCreatedMesh(item);
-            return item;
+            GfxMeshAtlasInstanceBackground instance = new GfxMeshAtlasInstanceBackground(this);
+            this.ProcessCreatedMesh(instance);
+            return instance;
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace Lib.Engine.Descriptor
             public bool DistanceSpread = true;
             public float FogZMin = -1f;
             public float FogZMax = -1f;
-            public Color32 FogColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+            public Color32 FogColor = new Color32(255, 255, 255, 255);
             public BackgroundMeshDescr.Element[] Elements;
 
             /// <summary>

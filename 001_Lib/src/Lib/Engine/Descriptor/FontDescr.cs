@@ -52,34 +52,33 @@ namespace Lib.Engine.Descriptor
         /// </summary>
         public void Init()
         {
-            int length = 0;
+            int maxId = 0;
             for (int i = 0; i < this.Characters.Length; i++)
             {
-                if (this.Characters[i].Id > length)
+                if (this.Characters[i].Id > maxId)
                 {
-                    length = this.Characters[i].Id;
+                    maxId = this.Characters[i].Id;
                 }
             }
-            Character[] characterArray = new Character[length + 1];
+            Character[] charactersById = new Character[maxId + 1];
             for (int j = 0; j < this.Characters.Length; j++)
             {
-                this.Characters[j].Init((float) this.Width, (float) this.Height);
-                characterArray[this.Characters[j].Id] = this.Characters[j];
+                this.Characters[j].Init(this.Width, this.Height);
+                charactersById[this.Characters[j].Id] = this.Characters[j];
             }
-            this.Characters = characterArray;
+            this.Characters = charactersById;
             // SpaceWidth comes from glyph 32 whenever the array reaches that index. This overrides
             // the serialized value, even if that slot is empty and gives 0.
-            char chr = ' ';
-            if (chr < this.Characters.Length)
+            if (' ' < this.Characters.Length)
             {
-                this.SpaceWidth = this.Characters[chr].Width;
+                this.SpaceWidth = this.Characters[' '].Width;
             }
         }
 
         public override void AfterLoad(string parentUrl)
         {
             this.Init();
-            Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.Url, Lib.Core.Process.Call<Descr>.Make(new Lib.Core.Process.Delegate<Descr>(this.OnAtlasTextureLoaded)));
+            Singleton<DescrManager>.Inst.LoadChild(parentUrl, this.Url, Call<Descr>.Make(this.OnAtlasTextureLoaded));
         }
 
         private void OnAtlasTextureLoaded(Descr texture)
@@ -110,10 +109,10 @@ namespace Lib.Engine.Descriptor
             /// </summary>
             public void Init(float w, float h)
             {
-                this.UMin = ((float) this.X) / w;
-                this.UMax = ((float) (this.X + this.Width)) / w;
-                this.VMin = ((float) this.Y) / h;
-                this.VMax = ((float) (this.Y + this.Height)) / h;
+                this.UMin = this.X / w;
+                this.UMax = (this.X + this.Width) / w;
+                this.VMin = this.Y / h;
+                this.VMax = (this.Y + this.Height) / h;
             }
 
             public void Serialize(ISerializer serializer)

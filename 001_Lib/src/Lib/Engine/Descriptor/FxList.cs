@@ -32,7 +32,7 @@ namespace Lib.Engine.Descriptor
                 string url = name + "/descriptor.txt";
                 // The name is bound into each callback so that the result is stored under the
                 // right key.
-                Singleton<DescrManager>.Inst.LoadChild(parentUrl, url, Lib.Core.Process.Call<Descr>.Make<string>(new Lib.Core.Process.Delegate<Descr, string>(this.OnFxDescrLoaded), name));
+                Singleton<DescrManager>.Inst.LoadChild(parentUrl, url, Call<Descr>.Make<string>(this.OnFxDescrLoaded, name));
             }
         }
 

@@ -142,8 +142,7 @@ namespace Lib.Engine.Descriptor
                 {
                     for (int i = 0; i < this.Events.Count; i++)
                     {
-                        FxObjectEventDescr descr = this.Events[i];
-                        descr.TrueIndex = i;
+                        this.Events[i].TrueIndex = i;
                     }
                     this.Events.Sort(delegate (FxObjectEventDescr e1, FxObjectEventDescr e2) {
                         return e1.Time.CompareTo(e2.Time);

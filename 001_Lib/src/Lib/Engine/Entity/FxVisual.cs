@@ -103,12 +103,10 @@ namespace Lib.Engine.Entity
         /// </summary>
         protected virtual void UpdateEffects(float posX, float posY, List<FxVisualInstance> collection)
         {
-            int count = 0;
-
-            count = collection.Count;
+            int count = collection.Count;
             if (collection.Count > 0)
             {
-                FxManager fxmanager = Singleton<Gfx>.Inst.FxManager;;
+                FxManager fxmanager = Singleton<Gfx>.Inst.FxManager;
 
                 for (int i = 0; i < count; ++i)
                 {
