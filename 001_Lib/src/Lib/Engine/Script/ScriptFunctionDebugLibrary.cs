@@ -522,8 +522,7 @@ namespace Lib.Engine.Script
 				builder.Append(key).Append('\n');
 			}
 			builder.Append("}");
-			var r = builder.ToString();
-			RespondWith(r);
+			RespondWith(builder.ToString());
 		}
 
 		void ReqContextInfo(string path)
@@ -779,9 +778,7 @@ namespace Lib.Engine.Script
 
 		Vector3 GetObjectPosition(GameObject obj)
 		{
-			Vector3 pos = obj.transform.position;
-			Vector3 scp = UICamera.currentCamera.WorldToScreenPoint(pos);
-			return scp;
+			return UICamera.currentCamera.WorldToScreenPoint(obj.transform.position);
 		}
 
 		Vector3 GetObjectCentre(GameObject obj)
@@ -810,8 +807,7 @@ namespace Lib.Engine.Script
 
 				pos = new Vector3((minx+maxx)/2f, (miny+maxy)/2f, (minz+maxz)/2f);
 			}
-			Vector3 scp = UICamera.currentCamera.WorldToScreenPoint(pos);
-			return scp;
+			return UICamera.currentCamera.WorldToScreenPoint(pos);
 		}
 
 		void SearchProperty(System.Action<object> onFound, object obj, string props)
