@@ -829,9 +829,9 @@ namespace Lib.Engine.Script
 			// In this syntax the recursive-descent marker "/.../" becomes '~' before the split.
 			// Names cannot contain '.', because GetChildName replaces it with '_'. This lets the
 			// first '.' mark where the property chain starts.
-			var m1 = path.Replace("/.../","~").Split(new char[]{'.'}, 2);
-			var m2 = m1[0].Split(new char[]{'!'},2);
-			var t = FindByPathFirst(m2[0]);
+			var pathAndProps = path.Replace("/.../","~").Split(new char[]{'.'}, 2);
+			var pathAndComponent = pathAndProps[0].Split(new char[]{'!'},2);
+			var t = FindByPathFirst(pathAndComponent[0]);
 			if (t == null)
 			{
 				RespondWith("null path");
@@ -839,16 +839,16 @@ namespace Lib.Engine.Script
 			}
 			var go = t.gameObject;
 			object o = go;
-			if (m2.Length > 1)
+			if (pathAndComponent.Length > 1)
 			{
-				o = go.GetComponent(m2[1]);
+				o = go.GetComponent(pathAndComponent[1]);
 				if (o == null)
 				{
 					RespondWith("null component");
 					return;
 				}
 			}
-			cont(o, m1.Length > 1 ? m1[1] : null);
+			cont(o, pathAndProps.Length > 1 ? pathAndProps[1] : null);
 		}
 
 		Transform FindByPathFirst(string path)
