@@ -26,7 +26,7 @@ namespace game.combat.comms {
       get { return _battleID != null; }
       // Acts only when presence changes: true on an absent field stores the getter's fallback
       // (""), false clears it to null.
-      set { if (value == (_battleID == null)) _battleID = value ? this.battleID : (string)null; }
+      set { if (value == (_battleID == null)) _battleID = value ? this.battleID : null; }
     }
     /// <summary>
     /// protobuf-net calls this to decide whether to write the field, so an explicitly set "" is
@@ -134,7 +134,7 @@ namespace game.combat.comms {
     public bool cloudsNameSpecified
     {
       get { return _cloudsName != null; }
-      set { if (value == (_cloudsName == null)) _cloudsName = value ? this.cloudsName : (string)null; }
+      set { if (value == (_cloudsName == null)) _cloudsName = value ? this.cloudsName : null; }
     }
     private bool ShouldSerializecloudsName() { return cloudsNameSpecified; }
     private void ResetcloudsName() { cloudsNameSpecified = false; }
@@ -151,7 +151,7 @@ namespace game.combat.comms {
     public bool obstaclesNameSpecified
     {
       get { return _obstaclesName != null; }
-      set { if (value == (_obstaclesName == null)) _obstaclesName = value ? this.obstaclesName : (string)null; }
+      set { if (value == (_obstaclesName == null)) _obstaclesName = value ? this.obstaclesName : null; }
     }
     private bool ShouldSerializeobstaclesName() { return obstaclesNameSpecified; }
     private void ResetobstaclesName() { obstaclesNameSpecified = false; }

@@ -214,7 +214,7 @@ namespace game.combat.comms {
     public bool battleLogSpecified
     {
       get { return this._battleLog != null; }
-      set { if (value == (this._battleLog == null)) this._battleLog = value ? this.battleLog : (string)null; }
+      set { if (value == (this._battleLog == null)) this._battleLog = value ? this.battleLog : null; }
     }
     private bool ShouldSerializebattleLog() { return this.battleLogSpecified; }
     private void ResetbattleLog() { this.battleLogSpecified = false; }

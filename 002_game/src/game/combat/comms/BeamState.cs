@@ -252,7 +252,7 @@ namespace game.combat.comms {
     public bool beamtypeSpecified
     {
       get { return _beamtype != null; }
-      set { if (value == (_beamtype == null)) _beamtype = value ? this.beamtype : (string)null; }
+      set { if (value == (_beamtype == null)) _beamtype = value ? this.beamtype : null; }
     }
     private bool ShouldSerializebeamtype() { return beamtypeSpecified; }
     private void Resetbeamtype() { beamtypeSpecified = false; }

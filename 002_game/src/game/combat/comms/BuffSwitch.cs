@@ -23,7 +23,7 @@ namespace game.combat.comms {
 			get { return _iconId != null; }
 			// True keeps the present value, storing "" if unset; false drops it so nothing is
 			// sent.
-			set { if (value == (_iconId == null)) _iconId = value ? iconId : (string)null; }
+			set { if (value == (_iconId == null)) _iconId = value ? iconId : null; }
 		}
 		private bool ShouldSerializeiconId() { return iconIdSpecified; }
 		private void ReseticonId() { iconIdSpecified = false; }

@@ -17,7 +17,7 @@ namespace game.combat.comms {
     public bool typeIdSpecified
     {
       get { return _typeId != null; }
-      set { if (value == (_typeId == null)) _typeId = value ? this.typeId : (string)null; }
+      set { if (value == (_typeId == null)) _typeId = value ? this.typeId : null; }
     }
     private bool ShouldSerializetypeId() { return typeIdSpecified; }
     private void ResettypeId() { typeIdSpecified = false; }

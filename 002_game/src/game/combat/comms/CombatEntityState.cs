@@ -261,7 +261,7 @@ namespace game.combat.comms
 			get { return _typeId != null; }
 			// Setting true on an unset string stores "", so an empty string is then serialized
 			// explicitly.
-			set { if (value == (_typeId == null))_typeId = value ? typeId : (string)null; }
+			set { if (value == (_typeId == null))_typeId = value ? typeId : null; }
 		}
 		private bool ShouldSerializetypeId() { return typeIdSpecified; }
 		private void ResettypeId() { typeIdSpecified = false; }
@@ -333,7 +333,7 @@ namespace game.combat.comms
 		public bool onShieldDeathWeaponSpecified
 		{
 			get { return _onShieldDeathWeapon != null; }
-			set { if (value == (_onShieldDeathWeapon == null))_onShieldDeathWeapon = value ? onShieldDeathWeapon : (string)null; }
+			set { if (value == (_onShieldDeathWeapon == null))_onShieldDeathWeapon = value ? onShieldDeathWeapon : null; }
 		}
 		private bool ShouldSerializeonShieldDeathWeapon() { return onShieldDeathWeaponSpecified; }
 		private void ResetonShieldDeathWeapon() { onShieldDeathWeaponSpecified = false; }
@@ -350,7 +350,7 @@ namespace game.combat.comms
 		public bool onHealthWeaponSpecified
 		{
 			get { return _onHealthWeapon != null; }
-			set { if (value == (_onHealthWeapon == null))_onHealthWeapon = value ? onHealthWeapon : (string)null; }
+			set { if (value == (_onHealthWeapon == null))_onHealthWeapon = value ? onHealthWeapon : null; }
 		}
 		private bool ShouldSerializeonHealthWeapon() { return onHealthWeaponSpecified; }
 		private void ResetonHealthWeapon() { onHealthWeaponSpecified = false; }

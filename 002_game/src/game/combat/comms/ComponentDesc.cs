@@ -17,7 +17,7 @@ namespace game.combat.comms {
     public bool componentIDSpecified
     {
       get { return _componentID != null; }
-      set { if (value == (_componentID == null)) _componentID = value ? this.componentID : (string)null; }
+      set { if (value == (_componentID == null)) _componentID = value ? this.componentID : null; }
     }
     private bool ShouldSerializecomponentID() { return componentIDSpecified; }
     private void ResetcomponentID() { componentIDSpecified = false; }
@@ -34,7 +34,7 @@ namespace game.combat.comms {
     public bool slotIDSpecified
     {
       get { return _slotID != null; }
-      set { if (value == (_slotID == null)) _slotID = value ? this.slotID : (string)null; }
+      set { if (value == (_slotID == null)) _slotID = value ? this.slotID : null; }
     }
     private bool ShouldSerializeslotID() { return slotIDSpecified; }
     private void ResetslotID() { slotIDSpecified = false; }

@@ -102,7 +102,7 @@ namespace game.combat.comms
     public bool componentidSpecified
     {
       get { return _componentid != null; }
-      set { if (value == (_componentid == null)) _componentid = value ? this.componentid : (string)null; }
+      set { if (value == (_componentid == null)) _componentid = value ? this.componentid : null; }
     }
     private bool ShouldSerializecomponentid() { return componentidSpecified; }
     private void Resetcomponentid() { componentidSpecified = false; }
@@ -119,7 +119,7 @@ namespace game.combat.comms
     public bool slotidSpecified
     {
       get { return _slotid != null; }
-      set { if (value == (_slotid == null)) _slotid = value ? this.slotid : (string)null; }
+      set { if (value == (_slotid == null)) _slotid = value ? this.slotid : null; }
     }
     private bool ShouldSerializeslotid() { return slotidSpecified; }
     private void Resetslotid() { slotidSpecified = false; }

@@ -200,7 +200,7 @@ namespace game.combat.comms {
     public bool aiTemplateSpecified
     {
       get { return _aiTemplate != null; }
-      set { if (value == (_aiTemplate == null)) _aiTemplate = value ? this.aiTemplate : (string)null; }
+      set { if (value == (_aiTemplate == null)) _aiTemplate = value ? this.aiTemplate : null; }
     }
     private bool ShouldSerializeaiTemplate() { return aiTemplateSpecified; }
     private void ResetaiTemplate() { aiTemplateSpecified = false; }
@@ -302,7 +302,7 @@ namespace game.combat.comms {
     public bool targetIdSpecified
     {
       get { return _targetId != null; }
-      set { if (value == (_targetId == null)) _targetId = value ? this.targetId : (string)null; }
+      set { if (value == (_targetId == null)) _targetId = value ? this.targetId : null; }
     }
     private bool ShouldSerializetargetId() { return targetIdSpecified; }
     private void ResettargetId() { targetIdSpecified = false; }
@@ -319,7 +319,7 @@ namespace game.combat.comms {
     public bool eventIdSpecified
     {
       get { return _eventId != null; }
-      set { if (value == (_eventId == null)) _eventId = value ? this.eventId : (string)null; }
+      set { if (value == (_eventId == null)) _eventId = value ? this.eventId : null; }
     }
     private bool ShouldSerializeeventId() { return eventIdSpecified; }
     private void ReseteventId() { eventIdSpecified = false; }
@@ -336,7 +336,7 @@ namespace game.combat.comms {
     public bool schedulerIdSpecified
     {
       get { return _schedulerId != null; }
-      set { if (value == (_schedulerId == null)) _schedulerId = value ? this.schedulerId : (string)null; }
+      set { if (value == (_schedulerId == null)) _schedulerId = value ? this.schedulerId : null; }
     }
     private bool ShouldSerializeschedulerId() { return schedulerIdSpecified; }
     private void ResetschedulerId() { schedulerIdSpecified = false; }
@@ -370,7 +370,7 @@ namespace game.combat.comms {
     public bool schedulerLabelSpecified
     {
       get { return _schedulerLabel != null; }
-      set { if (value == (_schedulerLabel == null)) _schedulerLabel = value ? this.schedulerLabel : (string)null; }
+      set { if (value == (_schedulerLabel == null)) _schedulerLabel = value ? this.schedulerLabel : null; }
     }
     private bool ShouldSerializeschedulerLabel() { return schedulerLabelSpecified; }
     private void ResetschedulerLabel() { schedulerLabelSpecified = false; }
@@ -387,7 +387,7 @@ namespace game.combat.comms {
     public bool buffsSpecified
     {
       get { return _buffs != null; }
-      set { if (value == (_buffs == null)) _buffs = value ? this.buffs : (string)null; }
+      set { if (value == (_buffs == null)) _buffs = value ? this.buffs : null; }
     }
     private bool ShouldSerializebuffs() { return buffsSpecified; }
     private void Resetbuffs() { buffsSpecified = false; }
@@ -438,7 +438,7 @@ namespace game.combat.comms {
     public bool encounterKeySpecified
     {
       get { return _encounterKey != null; }
-      set { if (value == (_encounterKey == null)) _encounterKey = value ? this.encounterKey : (string)null; }
+      set { if (value == (_encounterKey == null)) _encounterKey = value ? this.encounterKey : null; }
     }
     private bool ShouldSerializeencounterKey() { return encounterKeySpecified; }
     private void ResetencounterKey() { encounterKeySpecified = false; }
@@ -455,7 +455,7 @@ namespace game.combat.comms {
     public bool encounterHealthInfoSpecified
     {
       get { return _encounterHealthInfo != null; }
-      set { if (value == (_encounterHealthInfo == null)) _encounterHealthInfo = value ? this.encounterHealthInfo : (string)null; }
+      set { if (value == (_encounterHealthInfo == null)) _encounterHealthInfo = value ? this.encounterHealthInfo : null; }
     }
     private bool ShouldSerializeencounterHealthInfo() { return encounterHealthInfoSpecified; }
     private void ResetencounterHealthInfo() { encounterHealthInfoSpecified = false; }

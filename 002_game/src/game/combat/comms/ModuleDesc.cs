@@ -168,7 +168,7 @@ namespace game.combat.comms {
     public bool tagSpecified
     {
       get { return _tag != null; }
-      set { if (value == (_tag == null)) _tag = value ? this.tag : (string)null; }
+      set { if (value == (_tag == null)) _tag = value ? this.tag : null; }
     }
     private bool ShouldSerializetag() { return tagSpecified; }
     private void Resettag() { tagSpecified = false; }

@@ -267,7 +267,7 @@ namespace game.combat.comms {
     [global::System.ComponentModel.Browsable(false)]
     public bool projectiletypeSpecified {
       get { return _projectiletype != null; }
-      set { if (value == (_projectiletype == null)) _projectiletype = value ? this.projectiletype : (string)null; }
+      set { if (value == (_projectiletype == null)) _projectiletype = value ? this.projectiletype : null; }
     }
     private bool ShouldSerializeprojectiletype() { return projectiletypeSpecified; }
     private void Resetprojectiletype() { projectiletypeSpecified = false; }

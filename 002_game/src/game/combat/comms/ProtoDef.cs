@@ -181,7 +181,7 @@ namespace game.combat.comms {
       get { return this._tag != null; }
       // For strings, setting Specified to true on an absent value stores the empty string so it is
       // sent as a present, zero-length field.
-      set { if (value == (this._tag == null)) this._tag = value ? this.tag : (string)null; }
+      set { if (value == (this._tag == null)) this._tag = value ? this.tag : null; }
     }
     private bool ShouldSerializetag() { return this.tagSpecified; }
     private void Resettag() { this.tagSpecified = false; }
@@ -473,7 +473,7 @@ namespace game.combat.comms {
     public bool strikerstypeSpecified
     {
       get { return this._strikerstype != null; }
-      set { if (value == (this._strikerstype == null)) this._strikerstype = value ? this.strikerstype : (string)null; }
+      set { if (value == (this._strikerstype == null)) this._strikerstype = value ? this.strikerstype : null; }
     }
     private bool ShouldSerializestrikerstype() { return this.strikerstypeSpecified; }
     private void Resetstrikerstype() { this.strikerstypeSpecified = false; }
@@ -521,7 +521,7 @@ namespace game.combat.comms {
     public bool slotNameSpecified
     {
       get { return this._slotName != null; }
-      set { if (value == (this._slotName == null)) this._slotName = value ? this.slotName : (string)null; }
+      set { if (value == (this._slotName == null)) this._slotName = value ? this.slotName : null; }
     }
     private bool ShouldSerializeslotName() { return this.slotNameSpecified; }
     private void ResetslotName() { this.slotNameSpecified = false; }

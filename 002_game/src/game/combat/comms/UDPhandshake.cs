@@ -76,7 +76,7 @@ namespace game.combat.comms
         public bool dummystringSpecified
         {
             get { return _dummystring != null; }
-            set { if (value == (_dummystring == null)) _dummystring = value ? this.dummystring : (byte[])null; }
+            set { if (value == (_dummystring == null)) _dummystring = value ? this.dummystring : null; }
         }
         [ProtoMember(5, IsRequired = false, Name = @"pingInterval", DataFormat = DataFormat.TwosComplement)]
         public uint pingInterval

@@ -53,7 +53,7 @@ namespace com.belvora.net.proto {
                 {
                     _hostname = value
                         ? hostname
-                        : (string) null;
+                        : null;
                 }
             }
         }
@@ -92,7 +92,7 @@ namespace com.belvora.net.proto {
                 {
                     _ip = value
                         ? ip
-                        : (string) null;
+                        : null;
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace com.belvora.net.proto {
     public bool userIdSpecified
     {
       get { return _userId != null; }
-      set { if (value == (_userId == null)) _userId = value ? this.userId : (string)null; }
+      set { if (value == (_userId == null)) _userId = value ? this.userId : null; }
     }
     private bool ShouldSerializeuserId() { return userIdSpecified; }
     private void ResetuserId() { userIdSpecified = false; }
@@ -39,7 +39,7 @@ namespace com.belvora.net.proto {
     public bool payloadSpecified
     {
       get { return _payload != null; }
-      set { if (value == (_payload == null)) _payload = value ? this.payload : (string)null; }
+      set { if (value == (_payload == null)) _payload = value ? this.payload : null; }
     }
     private bool ShouldSerializepayload() { return payloadSpecified; }
     private void Resetpayload() { payloadSpecified = false; }

@@ -35,7 +35,7 @@ namespace com.belvora.net.proto {
       // Setting true on an unset field stores the getter's default, here "", and that value is
       // then sent. Setting false drops the value. Setting the state the field already has changes
       // nothing, so a repeated true keeps a stored value.
-      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : (string)null; }
+      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : null; }
     }
     /// <summary>
     /// protobuf-net finds ShouldSerializeX and ResetX by name. Renaming the property without
@@ -97,7 +97,7 @@ namespace com.belvora.net.proto {
     public bool p1Specified
     {
       get { return _p1 != null; }
-      set { if (value == (_p1 == null)) _p1 = value ? this.p1 : (string)null; }
+      set { if (value == (_p1 == null)) _p1 = value ? this.p1 : null; }
     }
     private bool ShouldSerializep1() { return p1Specified; }
     private void Resetp1() { p1Specified = false; }
@@ -114,7 +114,7 @@ namespace com.belvora.net.proto {
     public bool p2Specified
     {
       get { return _p2 != null; }
-      set { if (value == (_p2 == null)) _p2 = value ? this.p2 : (string)null; }
+      set { if (value == (_p2 == null)) _p2 = value ? this.p2 : null; }
     }
     private bool ShouldSerializep2() { return p2Specified; }
     private void Resetp2() { p2Specified = false; }
@@ -131,7 +131,7 @@ namespace com.belvora.net.proto {
     public bool h1Specified
     {
       get { return _h1 != null; }
-      set { if (value == (_h1 == null)) _h1 = value ? this.h1 : (string)null; }
+      set { if (value == (_h1 == null)) _h1 = value ? this.h1 : null; }
     }
     private bool ShouldSerializeh1() { return h1Specified; }
     private void Reseth1() { h1Specified = false; }
@@ -148,7 +148,7 @@ namespace com.belvora.net.proto {
     public bool h2Specified
     {
       get { return _h2 != null; }
-      set { if (value == (_h2 == null)) _h2 = value ? this.h2 : (string)null; }
+      set { if (value == (_h2 == null)) _h2 = value ? this.h2 : null; }
     }
     private bool ShouldSerializeh2() { return h2Specified; }
     private void Reseth2() { h2Specified = false; }
@@ -165,7 +165,7 @@ namespace com.belvora.net.proto {
     public bool f1Specified
     {
       get { return _f1 != null; }
-      set { if (value == (_f1 == null)) _f1 = value ? this.f1 : (string)null; }
+      set { if (value == (_f1 == null)) _f1 = value ? this.f1 : null; }
     }
     private bool ShouldSerializef1() { return f1Specified; }
     private void Resetf1() { f1Specified = false; }
@@ -182,7 +182,7 @@ namespace com.belvora.net.proto {
     public bool f2Specified
     {
       get { return _f2 != null; }
-      set { if (value == (_f2 == null)) _f2 = value ? this.f2 : (string)null; }
+      set { if (value == (_f2 == null)) _f2 = value ? this.f2 : null; }
     }
     private bool ShouldSerializef2() { return f2Specified; }
     private void Resetf2() { f2Specified = false; }
@@ -199,7 +199,7 @@ namespace com.belvora.net.proto {
     public bool metaVisualSpecified
     {
       get { return _metaVisual != null; }
-      set { if (value == (_metaVisual == null)) _metaVisual = value ? this.metaVisual : (string)null; }
+      set { if (value == (_metaVisual == null)) _metaVisual = value ? this.metaVisual : null; }
     }
     private bool ShouldSerializemetaVisual() { return metaVisualSpecified; }
     private void ResetmetaVisual() { metaVisualSpecified = false; }

@@ -27,7 +27,7 @@ namespace com.belvora.net.proto {
     public bool battleIdSpecified
     {
       get { return _battleId != null; }
-      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : (string)null; }
+      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : null; }
     }
     private bool ShouldSerializebattleId() { return battleIdSpecified; }
     private void ResetbattleId() { battleIdSpecified = false; }
@@ -48,7 +48,7 @@ namespace com.belvora.net.proto {
     public bool p1Specified
     {
       get { return _p1 != null; }
-      set { if (value == (_p1 == null)) _p1 = value ? this.p1 : (string)null; }
+      set { if (value == (_p1 == null)) _p1 = value ? this.p1 : null; }
     }
     private bool ShouldSerializep1() { return p1Specified; }
     private void Resetp1() { p1Specified = false; }

@@ -19,7 +19,7 @@ namespace com.belvora.net.proto {
     public bool battleIdSpecified
     {
       get { return _battleId != null; }
-      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : (string)null; }
+      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : null; }
     }
     private bool ShouldSerializebattleId() { return battleIdSpecified; }
     private void ResetbattleId() { battleIdSpecified = false; }
@@ -36,7 +36,7 @@ namespace com.belvora.net.proto {
     public bool payloadSpecified
     {
       get { return _payload != null; }
-      set { if (value == (_payload == null)) _payload = value ? this.payload : (string)null; }
+      set { if (value == (_payload == null)) _payload = value ? this.payload : null; }
     }
     private bool ShouldSerializepayload() { return payloadSpecified; }
     private void Resetpayload() { payloadSpecified = false; }

@@ -36,7 +36,7 @@ namespace com.belvora.net.proto {
     public bool payloadSpecified
     {
       get { return _payload != null; }
-      set { if (value == (_payload == null)) _payload = value ? this.payload : (string)null; }
+      set { if (value == (_payload == null)) _payload = value ? this.payload : null; }
     }
     private bool ShouldSerializepayload() { return payloadSpecified; }
     private void Resetpayload() { payloadSpecified = false; }

@@ -22,7 +22,7 @@ namespace com.belvora.net.proto {
     public bool correlationIdSpecified
     {
       get { return _correlationId != null; }
-      set { if (value == (_correlationId == null)) _correlationId = value ? this.correlationId : (string)null; }
+      set { if (value == (_correlationId == null)) _correlationId = value ? this.correlationId : null; }
     }
     private bool ShouldSerializecorrelationId() { return correlationIdSpecified; }
     private void ResetcorrelationId() { correlationIdSpecified = false; }
@@ -39,7 +39,7 @@ namespace com.belvora.net.proto {
     public bool endpointIdSpecified
     {
       get { return _endpointId != null; }
-      set { if (value == (_endpointId == null)) _endpointId = value ? this.endpointId : (string)null; }
+      set { if (value == (_endpointId == null)) _endpointId = value ? this.endpointId : null; }
     }
     private bool ShouldSerializeendpointId() { return endpointIdSpecified; }
     private void ResetendpointId() { endpointIdSpecified = false; }
@@ -69,7 +69,7 @@ namespace com.belvora.net.proto {
     public bool dataSpecified
     {
       get { return _data != null; }
-      set { if (value == (_data == null)) _data = value ? this.data : (string)null; }
+      set { if (value == (_data == null)) _data = value ? this.data : null; }
     }
     private bool ShouldSerializedata() { return dataSpecified; }
     private void Resetdata() { dataSpecified = false; }

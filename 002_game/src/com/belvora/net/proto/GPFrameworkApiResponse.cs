@@ -19,7 +19,7 @@ namespace com.belvora.net.proto {
     public bool correlationIdSpecified
     {
       get { return _correlationId != null; }
-      set { if (value == (_correlationId == null)) _correlationId = value ? this.correlationId : (string)null; }
+      set { if (value == (_correlationId == null)) _correlationId = value ? this.correlationId : null; }
     }
     private bool ShouldSerializecorrelationId() { return correlationIdSpecified; }
     private void ResetcorrelationId() { correlationIdSpecified = false; }
@@ -59,7 +59,7 @@ namespace com.belvora.net.proto {
     public bool dataSpecified
     {
       get { return _data != null; }
-      set { if (value == (_data == null)) _data = value ? this.data : (string)null; }
+      set { if (value == (_data == null)) _data = value ? this.data : null; }
     }
     private bool ShouldSerializedata() { return dataSpecified; }
     private void Resetdata() { dataSpecified = false; }

@@ -26,7 +26,7 @@ namespace com.belvora.net.proto {
     public bool requestIdSpecified
     {
       get { return _requestId != null; }
-      set { if (value == (_requestId == null)) _requestId = value ? this.requestId : (string)null; }
+      set { if (value == (_requestId == null)) _requestId = value ? this.requestId : null; }
     }
     private bool ShouldSerializerequestId() { return requestIdSpecified; }
     private void ResetrequestId() { requestIdSpecified = false; }
@@ -84,7 +84,7 @@ namespace com.belvora.net.proto {
     public bool infoSpecified
     {
       get { return _info != null; }
-      set { if (value == (_info == null)) _info = value ? this.info : (string)null; }
+      set { if (value == (_info == null)) _info = value ? this.info : null; }
     }
     private bool ShouldSerializeinfo() { return infoSpecified; }
     private void Resetinfo() { infoSpecified = false; }

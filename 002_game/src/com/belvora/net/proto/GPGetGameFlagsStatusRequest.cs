@@ -23,7 +23,7 @@ namespace com.belvora.net.proto {
     public bool requestIdSpecified
     {
       get { return _requestId != null; }
-      set { if (value == (_requestId == null)) _requestId = value ? this.requestId : (string)null; }
+      set { if (value == (_requestId == null)) _requestId = value ? this.requestId : null; }
     }
     private bool ShouldSerializerequestId() { return requestIdSpecified; }
     private void ResetrequestId() { requestIdSpecified = false; }

@@ -19,7 +19,7 @@ namespace com.belvora.net.proto {
     public bool taskTypeSpecified
     {
       get { return _taskType != null; }
-      set { if (value == (_taskType == null)) _taskType = value ? this.taskType : (string)null; }
+      set { if (value == (_taskType == null)) _taskType = value ? this.taskType : null; }
     }
     private bool ShouldSerializetaskType() { return taskTypeSpecified; }
     private void ResettaskType() { taskTypeSpecified = false; }
@@ -36,7 +36,7 @@ namespace com.belvora.net.proto {
     public bool taskInstanceIdSpecified
     {
       get { return _taskInstanceId != null; }
-      set { if (value == (_taskInstanceId == null)) _taskInstanceId = value ? this.taskInstanceId : (string)null; }
+      set { if (value == (_taskInstanceId == null)) _taskInstanceId = value ? this.taskInstanceId : null; }
     }
     private bool ShouldSerializetaskInstanceId() { return taskInstanceIdSpecified; }
     private void ResettaskInstanceId() { taskInstanceIdSpecified = false; }
@@ -53,7 +53,7 @@ namespace com.belvora.net.proto {
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg == null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg == null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }

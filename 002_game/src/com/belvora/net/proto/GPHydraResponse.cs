@@ -22,7 +22,7 @@ namespace com.belvora.net.proto {
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg == null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg == null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }

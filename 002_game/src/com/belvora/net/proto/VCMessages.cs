@@ -50,7 +50,7 @@ namespace com.belvora.net.proto
     {
       get { return _clientTechnology != null; }
       // Same rule as clientVersionSpecified, except that true on an unset field stores "".
-      set { if (value == (_clientTechnology== null)) _clientTechnology = value ? this.clientTechnology : (string)null; }
+      set { if (value == (_clientTechnology== null)) _clientTechnology = value ? this.clientTechnology : null; }
     }
     private bool ShouldSerializeclientTechnology() { return clientTechnologySpecified; }
     private void ResetclientTechnology() { clientTechnologySpecified = false; }
@@ -81,7 +81,7 @@ namespace com.belvora.net.proto
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg== null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg== null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }
@@ -107,7 +107,7 @@ namespace com.belvora.net.proto
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg== null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg== null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }
@@ -155,7 +155,7 @@ namespace com.belvora.net.proto
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg== null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg== null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }
@@ -198,7 +198,7 @@ namespace com.belvora.net.proto
     public bool msgSpecified
     {
       get { return _msg != null; }
-      set { if (value == (_msg== null)) _msg = value ? this.msg : (string)null; }
+      set { if (value == (_msg== null)) _msg = value ? this.msg : null; }
     }
     private bool ShouldSerializemsg() { return msgSpecified; }
     private void Resetmsg() { msgSpecified = false; }

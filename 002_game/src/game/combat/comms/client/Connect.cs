@@ -50,7 +50,7 @@ namespace game.combat.comms.client {
     public bool battleIdSpecified
     {
       get { return _battleId != null; }
-      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : (string)null; }
+      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : null; }
     }
     private bool ShouldSerializebattleId() { return battleIdSpecified; }
     private void ResetbattleId() { battleIdSpecified = false; }
@@ -67,7 +67,7 @@ namespace game.combat.comms.client {
     public bool battleUIdSpecified
     {
       get { return _battleUId != null; }
-      set { if (value == (_battleUId == null)) _battleUId = value ? this.battleUId : (string)null; }
+      set { if (value == (_battleUId == null)) _battleUId = value ? this.battleUId : null; }
     }
     private bool ShouldSerializebattleUId() { return battleUIdSpecified; }
     private void ResetbattleUId() { battleUIdSpecified = false; }
@@ -103,7 +103,7 @@ namespace game.combat.comms.client {
     public bool playerNameSpecified
     {
       get { return _playerName != null; }
-      set { if (value == (_playerName == null)) _playerName = value ? this.playerName : (string)null; }
+      set { if (value == (_playerName == null)) _playerName = value ? this.playerName : null; }
     }
     private bool ShouldSerializeplayerName() { return playerNameSpecified; }
     private void ResetplayerName() { playerNameSpecified = false; }
@@ -231,7 +231,7 @@ namespace game.combat.comms.client {
     public bool encounterIdSpecified
     {
       get { return _encounterId != null; }
-      set { if (value == (_encounterId == null)) _encounterId = value ? this.encounterId : (string)null; }
+      set { if (value == (_encounterId == null)) _encounterId = value ? this.encounterId : null; }
     }
     private bool ShouldSerializeencounterId() { return encounterIdSpecified; }
     private void ResetencounterId() { encounterIdSpecified = false; }

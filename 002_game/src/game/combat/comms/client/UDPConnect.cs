@@ -35,7 +35,7 @@ namespace game.combat.comms.client
     public bool battleIdSpecified
     {
       get { return _battleId != null; }
-      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : (string)null; }
+      set { if (value == (_battleId == null)) _battleId = value ? this.battleId : null; }
     }
     private bool ShouldSerializebattleId() { return battleIdSpecified; }
     private void ResetbattleId() { battleIdSpecified = false; }
