@@ -3,8 +3,7 @@ using System.ComponentModel;
 
 namespace com.belvora.net.proto {
   /// <summary>
-  /// The contract and class are both named GPGetGameFlagsStatusRequest, unlike the file. Its only
-  /// field is optional, so a request with nothing set serializes to zero bytes.
+  /// Its only field is optional, so a request with nothing set serializes to zero bytes.
   /// </summary>
   [Serializable, global::ProtoBuf.ProtoContract(Name=@"GPGetGameFlagsStatusRequest")]
   public class GPGetGameFlagsStatusRequest : global::ProtoBuf.IExtensible
