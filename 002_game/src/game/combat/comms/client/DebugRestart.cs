@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using System.Timers;
 using ProtoBuf;
 namespace game.combat.comms.client
 {

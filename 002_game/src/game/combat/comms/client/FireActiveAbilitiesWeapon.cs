@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using System.Timers;
 using ProtoBuf;
 
 namespace game.combat.comms.client
