@@ -442,5 +442,3 @@ namespace game.combat.comms {
   }
 
 }
-
-#pragma warning restore 1591
