@@ -95,7 +95,7 @@ namespace Tests
 			ChatRowController row = MakeRow(new ChatMessageInfo(ChatMessageType.Chat, mVega, "meet at 1234,56,7 not 1234,1,1", false, false), ChatChannelType.Sector);
 
 			Assert.Equal("[ffcc00](ORB) Vega[-] meet at [00ccff][u]1234,56,7[/u][-] not 1234,1,1", Label(row, "Body").text);
-			Assert.Equal(mChat.ChatMessasgeColour, Label(row, "Body").color);
+			Assert.Equal(mChat.ChatMessageColour, Label(row, "Body").color);
 			Assert.Equal("chat_sector", Child(row, "RoomIcon").GetComponent<UISprite>().spriteName);
 			Assert.False(Label(row, "SysMessage").enabled);
 			Assert.Equal(48.0f, row.Height);

@@ -68,7 +68,7 @@ namespace Game.UIControllers.ChatDialog
 			get { return mPrivateMessageColour; }
 		}
 
-		public Color ChatMessasgeColour
+		public Color ChatMessageColour
 		{
 			get { return mChatMessageColour; }
 		}

@@ -423,7 +423,7 @@ namespace Game.UIControllers.ChatDialog.Components
 			}
 			else
 			{
-				BodyLabel.color = mController.ChatMessasgeColour;
+				BodyLabel.color = mController.ChatMessageColour;
 			}
 		}
 		#endregion
