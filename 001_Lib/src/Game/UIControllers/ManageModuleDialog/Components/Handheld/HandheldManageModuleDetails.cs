@@ -99,14 +99,13 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
             {
                 if (mFrameCounter > 0)
                 {
-                    // The cast throws if the scroller returns something other than an Item.
-                    Item item = (Item)mItemScroller.FindItemInScroller(mItemToBeSelected);
-                    ItemSlotTypeByContext isxbc = item as ItemSlotTypeByContext;
+                    Item item = mItemScroller.FindItemInScroller(mItemToBeSelected);
+                    ItemSlotTypeByContext contextItem = item as ItemSlotTypeByContext;
 
                     mItemScroller.SetInfoButton(false);
                     // Only items that cannot be researched are selected in the scroller;
                     // researchable ones are still placed into an empty slot below.
-                    if (isxbc != null && isxbc.ItemResearchState == ItemSlotTypeByContext.ResearchState.NotResearchable)
+                    if (contextItem != null && contextItem.ItemResearchState == ItemSlotTypeByContext.ResearchState.NotResearchable)
                     {
                         mItemScroller.SelectItem(item);
                     }
@@ -224,9 +223,9 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
             {
                 AddItemToSlot(item);
 
-                ItemSlotTypeByContext isxbc = item as ItemSlotTypeByContext;
+                ItemSlotTypeByContext contextItem = item as ItemSlotTypeByContext;
                 // Researchable items also open a popup after being placed.
-                if (isxbc != null && isxbc.ItemResearchState != ItemSlotTypeByContext.ResearchState.NotResearchable)
+                if (contextItem != null && contextItem.ItemResearchState != ItemSlotTypeByContext.ResearchState.NotResearchable)
                 {
                     SpawnPopup();
                 }
@@ -288,7 +287,7 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
             Lib.Engine.Entity.UI.UIManagement.UIManager.Inst.QueueDialog(
                 "ItemSelector",
                 "UIAssets/Prefabs/Platforms/HandheldDevice/ItemSelector/Handheld-ItemSelectorDialog.prefab",
-                Lib.Core.Process.Call<GameObject>.Make(new Lib.Core.Process.Delegate<GameObject>(OnItemSelectorDialogLoaded)), 45, 12 );
+                Lib.Core.Process.Call<GameObject>.Make(OnItemSelectorDialogLoaded), 45, 12 );
         }
 
         private void OnItemSelectorDialogLoaded(GameObject obj)
@@ -351,10 +350,10 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
         {
             for (int x = 0; x < Equipment.Length; x++)
             {
-                Lib.Engine.GameData.Context Modules = Lib.Engine.GameData.Context.Root.Get("objects." + Equipment[x]);
+                Lib.Engine.GameData.Context itemContext = Lib.Engine.GameData.Context.Root.Get("objects." + Equipment[x]);
 
                 string type;
-                if (Modules.TryGetValue("type", out type) && !string.IsNullOrEmpty(type) && type.Contains("BLU"))
+                if (itemContext.TryGetValue("type", out type) && !string.IsNullOrEmpty(type) && type.Contains("BLU"))
                 {
                     if (RootView.Inst.BaseControl == null)
                         continue;
@@ -367,7 +366,7 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
                 }
 
                 string equipCategoryRestriction;
-                if (Modules.TryGetValue("equipCategoryRestriction", out equipCategoryRestriction))
+                if (itemContext.TryGetValue("equipCategoryRestriction", out equipCategoryRestriction))
                 {
                     if (equipCategory == null || equipCategoryRestriction.IndexOf(equipCategory) == -1)
                         continue;
@@ -375,17 +374,16 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
 
                 // Drops the last three characters of the id to form the category key; an id
                 // shorter than three characters throws.
-                string descriptionString = Equipment[x].Substring(0, Equipment[x].Length - 3);
+                string category = Equipment[x].Substring(0, Equipment[x].Length - 3);
                 int level;
-                Modules.TryGetValue("level", out level);
+                itemContext.TryGetValue("level", out level);
 
-                if (mCategories.ContainsKey(descriptionString))
-                    mCategories[descriptionString].Add("objects." + Equipment[x]);
+                if (mCategories.ContainsKey(category))
+                    mCategories[category].Add("objects." + Equipment[x]);
                 else
                 {
-                    var hold = new System.Collections.Generic.List<string>();
-                    mCategories.Add(descriptionString, hold);
-                    mCategories[descriptionString].Add("objects." + Equipment[x]);
+                    mCategories.Add(category, new System.Collections.Generic.List<string>());
+                    mCategories[category].Add("objects." + Equipment[x]);
                 }
             }
         }
@@ -399,9 +397,9 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
             string highestLevelContextString = string.Empty;
 
             int index = 0;
-            int selectedItem = mCategories[category].Count - 1;
+            int lastIndex = mCategories[category].Count - 1;
 
-            while (index <= selectedItem)
+            while (index <= lastIndex)
             {
                 Lib.Engine.GameData.Context item = Lib.Engine.GameData.Context.Root.Get(mCategories[category][index]);
 
@@ -427,10 +425,10 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
         /// <summary>
         /// Queues a selection for Update, which waits one frame before acting.
         /// </summary>
-        private void UpdateItem(string mItem)
+        private void UpdateItem(string contextPath)
         {
             mFrameCounter = 0;
-            mItemToBeSelected = mItem;
+            mItemToBeSelected = contextPath;
             mUpdateItem = true;
             enabled = true;
         }
@@ -441,28 +439,28 @@ namespace Game.UIControllers.ManageModuleDialog.Components.Handheld
         /// </summary>
         public void SpawnPopup()
         {
-            ItemSlotTypeByContext isxbc = mCurrentSelectedItem as ItemSlotTypeByContext;
+            ItemSlotTypeByContext contextItem = mCurrentSelectedItem as ItemSlotTypeByContext;
 
-            if (isxbc.IsBlueprint)
+            if (contextItem.IsBlueprint)
             {
                 Lib.Engine.Entity.UI.UIManagement.UIManager.Inst.QueueDialog(
                             "BlueprintPopup",
                             "UIAssets/Prefabs/Platforms/HandheldDevice/Blueprints/Handheld-BlueprintPopupDialog.prefab",
-                            Lib.Core.Process.Call<GameObject>.Make(new Lib.Core.Process.Delegate<GameObject>(OnBlueprintPopupDialogLoaded)), 45, 0);
+                            Lib.Core.Process.Call<GameObject>.Make(OnBlueprintPopupDialogLoaded), 45, 0);
             }
-            else if (isxbc.ItemResearchState == ItemSlotTypeByContext.ResearchState.NotResearchable)
+            else if (contextItem.ItemResearchState == ItemSlotTypeByContext.ResearchState.NotResearchable)
             {
                 Lib.Engine.Entity.UI.UIManagement.UIManager.Inst.QueueDialog(
                             "StatsPopup",
                             "UIAssets/Prefabs/Platforms/HandheldDevice/Common/Handheld-StatsPopupDialog.prefab",
-                            Lib.Core.Process.Call<GameObject>.Make(new Lib.Core.Process.Delegate<GameObject>(OnResearchPopupDialogLoaded)), 45, 0);
+                            Lib.Core.Process.Call<GameObject>.Make(OnResearchPopupDialogLoaded), 45, 0);
             }
             else
             {
                 Lib.Engine.Entity.UI.UIManagement.UIManager.Inst.QueueDialog(
                             "ResearchPopup",
                             "UIAssets/Prefabs/Platforms/HandheldDevice/Research/Handheld-ResearchPopupDialog.prefab",
-                            Lib.Core.Process.Call<GameObject>.Make(new Lib.Core.Process.Delegate<GameObject>(OnResearchPopupDialogLoaded)), 45, 0);
+                            Lib.Core.Process.Call<GameObject>.Make(OnResearchPopupDialogLoaded), 45, 0);
             }
         }
 
