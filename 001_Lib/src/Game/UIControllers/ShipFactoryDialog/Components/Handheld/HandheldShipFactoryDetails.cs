@@ -210,9 +210,9 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 
 		private void OnSlotGroupLoaded(object obj, BaseObjectController controller)
 		{
-			GameObject g = obj as GameObject;
+			GameObject slotGroupPrefab = obj as GameObject;
 			Lib.Core.Utils.DebugUtils.Assert(obj != null, "OnSlotGroupLoaded: obj is null");
-			SetSlotGroup(controller, g, false);
+			SetSlotGroup(controller, slotGroupPrefab, false);
 		}
 
 		public void SetSlotGroup(BaseObjectController slotGroupController, GameObject prefab, bool preloadSlotData)
@@ -283,22 +283,22 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 			// Nothing happens unless a slot is selected and the item passes that slot's check.
 			if (CurrentSelectedItemSlot != null && item.SlotCheck(CurrentSelectedItemSlot))
 			{
-				Vector3 v = item.transform.localPosition;
+				Vector3 position = item.transform.localPosition;
 
 				//If this item is being added to a slot, make it into a root item
-				TBar.Components.Item i;
+				TBar.Components.Item slotItem;
 				if (item.Controller != null)
 				{
-					i = mItemScroller.AddItemAndReturn(item.Controller, mItemPrefab, v, false);
+					slotItem = mItemScroller.AddItemAndReturn(item.Controller, mItemPrefab, position, false);
 				}
 				else
 				{
 					// A leading slash is prepended to the context path when the item has no
 					// controller.
-					i = mItemScroller.AddItemAndReturn("/" + item.mContextPath.Path, mItemPrefab, v, false);
+					slotItem = mItemScroller.AddItemAndReturn("/" + item.mContextPath.Path, mItemPrefab, position, false);
 				}
 
-				CurrentSelectedItemSlot.PlaceItemInSlot(i);
+				CurrentSelectedItemSlot.PlaceItemInSlot(slotItem);
 
 
 				UpdateHighlightedLevel();
@@ -309,12 +309,12 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 		{
 			if (CurrentSelectedItemSlot != null)
 			{
-				Vector3 v = mCurrentSelectedItemSlot.transform.localPosition;
+				Vector3 position = mCurrentSelectedItemSlot.transform.localPosition;
 
 				//If this item is being added to a slot, make it into a root item
-				TBar.Components.Item i = mItemScroller.AddItemAndReturn("/" + context, mItemPrefab, v, false);
+				TBar.Components.Item slotItem = mItemScroller.AddItemAndReturn("/" + context, mItemPrefab, position, false);
 
-				CurrentSelectedItemSlot.PlaceItemInSlot(i);
+				CurrentSelectedItemSlot.PlaceItemInSlot(slotItem);
 
 				UpdateHighlightedLevel();
 			}
@@ -339,11 +339,7 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 			{
 				mItemSelectorDialog.OnDialogClosed += HandleOnItemSelectorDialogClosed;
 
-				Common.SingleI.HandheldSingleIBar.IBarType t;
-				
-				t = Common.SingleI.HandheldSingleIBar.IBarType.Ship;
-
-				mItemSelectorDialog.Init(t, CurrentSelectedItemSlot.Type.ToString(), equipOnSelect, null);
+				mItemSelectorDialog.Init(Common.SingleI.HandheldSingleIBar.IBarType.Ship, CurrentSelectedItemSlot.Type.ToString(), equipOnSelect, null);
 			}
 		}
 
@@ -433,8 +429,7 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 				}
 				else
 				{
-					List<string> tempList = new List<string>();
-					mCategories.Add(category, tempList);
+					mCategories.Add(category, new List<string>());
 					mCategories[category].Add(Lib.Core.Utils.StringUtil.EmptyStringBuilder.Append("objects.").Append(Equipment[i]).ToString());
 				}
 			}
@@ -496,10 +491,10 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 		/// <summary>
 		/// Only records the request; the real selection happens in Update after one frame.
 		/// </summary>
-		private void UpdateItem(string mItem)
+		private void UpdateItem(string contextPath)
 		{
 			mFrameCounter = 0;
-			mItemToBeSelected = mItem;
+			mItemToBeSelected = contextPath;
 			mUpdateItem = true;
 			enabled = true;
 		}
@@ -562,7 +557,7 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 				var researchID = Lib.Core.Utils.StringUtil.EmptyStringBuilder.Append("objects.RES_").Append(mCurrentSelectedItem.mContextPath.FullContextPath.Replace("objects.", string.Empty)).ToString();
 
 				mResearchPopupDialog.SetContentPath("researchItem");
-				mResearchPopupDialog.Init(researchID, (global::Game.UIControllers.ManageModuleDialog.ManageModuleV2Controller)null);
+				mResearchPopupDialog.Init(researchID, null);
 			}
 		}
 
@@ -651,9 +646,9 @@ namespace Game.UIControllers.ShipFactoryDialog.Components.Handheld
 		{
 			if (mCurrentSelectedItem != null)
 			{
-				TBar.Components.TBarHelper.CATEGORY_FILTERS f = TBar.Components.TBarHelper.TabGroupFromSlotType(CurrentSelectedItemSlot.Type);
+				TBar.Components.TBarHelper.CATEGORY_FILTERS tabGroup = TBar.Components.TBarHelper.TabGroupFromSlotType(CurrentSelectedItemSlot.Type);
 
-				switch (f)
+				switch (tabGroup)
 				{
 					case TBar.Components.TBarHelper.CATEGORY_FILTERS.Weapons:
 					case TBar.Components.TBarHelper.CATEGORY_FILTERS.Base_Weapon:
