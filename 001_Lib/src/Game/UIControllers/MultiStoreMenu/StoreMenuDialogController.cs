@@ -102,12 +102,12 @@ namespace Game.UIControllers.MultiStoreMenu {
 		}
 
 		private void AddEntriesToTaldevexTable() {
-			List<StorePageItemData> storePageContextPaths = new List<StorePageItemData>();
+			List<StorePageItemData> pageItems = new List<StorePageItemData>();
 
 			//add in the store pages defined in streamable context
-			ContextList list = mDialogContext.Exists("storePages") as ContextList;
-			if (list != null) {
-				foreach (Context item in list.GetValueIterator()) {
+			ContextList storePages = mDialogContext.Exists("storePages") as ContextList;
+			if (storePages != null) {
+				foreach (Context item in storePages.GetValueIterator()) {
 					string typeName = item.GetValueOrElse("type", string.Empty);
 					// The list entry only names a type; its visuals come from the shared page
 					// definition under that type.
@@ -131,7 +131,7 @@ namespace Game.UIControllers.MultiStoreMenu {
 							string pageItemType = item.GetValueOrElse("type", string.Empty);
 
 							StorePageItemData pageData = new StorePageItemData(pageItemType, themePath, prefab, string.Empty, sortOrder, false, string.Empty, dialogTag, requiresAmber, dialogOpenOverride);
-							storePageContextPaths.Add(pageData);
+							pageItems.Add(pageData);
 						}
 					}
 				}
@@ -159,7 +159,7 @@ namespace Game.UIControllers.MultiStoreMenu {
 							// requires amber.
 							StorePageItemData pageData = new StorePageItemData(marketCategoryKey, themePath, "GameAssets/UI/Prefabs/Desktop/ItemMarketV2/ItemMarket-Dialog.prefab", marketCategoryKey, sortOrder, hasNew, "[/s.store_new_content:U]", "MarketItem", true, "ItemMarket");
 
-							storePageContextPaths.Add(pageData);
+							pageItems.Add(pageData);
 						}
 						
 					}
@@ -168,29 +168,29 @@ namespace Game.UIControllers.MultiStoreMenu {
 			
 			// List.Sort is not stable, so entries with equal sort order may appear in any relative
 			// order.
-			storePageContextPaths.Sort((a, b) => a.SortOrder.CompareTo(b.SortOrder));
+			pageItems.Sort((a, b) => a.SortOrder.CompareTo(b.SortOrder));
 			// Indices used for scrolling and opening below assume the table holds exactly this
 			// sorted list.
-			m_StoreTable.AddItems(storePageContextPaths, false);
+			m_StoreTable.AddItems(pageItems, false);
 			m_StoreTable.OnDataUpdated(true);
 			
-			PerformDialogInitialisationOperations(storePageContextPaths);
+			PerformDialogInitialisationOperations(pageItems);
 		}
 
-		private void PerformDialogInitialisationOperations(List<StorePageItemData> storePageContextPaths) {
+		private void PerformDialogInitialisationOperations(List<StorePageItemData> pageItems) {
 			// Scroll target wins; the open target is ignored when both are set.
 			if (!string.IsNullOrEmpty(mInitData.ScrollTarget)) {
-				int contextTargetIndex = storePageContextPaths.FindIndex(item => item.Type.Equals(mInitData.ScrollTarget));
+				int contextTargetIndex = pageItems.FindIndex(item => item.Type.Equals(mInitData.ScrollTarget));
 
 				//scroll and centre on any valid target
 				if(contextTargetIndex >= 0) {
 					m_StoreTable.JumpToItem(contextTargetIndex, DynamicTaldevexTableComponent.Alignment.CENTRE);
 				}
 			} else if (!string.IsNullOrEmpty(mInitData.OpenTarget)) {
-				int contextTargetIndex = storePageContextPaths.FindIndex(item => item.Type.Equals(mInitData.OpenTarget));
+				int contextTargetIndex = pageItems.FindIndex(item => item.Type.Equals(mInitData.OpenTarget));
 
 				if(contextTargetIndex >= 0) {
-					StorePageItemSelected(storePageContextPaths[contextTargetIndex]);
+					StorePageItemSelected(pageItems[contextTargetIndex]);
 				}
 			}
 		}
