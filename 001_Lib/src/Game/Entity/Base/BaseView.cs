@@ -9,7 +9,7 @@ namespace Game.Entity.Base
 	/// <summary>
 	/// The view of the player's base: an entity for each base object asked for (a Module for a
 	/// module). It opens the research screen; the repair yard and the store come with their own
-	/// issues, until then it logs what it was asked to open.
+	/// screens, until then it logs what it was asked to open.
 	/// </summary>
 	public class BaseView : CommonView
 	{
