@@ -130,7 +130,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// This reads one instance of the type registered under key. When value is not null, it is the
     /// existing instance the data is read into, and it must be of the registered type. The caller
     /// uses the return value, which may be a new object or a boxed copy rather than value itself.
-    /// Keys that point to their own _N helper allow a null value; for the other keys, the cast
+    /// Keys that point to their own ReadBoxed helper allow a null value; for the other keys, the cast
     /// passes null straight through to Read.
     /// </summary>
     protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
@@ -140,16 +140,16 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             case 0: return Read((com.belvora.net.proto.Action)value, source);
             // This goes through a helper, so a null value becomes default(ActionHandler) before
             // the read.
-            case 1: return _1(value, source);
-            case 2: return _2(value, source);
+            case 1: return ReadBoxedActionHandler(value, source);
+            case 2: return ReadBoxedActions(value, source);
             case 3: return Read((com.belvora.net.proto.AuthenticationResponse)value, source);
             case 4: return Read((com.belvora.net.proto.ConnectFunnel)value, source);
             case 5: return Read((com.belvora.net.proto.DevInfo)value, source);
             // As with key 1, a null value becomes default(ErrorCodes) through the helper.
-            case 6: return _6(value, source);
+            case 6: return ReadBoxedErrorCodes(value, source);
             case 7: return Read((com.belvora.net.proto.ErrorResponse)value, source);
             case 8: return Read((com.belvora.net.proto.GenericResponse)value, source);
-            case 9: return _9(value, source);
+            case 9: return ReadBoxedGPActions(value, source);
             case 10: return Read((com.belvora.net.proto.GPBaseMessage)value, source);
             case 11: return Read((com.belvora.net.proto.GPBaseResponse)value, source);
             case 12: return Read((com.belvora.net.proto.GPCombatBaseResponse)value, source);
@@ -177,8 +177,8 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             case 34: return Read((com.belvora.net.proto.GPSectorResponse)value, source);
             case 35: return Read((com.belvora.net.proto.GPServerBroadcastMessage)value, source);
             // Keys 36 and 37 also go through helpers, so a null value becomes the type's default.
-            case 36: return _36(value, source);
-            case 37: return _37(value, source);
+            case 36: return ReadBoxedGPServerBroadcastMessageType(value, source);
+            case 37: return ReadBoxedSocialNetwork(value, source);
             case 38: return Read((com.belvora.net.proto.TimeValue)value, source);
             case 39: return Read((com.belvora.net.proto.UserInfo)value, source);
             case 40: return Read((game.combat.comms.BaseDesc)value, source);
@@ -217,12 +217,12 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             case 73: return Read((game.combat.comms.CombatEntityState)value, source);
             // The nested combat types at 74, 79, 87, 94, 97 and 102 go through helpers as well, so
             // a null value becomes default(T).
-            case 74: return _74(value, source);
+            case 74: return ReadBoxedHitState(value, source);
             case 75: return Read((game.combat.comms.CombatModifier)value, source);
             case 76: return Read((game.combat.comms.CombatState)value, source);
             case 77: return Read((game.combat.comms.ComponentDesc)value, source);
             case 78: return Read((game.combat.comms.ComponentState)value, source);
-            case 79: return _79(value, source);
+            case 79: return ReadBoxedFireStatus(value, source);
             case 80: return Read((game.combat.comms.Coord)value, source);
             case 81: return Read((game.combat.comms.FinalShipHealth)value, source);
             case 82: return Read((game.combat.comms.FleetDesc)value, source);
@@ -230,22 +230,22 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             case 84: return Read((game.combat.comms.MapMarker)value, source);
             case 85: return Read((game.combat.comms.ModuleDesc)value, source);
             case 86: return Read((game.combat.comms.ModuleState)value, source);
-            case 87: return _87(value, source);
+            case 87: return ReadBoxedMinefieldStatus(value, source);
             case 88: return Read((game.combat.comms.ObstacleState)value, source);
             case 89: return Read((game.combat.comms.PingPong)value, source);
             case 90: return Read((game.combat.comms.PlayerDesc)value, source);
             case 91: return Read((game.combat.comms.PlayerState)value, source);
             case 92: return Read((game.combat.comms.Polygon2DState)value, source);
             case 93: return Read((game.combat.comms.ProjectileState)value, source);
-            case 94: return _94(value, source);
+            case 94: return ReadBoxedExplosionState(value, source);
             case 95: return Read((game.combat.comms.ShipDesc)value, source);
             case 96: return Read((game.combat.comms.ShipState)value, source);
-            case 97: return _97(value, source);
+            case 97: return ReadBoxedMovementStatus(value, source);
             case 98: return Read((game.combat.comms.SpawnPoint)value, source);
             case 99: return Read((game.combat.comms.SpectatorState)value, source);
             case 100: return Read((game.combat.comms.Star)value, source);
             case 101: return Read((game.combat.comms.StrikersState)value, source);
-            case 102: return _102(value, source);
+            case 102: return ReadBoxedStrikersHitState(value, source);
             case 103: return Read((game.combat.comms.UDPhandshake)value, source);
             case 104: return Read((game.combat.comms.Vec2)value, source);
             // A key outside 0 to 104 returns null and does not throw, so callers must not read a
@@ -261,18 +261,18 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// than throwing. When obj is not null, it must be a boxed instance of exactly that type, or
     /// the cast throws InvalidCastException. The result comes back boxed as object.
     /// </summary>
-    internal static object _1(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.ActionHandler)obj, source) : Read(default(com.belvora.net.proto.ActionHandler), source);
-    internal static object _2(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.Actions)obj, source) : Read(default(com.belvora.net.proto.Actions), source);
-    internal static object _6(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.ErrorCodes)obj, source) : Read(default(com.belvora.net.proto.ErrorCodes), source);
-    internal static object _9(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.GPActions)obj, source) : Read(default(com.belvora.net.proto.GPActions), source);
-    internal static object _36(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.GPServerBroadcastMessageType)obj, source) : Read(default(com.belvora.net.proto.GPServerBroadcastMessageType), source);
-    internal static object _37(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.SocialNetwork)obj, source) : Read(default(com.belvora.net.proto.SocialNetwork), source);
-    internal static object _74(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.CombatEntityState.HitState)obj, source) : Read(default(game.combat.comms.CombatEntityState.HitState), source);
-    internal static object _79(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ComponentState.FireStatus)obj, source) : Read(default(game.combat.comms.ComponentState.FireStatus), source);
-    internal static object _87(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ModuleState.MinefieldStatus)obj, source) : Read(default(game.combat.comms.ModuleState.MinefieldStatus), source);
-    internal static object _94(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ProjectileState.ExplosionState)obj, source) : Read(default(game.combat.comms.ProjectileState.ExplosionState), source);
-    internal static object _97(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ShipState.MovementStatus)obj, source) : Read(default(game.combat.comms.ShipState.MovementStatus), source);
-    internal static object _102(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.StrikersState.StrikersHitState)obj, source) : Read(default(game.combat.comms.StrikersState.StrikersHitState), source);
+    internal static object ReadBoxedActionHandler(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.ActionHandler)obj, source) : Read(default(com.belvora.net.proto.ActionHandler), source);
+    internal static object ReadBoxedActions(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.Actions)obj, source) : Read(default(com.belvora.net.proto.Actions), source);
+    internal static object ReadBoxedErrorCodes(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.ErrorCodes)obj, source) : Read(default(com.belvora.net.proto.ErrorCodes), source);
+    internal static object ReadBoxedGPActions(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.GPActions)obj, source) : Read(default(com.belvora.net.proto.GPActions), source);
+    internal static object ReadBoxedGPServerBroadcastMessageType(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.GPServerBroadcastMessageType)obj, source) : Read(default(com.belvora.net.proto.GPServerBroadcastMessageType), source);
+    internal static object ReadBoxedSocialNetwork(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((com.belvora.net.proto.SocialNetwork)obj, source) : Read(default(com.belvora.net.proto.SocialNetwork), source);
+    internal static object ReadBoxedHitState(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.CombatEntityState.HitState)obj, source) : Read(default(game.combat.comms.CombatEntityState.HitState), source);
+    internal static object ReadBoxedFireStatus(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ComponentState.FireStatus)obj, source) : Read(default(game.combat.comms.ComponentState.FireStatus), source);
+    internal static object ReadBoxedMinefieldStatus(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ModuleState.MinefieldStatus)obj, source) : Read(default(game.combat.comms.ModuleState.MinefieldStatus), source);
+    internal static object ReadBoxedExplosionState(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ProjectileState.ExplosionState)obj, source) : Read(default(game.combat.comms.ProjectileState.ExplosionState), source);
+    internal static object ReadBoxedMovementStatus(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.ShipState.MovementStatus)obj, source) : Read(default(game.combat.comms.ShipState.MovementStatus), source);
+    internal static object ReadBoxedStrikersHitState(object obj, ProtoBuf.ProtoReader source) => obj != null ? Read((game.combat.comms.StrikersState.StrikersHitState)obj, source) : Read(default(game.combat.comms.StrikersState.StrikersHitState), source);
     /// <summary>
     /// Every type this model handles has one entry here, and its number is the key that Serialize
     /// and Deserialize switch on. The three lists must stay in step: a type added here needs a
