@@ -12,11 +12,11 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatCreateBattleRequest Read(com.belvora.net.proto.GPCombatCreateBattleRequest instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             string str;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {
@@ -41,7 +41,6 @@ public sealed partial class CalvoLio : TypeModel {
                 }
                 case 2:
                 {
-                    int num4;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateBattleRequest(), source);
@@ -49,20 +48,17 @@ public sealed partial class CalvoLio : TypeModel {
                     // A negative int32 varint arrives as 10 bytes on the wire, because protobuf
                     // sign-extends it to 64 bits. ReadInt32 narrows it back, so -1 reads back as
                     // -1.
-                    num4 = source.ReadInt32();
-                    instance.mapId = num4;
+                    instance.mapId = source.ReadInt32();
                     instance.mapIdSpecified = true;
                     continue;
                 }
                 case 3:
                 {
-                    int num5;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateBattleRequest(), source);
                     }
-                    num5 = source.ReadInt32();
-                    instance.battleToken = num5;
+                    instance.battleToken = source.ReadInt32();
                     instance.battleTokenSpecified = true;
                     continue;
                 }
@@ -166,39 +162,33 @@ public sealed partial class CalvoLio : TypeModel {
                 }
                 case 11:
                 {
-                    uint num3;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateBattleRequest(), source);
                     }
                     // Unsigned varint: 0 takes 1 byte and 4294967295 takes 5 bytes. Values above
                     // the uint range are not expected in this field.
-                    num3 = source.ReadUInt32();
-                    instance.forceBaseReport = num3;
+                    instance.forceBaseReport = source.ReadUInt32();
                     instance.forceBaseReportSpecified = true;
                     continue;
                 }
                 case 12:
                 {
-                    uint num2;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateBattleRequest(), source);
                     }
-                    num2 = source.ReadUInt32();
-                    instance.slots1 = num2;
+                    instance.slots1 = source.ReadUInt32();
                     instance.slots1Specified = true;
                     continue;
                 }
                 case 13:
                 {
-                    uint num6;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateBattleRequest(), source);
                     }
-                    num6 = source.ReadUInt32();
-                    instance.slots2 = num6;
+                    instance.slots2 = source.ReadUInt32();
                     instance.slots2Specified = true;
                     continue;
                 }
@@ -248,11 +238,11 @@ public sealed partial class CalvoLio : TypeModel {
         }
         if (instance.p1Specified)
         {
-            string p = instance.p1;
-            if (p != null)
+            string p1 = instance.p1;
+            if (p1 != null)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.ProtoWriter.WriteString(p, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(p1, dest);
             }
         }
         if (instance.tutorialIdxSpecified)
@@ -281,11 +271,11 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatCreateTutorialBattleRequest Read(com.belvora.net.proto.GPCombatCreateTutorialBattleRequest instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             string str;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {
@@ -317,25 +307,21 @@ public sealed partial class CalvoLio : TypeModel {
                 }
                 case 5:
                 {
-                    int num2;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateTutorialBattleRequest(), source);
                     }
-                    num2 = source.ReadInt32();
-                    instance.tutorialIdx = num2;
+                    instance.tutorialIdx = source.ReadInt32();
                     instance.tutorialIdxSpecified = true;
                     continue;
                 }
                 case 6:
                 {
-                    int num3;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatCreateTutorialBattleRequest(), source);
                     }
-                    num3 = source.ReadInt32();
-                    instance.mapId = num3;
+                    instance.mapId = source.ReadInt32();
                     instance.mapIdSpecified = true;
                     continue;
                 }
@@ -380,73 +366,73 @@ public sealed partial class CalvoLio : TypeModel {
         if (pong != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(pong, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(pong, dest);
             Write(pong, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatRequest combatRequest = instance.combatRequest;
         if (combatRequest != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoWriter.StartSubItem(combatRequest, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(combatRequest, dest);
             Write(combatRequest, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token3, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatSectorResponse sectorResponse = instance.sectorResponse;
         if (sectorResponse != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token4 = global::ProtoBuf.ProtoWriter.StartSubItem(sectorResponse, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(sectorResponse, dest);
             Write(sectorResponse, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token4, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatBaseResponse baseResponse = instance.baseResponse;
         if (baseResponse != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoWriter.StartSubItem(baseResponse, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(baseResponse, dest);
             Write(baseResponse, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token5, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatCreateBattleRequest createBattleRequest = instance.createBattleRequest;
         if (createBattleRequest != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token6 = global::ProtoBuf.ProtoWriter.StartSubItem(createBattleRequest, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(createBattleRequest, dest);
             Write(createBattleRequest, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token6, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPServerBroadcastMessage serverBroadcastMessage = instance.serverBroadcastMessage;
         if (serverBroadcastMessage != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoWriter.StartSubItem(serverBroadcastMessage, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(serverBroadcastMessage, dest);
             Write(serverBroadcastMessage, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token7, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatCreateTutorialBattleRequest createTutorialBattleRequest = instance.createTutorialBattleRequest;
         if (createTutorialBattleRequest != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token8 = global::ProtoBuf.ProtoWriter.StartSubItem(createTutorialBattleRequest, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(createTutorialBattleRequest, dest);
             Write(createTutorialBattleRequest, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token8, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPGetGameFlagsStatusRequest getGameFlagsStatusRequest = instance.getGameFlagsStatusRequest;
         if (getGameFlagsStatusRequest != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token9 = global::ProtoBuf.ProtoWriter.StartSubItem(getGameFlagsStatusRequest, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(getGameFlagsStatusRequest, dest);
             Write(getGameFlagsStatusRequest, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token9, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPGameFlagsStatusResponse gameFlagsStatusResponse = instance.gameFlagsStatusResponse;
         if (gameFlagsStatusResponse != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token10 = global::ProtoBuf.ProtoWriter.StartSubItem(gameFlagsStatusResponse, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(gameFlagsStatusResponse, dest);
             Write(gameFlagsStatusResponse, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token10, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         com.belvora.net.proto.GPCombatTestConnection testConnection = instance.testConnection;
         if (testConnection != null)
@@ -455,9 +441,9 @@ public sealed partial class CalvoLio : TypeModel {
             // | 2 = 122, below 128. Numbers 11 to 14 have no member here, and any that arrive are
             // kept as extension data by Read.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.SubItemToken token11 = global::ProtoBuf.ProtoWriter.StartSubItem(testConnection, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(testConnection, dest);
             Write(testConnection, dest);
-            global::ProtoBuf.ProtoWriter.EndSubItem(token11, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         // Extension data is written after the known sub-messages, so unknown envelope fields
         // round-trip as well.
@@ -470,11 +456,11 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatMessage Read(com.belvora.net.proto.GPCombatMessage instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             global::ProtoBuf.SubItemToken token;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {
@@ -715,20 +701,18 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatPing Read(com.belvora.net.proto.GPCombatPing instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {
-                    long num2;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatPing(), source);
                     }
-                    num2 = source.ReadInt64();
-                    instance.tm = num2;
+                    instance.tm = source.ReadInt64();
                     instance.tmSpecified = true;
                     continue;
                 }
@@ -770,20 +754,18 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatPong Read(com.belvora.net.proto.GPCombatPong instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {
-                    long num2;
                     if (instance == null)
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new com.belvora.net.proto.GPCombatPong(), source);
                     }
-                    num2 = source.ReadInt64();
-                    instance.tm = num2;
+                    instance.tm = source.ReadInt64();
                     instance.tmSpecified = true;
                     continue;
                 }
@@ -841,11 +823,11 @@ public sealed partial class CalvoLio : TypeModel {
     /// </summary>
     private static com.belvora.net.proto.GPCombatRequest Read(com.belvora.net.proto.GPCombatRequest instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             string str;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                 {

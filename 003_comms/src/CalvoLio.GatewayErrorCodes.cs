@@ -17,134 +17,134 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 			case global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE: 
 				// As a varint, 1100 takes two bytes, as does every number up to 16383. With the
 				// one-byte header 0x08 (field 1, varint), each code costs three bytes on the wire.
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)1100, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(1100, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2100, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2100, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2101, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2101, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_NOT_READY: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2102, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2102, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_PLAYING: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2103, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2103, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_IN_SAME_MAP: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2104, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2104, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_FRIEND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2105, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2105, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_MAP_FULL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2106, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2106, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_CURRENTLY_IN_BATTLE: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2107, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2107, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_REMOVE_ENTITIES: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2108, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2108, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_UNLOCK_ENTITIES: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2109, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2109, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MOVE_SECTOR_DOES_NOT_EXIST: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2110, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2110, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2200, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2200, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2201, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2201, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_NO_PLATOONS: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2202, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2202, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_UNDER_DP: 
 				// 2203 has no case on either side, so it is never written, and reading it throws.
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2204, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2204, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_TOO_LOW_LEVEL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2205, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2205, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_HIGHER_LEVEL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2206, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2206, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_NOT_HIGH_ENOUGH: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2207, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2207, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IS_OCCUPIED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2208, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2208, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID_SCOUT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2209, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2209, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID_SCOUT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2210, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2210, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_DESTROYED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2211, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2211, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_BEING_ATTACKED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2212, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2212, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_ATTACKING: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2213, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2213, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_LOCKED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2214, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2214, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_DOWN: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2215, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2215, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_FAILURE: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2216, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2216, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_FRAMEWORK_FAILURE: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2217, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2217, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_DELAYED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2218, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2218, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IN_EVENT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2219, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2219, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_VALID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2300, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2300, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID_PLACEMENT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2301, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2301, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_MAX_DEPLOYED_REACHED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2302, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2302, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_BEYOND_CAPACITY: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2303, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2303, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_FAILED_TO_LOAD_UNITS: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2304, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2304, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_LOCKED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2305, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2305, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_ATTACKING: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2306, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2306, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)2307, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(2307, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.NOT_IN_TOURNAMENT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)3100, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(3100, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.INVALID_TOURNAMENT_ID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)3101, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(3101, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_FULL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)3102, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(3102, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_CLOSED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)3103, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(3103, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_SYSTEM_ERROR: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4000, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4000, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_ILLEGAL_STATE: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4001, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4001, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4002, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4002, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_FULL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4003, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4003, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_USER_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4004, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4004, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTALLOWED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4005, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4005, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4006, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4006, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_FULL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4007, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4007, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTALLOWED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4008, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4008, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_BLOCK_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4009, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4009, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_FW_TIMEOUT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4010, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4010, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_INSTANCE_TIMEOUT: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4011, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4011, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTALLOWED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4012, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4012, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4013, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4013, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTFOUND: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4014, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4014, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_FULL: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4015, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4015, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTALLOWED: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4016, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4016, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_SHIM_NOCAPACITY: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4017, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4017, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.MASTER_REGION_INVALID: 
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)4018, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(4018, dest); break;
 			case global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE: 
 				// ERROR_UNKNOWN is an ordinary mapped value. Unmapped values do not fall back to
 				// 5000; they reach the default case.
-				global::ProtoBuf.ProtoWriter.WriteInt32((int)5000, dest); break;
+				global::ProtoBuf.ProtoWriter.WriteInt32(5000, dest); break;
 			default:
 				// Catches any enum value with no case here, including integers cast into the enum.
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
@@ -160,202 +160,202 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 		global::com.belvora.net.proto.ErrorCodes result = default(global::com.belvora.net.proto.ErrorCodes);
 		// Any 32-bit value can arrive here, negatives included, but only the numbers listed below
 		// are accepted.
-		int num = source.ReadInt32();
-		switch (num) {
-			case (int)1100:
+		int fieldValue = source.ReadInt32();
+		switch (fieldValue) {
+			case 1100:
 				result = global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE;
 				break;
-			case (int)2100:
+			case 2100:
 				result = global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP;
 				break;
-			case (int)2101:
+			case 2101:
 				result = global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR;
 				break;
-			case (int)2102:
+			case 2102:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_NOT_READY;
 				break;
-			case (int)2103:
+			case 2103:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_PLAYING;
 				break;
-			case (int)2104:
+			case 2104:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_IN_SAME_MAP;
 				break;
-			case (int)2105:
+			case 2105:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_NOT_FRIEND;
 				break;
-			case (int)2106:
+			case 2106:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_TARGET_MAP_FULL;
 				break;
-			case (int)2107:
+			case 2107:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_CURRENTLY_IN_BATTLE;
 				break;
-			case (int)2108:
+			case 2108:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_REMOVE_ENTITIES;
 				break;
-			case (int)2109:
+			case 2109:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_FAILED_TO_UNLOCK_ENTITIES;
 				break;
-			case (int)2110:
+			case 2110:
 				result = global::com.belvora.net.proto.ErrorCodes.MOVE_SECTOR_DOES_NOT_EXIST;
 				break;
-			case (int)2200:
+			case 2200:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID;
 				break;
-			case (int)2201:
+			case 2201:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID;
 				break;
-			case (int)2202:
+			case 2202:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_NO_PLATOONS;
 				break;
-			case (int)2204:
+			case 2204:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_UNDER_DP;
 				break;
-			case (int)2205:
+			case 2205:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_TOO_LOW_LEVEL;
 				break;
-			case (int)2206:
+			case 2206:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_HIGHER_LEVEL;
 				break;
-			case (int)2207:
+			case 2207:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_NOT_HIGH_ENOUGH;
 				break;
-			case (int)2208:
+			case 2208:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IS_OCCUPIED;
 				break;
-			case (int)2209:
+			case 2209:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_VALID_SCOUT;
 				break;
-			case (int)2210:
+			case 2210:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_INVALID_SCOUT;
 				break;
-			case (int)2211:
+			case 2211:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_DESTROYED;
 				break;
-			case (int)2212:
+			case 2212:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_BEING_ATTACKED;
 				break;
-			case (int)2213:
+			case 2213:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_ATTACKING;
 				break;
-			case (int)2214:
+			case 2214:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_LOCKED;
 				break;
-			case (int)2215:
+			case 2215:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_DOWN;
 				break;
-			case (int)2216:
+			case 2216:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_COMBAT_SERVER_FAILURE;
 				break;
-			case (int)2217:
+			case 2217:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_FRAMEWORK_FAILURE;
 				break;
-			case (int)2218:
+			case 2218:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_DELAYED;
 				break;
-			case (int)2219:
+			case 2219:
 				result = global::com.belvora.net.proto.ErrorCodes.ATTACK_TARGET_IN_EVENT;
 				break;
-			case (int)2300:
+			case 2300:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_VALID;
 				break;
-			case (int)2301:
+			case 2301:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID_PLACEMENT;
 				break;
-			case (int)2302:
+			case 2302:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_MAX_DEPLOYED_REACHED;
 				break;
-			case (int)2303:
+			case 2303:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_BEYOND_CAPACITY;
 				break;
-			case (int)2304:
+			case 2304:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_FAILED_TO_LOAD_UNITS;
 				break;
-			case (int)2305:
+			case 2305:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_LOCKED;
 				break;
-			case (int)2306:
+			case 2306:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_SOURCE_ATTACKING;
 				break;
-			case (int)2307:
+			case 2307:
 				result = global::com.belvora.net.proto.ErrorCodes.PLATOON_INVALID;
 				break;
-			case (int)3100:
+			case 3100:
 				result = global::com.belvora.net.proto.ErrorCodes.NOT_IN_TOURNAMENT;
 				break;
-			case (int)3101:
+			case 3101:
 				result = global::com.belvora.net.proto.ErrorCodes.INVALID_TOURNAMENT_ID;
 				break;
-			case (int)3102:
+			case 3102:
 				result = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_FULL;
 				break;
-			case (int)3103:
+			case 3103:
 				result = global::com.belvora.net.proto.ErrorCodes.TOURNAMENT_CLOSED;
 				break;
-			case (int)4000:
+			case 4000:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_SYSTEM_ERROR;
 				break;
-			case (int)4001:
+			case 4001:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_ILLEGAL_STATE;
 				break;
-			case (int)4002:
+			case 4002:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTFOUND;
 				break;
-			case (int)4003:
+			case 4003:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_FULL;
 				break;
-			case (int)4004:
+			case 4004:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_USER_NOTFOUND;
 				break;
-			case (int)4005:
+			case 4005:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_GROUP_NOTALLOWED;
 				break;
-			case (int)4006:
+			case 4006:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTFOUND;
 				break;
-			case (int)4007:
+			case 4007:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_FULL;
 				break;
-			case (int)4008:
+			case 4008:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_NOTALLOWED;
 				break;
-			case (int)4009:
+			case 4009:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_QUEUE_BLOCK_NOTFOUND;
 				break;
-			case (int)4010:
+			case 4010:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_FW_TIMEOUT;
 				break;
-			case (int)4011:
+			case 4011:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_BUILDER_INSTANCE_TIMEOUT;
 				break;
-			case (int)4012:
+			case 4012:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTALLOWED;
 				break;
-			case (int)4013:
+			case 4013:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_USER_NOTFOUND;
 				break;
-			case (int)4014:
+			case 4014:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTFOUND;
 				break;
-			case (int)4015:
+			case 4015:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_FULL;
 				break;
-			case (int)4016:
+			case 4016:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_INSTANCE_NOTALLOWED;
 				break;
-			case (int)4017:
+			case 4017:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_SHIM_NOCAPACITY;
 				break;
-			case (int)4018:
+			case 4018:
 				result = global::com.belvora.net.proto.ErrorCodes.MASTER_REGION_INVALID;
 				break;
-			case (int)5000:
+			case 5000:
 				result = global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE;
 				break;
 			default:
 				// A number outside the table is rejected rather than cast into the enum. Both ends
 				// must therefore share the same table, and one unknown code makes the whole
 				// message unreadable.
-				source.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), num);
+				source.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), fieldValue);
 				break;
 		}
 		return result;
