@@ -29,13 +29,13 @@
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
         // Items are appended to the list already on the instance, so a merge adds to the items
         // already there rather than replacing them.
-        List<game.combat.comms.PlayerState> subValue3 = instance.playerstates;
+        List<game.combat.comms.PlayerState> playerstates = instance.playerstates;
         // When the property is null, a new list is made here but never set back on the instance,
         // so those items are lost.
-        if(subValue3 == null) subValue3 = new List<game.combat.comms.PlayerState>();
+        if(playerstates == null) playerstates = new List<game.combat.comms.PlayerState>();
         // Stores the field number so the loop below keeps reading while the next header repeats
         // the same field.
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         // Each item is a length-prefixed message; StartSubItem and EndSubItem bound the reading to
         // that length.
         do { SubItemToken subToken = ProtoReader.StartSubItem(source);
@@ -44,7 +44,7 @@
         ProtoReader.EndSubItem(subToken, source);
         // TryReadFieldHeader moves on only if the next field matches; otherwise the outer loop
         // sees that header.
-        subValue3.Add(newValue); } while (source.TryReadFieldHeader(num));
+        playerstates.Add(newValue); } while (source.TryReadFieldHeader(fieldNumber));
         continue;
       }
       if(source.FieldNumber == 4) {
@@ -101,35 +101,33 @@
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
       // A nested message already present is passed into Read, so a second copy of field 13 merges
       // into the first.
-      game.combat.comms.PingPong newVal = instance.pingResponse;
+      game.combat.comms.PingPong pingResponse = instance.pingResponse;
       SubItemToken subToken = ProtoReader.StartSubItem(source);
-      game.combat.comms.PingPong subValue14 = Read(newVal, source);
+      pingResponse = Read(pingResponse, source);
       ProtoReader.EndSubItem(subToken, source);
-      newVal = subValue14;
         // The null check keeps an existing object; Read returns non-null once it has been given an
         // object.
-        if(newVal != null) instance.pingResponse = newVal;
+        if(pingResponse != null) instance.pingResponse = pingResponse;
         continue;
       }
       if(source.FieldNumber == 14) {
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
-      game.combat.comms.BattleConnection newVal = instance.battleConnection;
+      game.combat.comms.BattleConnection battleConnection = instance.battleConnection;
       SubItemToken subToken = ProtoReader.StartSubItem(source);
-      game.combat.comms.BattleConnection subValue15 = Read(newVal, source);
+      battleConnection = Read(battleConnection, source);
       ProtoReader.EndSubItem(subToken, source);
-      newVal = subValue15;
-        if(newVal != null) instance.battleConnection = newVal;
+        if(battleConnection != null) instance.battleConnection = battleConnection;
         continue;
       }
       if(source.FieldNumber == 15) {
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
-        List<game.combat.comms.SpectatorState> subValue15 = instance.spectatorstates;
-        if(subValue15 == null) subValue15 = new List<game.combat.comms.SpectatorState>();
-        int num = source.FieldNumber;
+        List<game.combat.comms.SpectatorState> spectatorstates = instance.spectatorstates;
+        if(spectatorstates == null) spectatorstates = new List<game.combat.comms.SpectatorState>();
+        int fieldNumber = source.FieldNumber;
         do { SubItemToken subToken = ProtoReader.StartSubItem(source);
         game.combat.comms.SpectatorState newValue = Read((game.combat.comms.SpectatorState) null, source);
         ProtoReader.EndSubItem(subToken, source);
-        subValue15.Add(newValue); } while (source.TryReadFieldHeader(num));
+        spectatorstates.Add(newValue); } while (source.TryReadFieldHeader(fieldNumber));
         continue;
       }
       if(source.FieldNumber == 17) {
@@ -146,34 +144,33 @@
       }
       if(source.FieldNumber == 20) {
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
-        List<game.combat.comms.Polygon2DState> subValue20 = instance.clouds;
-        if(subValue20 == null) subValue20 = new List<game.combat.comms.Polygon2DState>();
-        int num = source.FieldNumber;
+        List<game.combat.comms.Polygon2DState> clouds = instance.clouds;
+        if(clouds == null) clouds = new List<game.combat.comms.Polygon2DState>();
+        int fieldNumber = source.FieldNumber;
         do { SubItemToken subToken = ProtoReader.StartSubItem(source);
         game.combat.comms.Polygon2DState newValue = Read((game.combat.comms.Polygon2DState) null, source);
         ProtoReader.EndSubItem(subToken, source);
-        subValue20.Add(newValue); } while (source.TryReadFieldHeader(num));
+        clouds.Add(newValue); } while (source.TryReadFieldHeader(fieldNumber));
         continue;
       }
       if(source.FieldNumber == 21) {
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
-        List<game.combat.comms.ObstacleState> subValue21 = instance.obstacles;
-        if(subValue21 == null) subValue21 = new List<game.combat.comms.ObstacleState>();
-        int num = source.FieldNumber;
+        List<game.combat.comms.ObstacleState> obstacles = instance.obstacles;
+        if(obstacles == null) obstacles = new List<game.combat.comms.ObstacleState>();
+        int fieldNumber = source.FieldNumber;
         do { SubItemToken subToken = ProtoReader.StartSubItem(source);
         game.combat.comms.ObstacleState newValue = Read((game.combat.comms.ObstacleState) null, source);
         ProtoReader.EndSubItem(subToken, source);
-        subValue21.Add(newValue); } while (source.TryReadFieldHeader(num));
+        obstacles.Add(newValue); } while (source.TryReadFieldHeader(fieldNumber));
         continue;
       }
       if(source.FieldNumber == 22) {
         if(instance == null) { instance = new game.combat.comms.BattleState(); ProtoReader.NoteObject(instance, source); }
-      game.combat.comms.UDPhandshake newVal = instance.udp;
+      game.combat.comms.UDPhandshake udp = instance.udp;
       SubItemToken subToken = ProtoReader.StartSubItem(source);
-      game.combat.comms.UDPhandshake subValue21 = Read(newVal, source);
+      udp = Read(udp, source);
       ProtoReader.EndSubItem(subToken, source);
-      newVal = subValue21;
-        if(newVal != null) instance.udp = newVal;
+        if(udp != null) instance.udp = udp;
         continue;
       }
       if(source.FieldNumber == 23) {
@@ -235,59 +232,59 @@
     }
       // Fields are written in ascending number order, and only those whose flag is set.
       if (instance.idSpecified) {
-      uint subValue1 = instance.id;
+      uint id = instance.id;
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      ProtoWriter.WriteUInt32(subValue1, dest);}
+      ProtoWriter.WriteUInt32(id, dest);}
       if (instance.activeSpecified) {
-      bool subValue2 = instance.active;
+      bool active = instance.active;
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue2, dest);}
+      ProtoWriter.WriteBoolean(active, dest);}
       if (instance.targetIdSpecified) {
-      uint subValue3 = instance.targetId;
+      uint targetId = instance.targetId;
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-      ProtoWriter.WriteUInt32(subValue3, dest);}
+      ProtoWriter.WriteUInt32(targetId, dest);}
       if (instance.firePosXSpecified) {
-      float subValue4 = instance.firePosX;
+      float firePosX = instance.firePosX;
       ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-      ProtoWriter.WriteSingle(subValue4, dest);}
+      ProtoWriter.WriteSingle(firePosX, dest);}
       if (instance.firePosYSpecified) {
-      float subValue5 = instance.firePosY;
+      float firePosY = instance.firePosY;
       ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
-      ProtoWriter.WriteSingle(subValue5, dest);}
+      ProtoWriter.WriteSingle(firePosY, dest);}
       if (instance.targetShieldedSpecified) {
-      bool subValue6 = instance.targetShielded;
+      bool targetShielded = instance.targetShielded;
       ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue6, dest);}
+      ProtoWriter.WriteBoolean(targetShielded, dest);}
       if (instance.shipVsShipSpecified) {
-      bool subValue7 = instance.shipVsShip;
+      bool shipVsShip = instance.shipVsShip;
       ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue7, dest);}
+      ProtoWriter.WriteBoolean(shipVsShip, dest);}
       if (instance.targetIsShipSpecified) {
-      bool subValue8 = instance.targetIsShip;
+      bool targetIsShip = instance.targetIsShip;
       ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue8, dest);}
+      ProtoWriter.WriteBoolean(targetIsShip, dest);}
       if (instance.maxRangeTargetPosSpecified) {
-      bool subValue9 = instance.maxRangeTargetPos;
+      bool maxRangeTargetPos = instance.maxRangeTargetPos;
       ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue9, dest);}
+      ProtoWriter.WriteBoolean(maxRangeTargetPos, dest);}
       if (instance.maxRangeSpecified) {
-      float subValue12 = instance.maxRange;
+      float maxRange = instance.maxRange;
       ProtoWriter.WriteFieldHeader(12, WireType.Fixed32, dest);
-      ProtoWriter.WriteSingle(subValue12, dest);}
+      ProtoWriter.WriteSingle(maxRange, dest);}
       if (instance.ownerIdSpecified) {
-      uint subValue13 = instance.ownerId;
+      uint ownerId = instance.ownerId;
       ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-      ProtoWriter.WriteUInt32(subValue13, dest);}
+      ProtoWriter.WriteUInt32(ownerId, dest);}
       if (instance.slotIdSpecified) {
-      uint subValue14 = instance.slotId;
+      uint slotId = instance.slotId;
       ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
-      ProtoWriter.WriteUInt32(subValue14, dest);}
+      ProtoWriter.WriteUInt32(slotId, dest);}
       if (instance.beamtypeSpecified) {
-      string subValue15 = instance.beamtype;
+      string beamtype = instance.beamtype;
       // A string flagged as set but null is left out of the output.
-      if (subValue15 != null) {
+      if (beamtype != null) {
       ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
-      ProtoWriter.WriteString(subValue15, dest);}
+      ProtoWriter.WriteString(beamtype, dest);}
       }
       // Unknown fields kept from an earlier read are written last.
       ProtoWriter.AppendExtensionData(instance, dest);
@@ -387,16 +384,16 @@
     TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.BuffSwitch), type);
     }
       if (instance.iconIdSpecified) {
-      string subValue1 = instance.iconId;
+      string iconId = instance.iconId;
       // A null iconId is skipped even when flagged as set.
-      if (subValue1 != null) {
+      if (iconId != null) {
       ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-      ProtoWriter.WriteString(subValue1, dest);}
+      ProtoWriter.WriteString(iconId, dest);}
       }
       if (instance.onSpecified) {
-      bool subValue2 = instance.on;
+      bool on = instance.on;
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-      ProtoWriter.WriteBoolean(subValue2, dest);}
+      ProtoWriter.WriteBoolean(on, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static game.combat.comms.BuffSwitch Read(game.combat.comms.BuffSwitch instance, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
@@ -428,9 +425,9 @@
     }
       // Only field 2 is written; AIMode never uses field 1.
       if (instance.modeSpecified) {
-      uint subValue2 = instance.mode;
+      uint mode = instance.mode;
       ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-      ProtoWriter.WriteUInt32(subValue2, dest);}
+      ProtoWriter.WriteUInt32(mode, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static game.combat.comms.client.AIMode Read(game.combat.comms.client.AIMode instance, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
@@ -455,9 +452,9 @@
     }
       // A negative target is written as a ten-byte varint by WriteInt32.
       if (instance.targetSpecified) {
-      int subValue1 = instance.target;
+      int target = instance.target;
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      ProtoWriter.WriteInt32(subValue1, dest);}
+      ProtoWriter.WriteInt32(target, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static game.combat.comms.client.Attack Read(game.combat.comms.client.Attack instance, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
@@ -505,9 +502,9 @@
     }
       // userId is written only when its flag is set, so a ready message may hold no user id.
       if (instance.userIdSpecified) {
-      int subValue1 = instance.userId;
+      int userId = instance.userId;
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-      ProtoWriter.WriteInt32(subValue1, dest);}
+      ProtoWriter.WriteInt32(userId, dest);}
       ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static game.combat.comms.client.ClientReady Read(game.combat.comms.client.ClientReady instance, ProtoReader source) { while(source.ReadFieldHeader() > 0) {
