@@ -17,19 +17,19 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.DebugStopBattle), obj.GetType());
     }
     if (obj.outcomeSpecified) {
-        uint val = obj.outcome;
+        uint outcome = obj.outcome;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(outcome, writer);
     }
     if (obj.starsSpecified) {
-        uint val = obj.stars;
+        uint stars = obj.stars;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(stars, writer);
     }
     if (obj.damagePercentageSpecified) {
-        uint val = obj.damagePercentage;
+        uint damagePercentage = obj.damagePercentage;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(damagePercentage, writer);
     }
     // Re-emits fields this model has no case for, captured on read, so a message passed through
     // this client keeps data added by a newer schema.
@@ -50,8 +50,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 // The instance is created lazily on the first field and registered with NoteObject
                 // so the reader tracks it as the object under construction.
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.DebugStopBattle(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.outcome = tmp;
+                obj.outcome = reader.ReadUInt32();
                 // Setting the flag marks the field as present even when the value read is zero, so
                 // a round trip writes it back out.
                 obj.outcomeSpecified = true;
@@ -59,15 +58,13 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 break;
             case 2: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.DebugStopBattle(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.stars = tmp;
+                obj.stars = reader.ReadUInt32();
                 obj.starsSpecified = true;
             }
                 break;
             case 3: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.DebugStopBattle(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.damagePercentage = tmp;
+                obj.damagePercentage = reader.ReadUInt32();
                 obj.damagePercentageSpecified = true;
             }
                 break;
@@ -94,31 +91,31 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.FireActiveAbilitiesWeapon), obj.GetType());
     }
     if (obj.slotIndSpecified) {
-        uint val = obj.slotInd;
+        uint slotInd = obj.slotInd;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(slotInd, writer);
     }
     if (obj.posXSpecified) {
-        float val = obj.posX;
+        float posX = obj.posX;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(posX, writer);
     }
     if (obj.posYSpecified) {
-        float val = obj.posY;
+        float posY = obj.posY;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(posY, writer);
     }
     if (obj.directionSpecified) {
-        float val = obj.direction;
+        float direction = obj.direction;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(direction, writer);
     }
     if (obj.targetSpecified) {
         // target is a signed int written with WriteInt32, not zigzag: a negative value such as -1
         // takes 10 bytes on the wire, while 0 to 127 take 1.
-        int val = obj.target;
+        int target = obj.target;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(val, writer);
+        ProtoWriter.WriteInt32(target, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -128,36 +125,31 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireActiveAbilitiesWeapon(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.slotInd = tmp;
+                obj.slotInd = reader.ReadUInt32();
                 obj.slotIndSpecified = true;
             }
                 break;
             case 2: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireActiveAbilitiesWeapon(), reader);
-                float tmp = reader.ReadSingle();
-                obj.posX = tmp;
+                obj.posX = reader.ReadSingle();
                 obj.posXSpecified = true;
             }
                 break;
             case 3: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireActiveAbilitiesWeapon(), reader);
-                float tmp = reader.ReadSingle();
-                obj.posY = tmp;
+                obj.posY = reader.ReadSingle();
                 obj.posYSpecified = true;
             }
                 break;
             case 4: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireActiveAbilitiesWeapon(), reader);
-                float tmp = reader.ReadSingle();
-                obj.direction = tmp;
+                obj.direction = reader.ReadSingle();
                 obj.directionSpecified = true;
             }
                 break;
             case 5: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireActiveAbilitiesWeapon(), reader);
-                int tmp = reader.ReadInt32();
-                obj.target = tmp;
+                obj.target = reader.ReadInt32();
                 obj.targetSpecified = true;
             }
                 break;
@@ -178,9 +170,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     // A bool set to false is still written when onSpecified is true, so an explicit "off" reaches
     // the receiver instead of being read as absent.
     if (obj.onSpecified) {
-        bool val = obj.on;
+        bool on = obj.on;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteBoolean(val, writer);
+        ProtoWriter.WriteBoolean(on, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -190,8 +182,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.FireAtWillActive(), reader);
-                bool tmp = reader.ReadBoolean();
-                obj.on = tmp;
+                obj.on = reader.ReadBoolean();
                 obj.onSpecified = true;
             }
                 break;
@@ -210,9 +201,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.GroupIndex), obj.GetType());
     }
     if (obj.indexSpecified) {
-        uint val = obj.index;
+        uint index = obj.index;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(index, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -222,8 +213,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.GroupIndex(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.index = tmp;
+                obj.index = reader.ReadUInt32();
                 obj.indexSpecified = true;
             }
                 break;
@@ -267,9 +257,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.MaxDamage), obj.GetType());
     }
     if (obj.damageSpecified) {
-        float val = obj.damage;
+        float damage = obj.damage;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(damage, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -279,8 +269,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.MaxDamage(), reader);
-                float tmp = reader.ReadSingle();
-                obj.damage = tmp;
+                obj.damage = reader.ReadSingle();
                 obj.damageSpecified = true;
             }
                 break;
@@ -307,29 +296,29 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
         // StartSubItem and EndSubItem must pair around the nested Write; the token lets the length
         // prefix be fixed up once the nested body size is known.
-        var tok = ProtoWriter.StartSubItem(obj.pos_obsolete, writer);
+        var token = ProtoWriter.StartSubItem(obj.pos_obsolete, writer);
         Write(obj.pos_obsolete, writer);
-        ProtoWriter.EndSubItem(tok, writer);
+        ProtoWriter.EndSubItem(token, writer);
     }
     if (obj.directionSpecified) {
-        float val = obj.direction;
+        float direction = obj.direction;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(direction, writer);
     }
     if (obj.strafeSpecified) {
-        bool val = obj.strafe;
+        bool strafe = obj.strafe;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteBoolean(val, writer);
+        ProtoWriter.WriteBoolean(strafe, writer);
     }
     if (obj.xSpecified) {
-        float val = obj.x;
+        float x = obj.x;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(x, writer);
     }
     if (obj.ySpecified) {
-        float val = obj.y;
+        float y = obj.y;
         ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(val, writer);
+        ProtoWriter.WriteSingle(y, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -341,39 +330,35 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Move(), reader);
                 // The existing nested object is passed in so a repeated field 1 merges into it
                 // instead of replacing it.
-                var tok = ProtoReader.StartSubItem(reader);
-                var tmp = Read(obj.pos_obsolete, reader);
-                ProtoReader.EndSubItem(tok, reader);
+                var token = ProtoReader.StartSubItem(reader);
+                var pos_obsolete = Read(obj.pos_obsolete, reader);
+                ProtoReader.EndSubItem(token, reader);
                 // Only replaces the reference if the nested read produced something, keeping the
                 // current value otherwise.
-                if (tmp != null) obj.pos_obsolete = tmp;
+                if (pos_obsolete != null) obj.pos_obsolete = pos_obsolete;
             }
                 break;
             case 2: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Move(), reader);
-                float tmp = reader.ReadSingle();
-                obj.direction = tmp;
+                obj.direction = reader.ReadSingle();
                 obj.directionSpecified = true;
             }
                 break;
             case 3: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Move(), reader);
-                bool tmp = reader.ReadBoolean();
-                obj.strafe = tmp;
+                obj.strafe = reader.ReadBoolean();
                 obj.strafeSpecified = true;
             }
                 break;
             case 4: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Move(), reader);
-                float tmp = reader.ReadSingle();
-                obj.x = tmp;
+                obj.x = reader.ReadSingle();
                 obj.xSpecified = true;
             }
                 break;
             case 5: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Move(), reader);
-                float tmp = reader.ReadSingle();
-                obj.y = tmp;
+                obj.y = reader.ReadSingle();
                 obj.ySpecified = true;
             }
                 break;
@@ -392,9 +377,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.PrimaryTarget), obj.GetType());
     }
     if (obj.targetSpecified) {
-        int val = obj.target;
+        int target = obj.target;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(val, writer);
+        ProtoWriter.WriteInt32(target, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -406,8 +391,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.PrimaryTarget(), reader);
                 // Reads a plain varint as Int32; this must match WriteInt32 on the writing side,
                 // since a zigzag reader would decode the same bytes to a different number.
-                int tmp = reader.ReadInt32();
-                obj.target = tmp;
+                obj.target = reader.ReadInt32();
                 obj.targetSpecified = true;
             }
                 break;
@@ -426,9 +410,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.ResumeScript), obj.GetType());
     }
     if (obj.idSpecified) {
-        int val = obj.id;
+        int id = obj.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(val, writer);
+        ProtoWriter.WriteInt32(id, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -438,8 +422,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.ResumeScript(), reader);
-                int tmp = reader.ReadInt32();
-                obj.id = tmp;
+                obj.id = reader.ReadInt32();
                 obj.idSpecified = true;
             }
                 break;
@@ -458,9 +441,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.client.SetWaitTime), obj.GetType());
     }
     if (obj.timeSpecified) {
-        uint val = obj.time;
+        uint time = obj.time;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(val, writer);
+        ProtoWriter.WriteUInt32(time, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -470,8 +453,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.SetWaitTime(), reader);
-                uint tmp = reader.ReadUInt32();
-                obj.time = tmp;
+                obj.time = reader.ReadUInt32();
                 obj.timeSpecified = true;
             }
                 break;
@@ -495,15 +477,15 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.waitTimeOut != null) {
         ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-        var tok = ProtoWriter.StartSubItem(obj.waitTimeOut, writer);
+        var token = ProtoWriter.StartSubItem(obj.waitTimeOut, writer);
         Write(obj.waitTimeOut, writer);
-        ProtoWriter.EndSubItem(tok, writer);
+        ProtoWriter.EndSubItem(token, writer);
     }
     if (obj.resumeScript != null) {
         ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-        var tok = ProtoWriter.StartSubItem(obj.resumeScript, writer);
+        var token = ProtoWriter.StartSubItem(obj.resumeScript, writer);
         Write(obj.resumeScript, writer);
-        ProtoWriter.EndSubItem(tok, writer);
+        ProtoWriter.EndSubItem(token, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -515,18 +497,18 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Tutorial(), reader);
                 // EndSubItem checks that the nested reader consumed exactly the length that was
                 // prefixed, so a nested Read must not stop early or overrun.
-                var tok = ProtoReader.StartSubItem(reader);
-                var tmp = Read(obj.waitTimeOut, reader);
-                ProtoReader.EndSubItem(tok, reader);
-                if (tmp != null) obj.waitTimeOut = tmp;
+                var token = ProtoReader.StartSubItem(reader);
+                var waitTimeOut = Read(obj.waitTimeOut, reader);
+                ProtoReader.EndSubItem(token, reader);
+                if (waitTimeOut != null) obj.waitTimeOut = waitTimeOut;
             }
                 break;
             case 2: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.Tutorial(), reader);
-                var tok = ProtoReader.StartSubItem(reader);
-                var tmp = Read(obj.resumeScript, reader);
-                ProtoReader.EndSubItem(tok, reader);
-                if (tmp != null) obj.resumeScript = tmp;
+                var token = ProtoReader.StartSubItem(reader);
+                var resumeScript = Read(obj.resumeScript, reader);
+                ProtoReader.EndSubItem(token, reader);
+                if (resumeScript != null) obj.resumeScript = resumeScript;
             }
                 break;
             default: {
@@ -549,15 +531,15 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     }
     if (obj.connect != null) {
         ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-        var tok = ProtoWriter.StartSubItem(obj.connect, writer);
+        var token = ProtoWriter.StartSubItem(obj.connect, writer);
         Write(obj.connect, writer);
-        ProtoWriter.EndSubItem(tok, writer);
+        ProtoWriter.EndSubItem(token, writer);
     }
     if (obj.ping != null) {
         ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-        var tok = ProtoWriter.StartSubItem(obj.ping, writer);
+        var token = ProtoWriter.StartSubItem(obj.ping, writer);
         Write(obj.ping, writer);
-        ProtoWriter.EndSubItem(tok, writer);
+        ProtoWriter.EndSubItem(token, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -567,20 +549,20 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         switch (fieldNumber) {
             case 1: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPClientMessage(), reader);
-                var tok = ProtoReader.StartSubItem(reader);
-                var tmp = Read(obj.connect, reader);
-                ProtoReader.EndSubItem(tok, reader);
+                var token = ProtoReader.StartSubItem(reader);
+                var connect = Read(obj.connect, reader);
+                ProtoReader.EndSubItem(token, reader);
                 // If field 1 appears twice, the second read merges into the object from the first
                 // because obj.connect is passed to Read.
-                if (tmp != null) obj.connect = tmp;
+                if (connect != null) obj.connect = connect;
             }
                 break;
             case 2: {
                 if(obj == null) ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPClientMessage(), reader);
-                var tok = ProtoReader.StartSubItem(reader);
-                var tmp = Read(obj.ping, reader);
-                ProtoReader.EndSubItem(tok, reader);
-                if (tmp != null) obj.ping = tmp;
+                var token = ProtoReader.StartSubItem(reader);
+                var ping = Read(obj.ping, reader);
+                ProtoReader.EndSubItem(token, reader);
+                if (ping != null) obj.ping = ping;
             }
                 break;
             default: {
