@@ -19,19 +19,19 @@ public sealed partial class CalvoLio : TypeModel
         // 0x08. A negative int32 is sign-extended to 64 bits and so takes ten bytes on the wire.
         if (obj.userIdSpecified)
         {
-            int val0 = obj.userId;
+            int userId = obj.userId;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(userId, writer);
         }
         if (obj.battleIdSpecified)
         {
-            string val1 = obj.battleId;
+            string battleId = obj.battleId;
             // Even when battleIdSpecified is true, a null battleId writes nothing. After a round
             // trip the flag comes back false for such an object.
-            if (val1 != null)
+            if (battleId != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(val1, writer);
+                ProtoBuf.ProtoWriter.WriteString(battleId, writer);
             }
         }
         // Unknown fields kept from an earlier read are appended after the known ones, so a relay
@@ -53,29 +53,28 @@ public sealed partial class CalvoLio : TypeModel
                 case 1:
                     // The object is created lazily on the first field and registered with
                     // NoteObject, so reference tracking sees it before its members are filled.
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
-                    int val0 = reader.ReadInt32();
-                    obj.userId = val0;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
+                    obj.userId = reader.ReadInt32();
                     obj.userIdSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
-                    string val1 = reader.ReadString();
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
+                    string battleId = reader.ReadString();
                     // A null string leaves the previous battleId in place, but the field still
                     // counts as present.
-                    if (val1 != null) obj.battleId = val1;
+                    if (battleId != null) obj.battleId = battleId;
                     obj.battleIdSpecified = true;
                     break;
                 default:
                     // Any unrecognised field number is stored as extension data instead of being
                     // skipped, so it can be written back later.
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
         // An empty message has no fields, so the loop never creates the object. This line still
         // returns a non-null instance with every flag false.
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPConnect(), reader); }
         return obj;
     }
 
@@ -84,9 +83,9 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.GetType() != typeof(game.combat.comms.client.UDPhandshakeResponse)) ThrowUnexpectedSubtype(typeof(game.combat.comms.client.UDPhandshakeResponse), obj.GetType());
         if (obj.testpacketSpecified)
         {
-            uint val0 = obj.testpacket;
+            uint testpacket = obj.testpacket;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(testpacket, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -97,17 +96,16 @@ public sealed partial class CalvoLio : TypeModel
             switch (fieldNumber)
             {
                 case 1:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
-                    uint val0 = reader.ReadUInt32();
-                    obj.testpacket = val0;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
+                    obj.testpacket = reader.ReadUInt32();
                     obj.testpacketSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPhandshakeResponse(), reader); }
         return obj;
     }
 
@@ -120,35 +118,35 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.GetType() != typeof(game.combat.comms.client.UDPPing)) ThrowUnexpectedSubtype(typeof(game.combat.comms.client.UDPPing), obj.GetType());
         if (obj.pingNumSpecified)
         {
-            uint val0 = obj.pingNum;
+            uint pingNum = obj.pingNum;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(pingNum, writer);
         }
         // lastFrameNum is a signed int32. A value of -1 costs ten bytes, while a value of 0 to 127
         // costs one.
         if (obj.lastFrameNumSpecified)
         {
-            int val1 = obj.lastFrameNum;
+            int lastFrameNum = obj.lastFrameNum;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(lastFrameNum, writer);
         }
         if (obj.skippedSpecified)
         {
-            uint val2 = obj.skipped;
+            uint skipped = obj.skipped;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val2, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(skipped, writer);
         }
         if (obj.outOfOrderSpecified)
         {
-            uint val3 = obj.outOfOrder;
+            uint outOfOrder = obj.outOfOrder;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val3, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(outOfOrder, writer);
         }
         if (obj.maxUpdateDeltaTimeSpecified)
         {
-            uint val4 = obj.maxUpdateDeltaTime;
+            uint maxUpdateDeltaTime = obj.maxUpdateDeltaTime;
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val4, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(maxUpdateDeltaTime, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -159,41 +157,36 @@ public sealed partial class CalvoLio : TypeModel
             switch (fieldNumber)
             {
                 case 1:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
-                    uint val0 = reader.ReadUInt32();
-                    obj.pingNum = val0;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    obj.pingNum = reader.ReadUInt32();
                     obj.pingNumSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
-                    int val1 = reader.ReadInt32();
-                    obj.lastFrameNum = val1;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    obj.lastFrameNum = reader.ReadInt32();
                     obj.lastFrameNumSpecified = true;
                     break;
                 case 3:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
-                    uint val2 = reader.ReadUInt32();
-                    obj.skipped = val2;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    obj.skipped = reader.ReadUInt32();
                     obj.skippedSpecified = true;
                     break;
                 case 4:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
-                    uint val3 = reader.ReadUInt32();
-                    obj.outOfOrder = val3;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    obj.outOfOrder = reader.ReadUInt32();
                     obj.outOfOrderSpecified = true;
                     break;
                 case 5:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
-                    uint val4 = reader.ReadUInt32();
-                    obj.maxUpdateDeltaTime = val4;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    obj.maxUpdateDeltaTime = reader.ReadUInt32();
                     obj.maxUpdateDeltaTimeSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UDPPing(), reader); }
         return obj;
     }
 
@@ -206,70 +199,70 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.GetType() != typeof(game.combat.comms.client.UnitCommand)) ThrowUnexpectedSubtype(typeof(game.combat.comms.client.UnitCommand), obj.GetType());
         if (obj.unitSpecified)
         {
-            int val0 = obj.unit;
+            int unit = obj.unit;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(unit, writer);
         }
         // Each sub-command is a nested message. It is written with the length-delimited wire type
         // (WireType.String), and the body is framed by StartSubItem and EndSubItem. The move
         // header is (3<<3)|2 = 0x1A.
-        game.combat.comms.client.Move val1 = obj.move;
-        if (val1 != null)
+        game.combat.comms.client.Move move = obj.move;
+        if (move != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
             // StartSubItem and EndSubItem must pair around exactly one Write call. The token lets
             // the writer back-fill the body length once the body is known.
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val1, writer);
-            Write(val1, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(move, writer);
+            Write(move, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.Attack val2 = obj.attack;
-        if (val2 != null)
+        game.combat.comms.client.Attack attack = obj.attack;
+        if (attack != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val2, writer);
-            Write(val2, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(attack, writer);
+            Write(attack, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.FireAtWillActive val3 = obj.fireAtWillActive;
-        if (val3 != null)
+        game.combat.comms.client.FireAtWillActive fireAtWillActive = obj.fireAtWillActive;
+        if (fireAtWillActive != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val3, writer);
-            Write(val3, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(fireAtWillActive, writer);
+            Write(fireAtWillActive, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.FireActiveAbilitiesWeapon val4 = obj.fireActiveAbilitiesWeapon;
-        if (val4 != null)
+        game.combat.comms.client.FireActiveAbilitiesWeapon fireActiveAbilitiesWeapon = obj.fireActiveAbilitiesWeapon;
+        if (fireActiveAbilitiesWeapon != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val4, writer);
-            Write(val4, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(fireActiveAbilitiesWeapon, writer);
+            Write(fireActiveAbilitiesWeapon, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.PrimaryTarget val5 = obj.primaryTarget;
-        if (val5 != null)
+        game.combat.comms.client.PrimaryTarget primaryTarget = obj.primaryTarget;
+        if (primaryTarget != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val5, writer);
-            Write(val5, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(primaryTarget, writer);
+            Write(primaryTarget, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.CancelAction val6 = obj.cancelAction;
-        if (val6 != null)
+        game.combat.comms.client.CancelAction cancelAction = obj.cancelAction;
+        if (cancelAction != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val6, writer);
-            Write(val6, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(cancelAction, writer);
+            Write(cancelAction, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
-        game.combat.comms.client.GroupIndex val7 = obj.groupIndex;
-        if (val7 != null)
+        game.combat.comms.client.GroupIndex groupIndex = obj.groupIndex;
+        if (groupIndex != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val7, writer);
-            Write(val7, writer);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(groupIndex, writer);
+            Write(groupIndex, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         // Extension data is written last. Field order does not matter to protobuf readers, so
         // unknown fields may follow known ones.
@@ -282,72 +275,71 @@ public sealed partial class CalvoLio : TypeModel
             switch (fieldNumber)
             {
                 case 2:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    int val0 = reader.ReadInt32();
-                    obj.unit = val0;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    obj.unit = reader.ReadInt32();
                     obj.unitSpecified = true;
                     break;
                 case 3:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
                     // The sub-item token limits the nested Read to this field's length, so its
                     // loop stops at the nested message's end and not at the outer one.
-                    ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    ProtoBuf.SubItemToken moveToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                     // The existing obj.move is passed in, so a second field 3 in the same stream
                     // merges into the first instead of replacing it.
-                    game.combat.comms.client.Move val1 = Read(obj.move, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token0, reader);
+                    game.combat.comms.client.Move move = Read(obj.move, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(moveToken, reader);
                     // This assignment matters only when obj.move was null and the nested Read
                     // created a fresh instance.
-                    if (val1 != null) obj.move = val1;
+                    if (move != null) obj.move = move;
                     break;
                 case 4:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.Attack val2 = Read(obj.attack, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token1, reader);
-                    if (val2 != null) obj.attack = val2;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken attackToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.Attack attack = Read(obj.attack, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(attackToken, reader);
+                    if (attack != null) obj.attack = attack;
                     break;
                 case 6:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.FireAtWillActive val3 = Read(obj.fireAtWillActive, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token2, reader);
-                    if (val3 != null) obj.fireAtWillActive = val3;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken fireAtWillActiveToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.FireAtWillActive fireAtWillActive = Read(obj.fireAtWillActive, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(fireAtWillActiveToken, reader);
+                    if (fireAtWillActive != null) obj.fireAtWillActive = fireAtWillActive;
                     break;
                 case 7:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.FireActiveAbilitiesWeapon val4 = Read(obj.fireActiveAbilitiesWeapon, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token3, reader);
-                    if (val4 != null) obj.fireActiveAbilitiesWeapon = val4;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken fireActiveAbilitiesWeaponToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.FireActiveAbilitiesWeapon fireActiveAbilitiesWeapon = Read(obj.fireActiveAbilitiesWeapon, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(fireActiveAbilitiesWeaponToken, reader);
+                    if (fireActiveAbilitiesWeapon != null) obj.fireActiveAbilitiesWeapon = fireActiveAbilitiesWeapon;
                     break;
                 case 8:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.PrimaryTarget val5 = Read(obj.primaryTarget, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token4, reader);
-                    if (val5 != null) obj.primaryTarget = val5;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken primaryTargetToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.PrimaryTarget primaryTarget = Read(obj.primaryTarget, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(primaryTargetToken, reader);
+                    if (primaryTarget != null) obj.primaryTarget = primaryTarget;
                     break;
                 case 9:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.CancelAction val6 = Read(obj.cancelAction, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token5, reader);
-                    if (val6 != null) obj.cancelAction = val6;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken cancelActionToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.CancelAction cancelAction = Read(obj.cancelAction, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(cancelActionToken, reader);
+                    if (cancelAction != null) obj.cancelAction = cancelAction;
                     break;
                 case 10:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
-                    ProtoBuf.SubItemToken token6 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    game.combat.comms.client.GroupIndex val7 = Read(obj.groupIndex, reader);
-                    ProtoBuf.ProtoReader.EndSubItem(token6, reader);
-                    if (val7 != null) obj.groupIndex = val7;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    ProtoBuf.SubItemToken groupIndexToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+                    game.combat.comms.client.GroupIndex groupIndex = Read(obj.groupIndex, reader);
+                    ProtoBuf.ProtoReader.EndSubItem(groupIndexToken, reader);
+                    if (groupIndex != null) obj.groupIndex = groupIndex;
                     break;
                 default:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.UnitCommand(), reader); }
         return obj;
     }
 
@@ -370,11 +362,11 @@ public sealed partial class CalvoLio : TypeModel
             switch (fieldNumber)
             {
                 default:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.WaitTimeOut(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.WaitTimeOut(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.WaitTimeOut(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.client.WaitTimeOut(), reader); }
         return obj;
     }
 
@@ -387,66 +379,66 @@ public sealed partial class CalvoLio : TypeModel
         if (obj.GetType() != typeof(game.combat.comms.CombatEntityDesc)) ThrowUnexpectedSubtype(typeof(game.combat.comms.CombatEntityDesc), obj.GetType());
         if (obj.typeIdSpecified)
         {
-            string val0 = obj.typeId;
+            string typeId = obj.typeId;
             // As with other strings, a flagged but null typeId is not written.
-            if (val0 != null)
+            if (typeId != null)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(val0, writer);
+                ProtoBuf.ProtoWriter.WriteString(typeId, writer);
             }
         }
         if (obj.externIdSpecified)
         {
-            uint val1 = obj.externId;
+            uint externId = obj.externId;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(externId, writer);
         }
         if (obj.externBIdSpecified)
         {
-            uint val2 = obj.externBId;
+            uint externBId = obj.externBId;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteUInt32(val2, writer);
+            ProtoBuf.ProtoWriter.WriteUInt32(externBId, writer);
         }
         if (obj.healthSpecified)
         {
-            float val3 = obj.health;
+            float health = obj.health;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(val3, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(health, writer);
         }
         // components is a repeated, non-packed field. Every element gets its own field 5 header
         // and length prefix, and a null list writes nothing.
-        List<game.combat.comms.ComponentDesc> val4 = obj.components;
-        if (val4 != null)
+        List<game.combat.comms.ComponentDesc> components = obj.components;
+        if (components != null)
         {
             // A List Enumerator is used directly, so the list must not change while it is being
             // written.
-            List<game.combat.comms.ComponentDesc>.Enumerator en0 = val4.GetEnumerator();
-            while (en0.MoveNext())
+            List<game.combat.comms.ComponentDesc>.Enumerator enumerator = components.GetEnumerator();
+            while (enumerator.MoveNext())
             {
-                game.combat.comms.ComponentDesc val5 = en0.Current;
+                game.combat.comms.ComponentDesc component = enumerator.Current;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
-                ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val5, writer);
-                Write(val5, writer);
-                ProtoBuf.ProtoWriter.EndSubItem(token0, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(component, writer);
+                Write(component, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
         if (obj.fireArcXSpecified)
         {
-            float val6 = obj.fireArcX;
+            float fireArcX = obj.fireArcX;
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(val6, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(fireArcX, writer);
         }
         if (obj.fireArcYSpecified)
         {
-            float val7 = obj.fireArcY;
+            float fireArcY = obj.fireArcY;
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(val7, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(fireArcY, writer);
         }
         if (obj.totalRepairTimeSpecified)
         {
-            float val8 = obj.totalRepairTime;
+            float totalRepairTime = obj.totalRepairTime;
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(val8, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(totalRepairTime, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -457,74 +449,67 @@ public sealed partial class CalvoLio : TypeModel
             switch (fieldNumber)
             {
                 case 1:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    string val0 = reader.ReadString();
-                    if (val0 != null) obj.typeId = val0;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    string typeId = reader.ReadString();
+                    if (typeId != null) obj.typeId = typeId;
                     obj.typeIdSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    uint val1 = reader.ReadUInt32();
-                    obj.externId = val1;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    obj.externId = reader.ReadUInt32();
                     obj.externIdSpecified = true;
                     break;
                 case 3:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    uint val2 = reader.ReadUInt32();
-                    obj.externBId = val2;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    obj.externBId = reader.ReadUInt32();
                     obj.externBIdSpecified = true;
                     break;
                 case 4:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    float val3 = reader.ReadSingle();
-                    obj.health = val3;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    obj.health = reader.ReadSingle();
                     obj.healthSpecified = true;
                     break;
                 case 5:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
                     // The list read here collects the elements of field 5.
-                    List<game.combat.comms.ComponentDesc> list0 = obj.components;
-                    if (list0 == null) list0 = new List<game.combat.comms.ComponentDesc>();
+                    List<game.combat.comms.ComponentDesc> components = obj.components;
+                    if (components == null) components = new List<game.combat.comms.ComponentDesc>();
                     // The current field number is saved so that the loop below can consume
                     // consecutive field 5 entries in one pass.
-                    int dummy0 = reader.FieldNumber;
+                    int repeatedField = reader.FieldNumber;
                     do
                     {
-                        List<game.combat.comms.ComponentDesc> list1 = list0;
-                        ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Passing null forces a new ComponentDesc for each element instead of
                         // merging into an earlier one.
-                        game.combat.comms.ComponentDesc val4 = Read((game.combat.comms.ComponentDesc)null, reader);
-                        ProtoBuf.ProtoReader.EndSubItem(token0, reader);
-                        list1.Add(val4);
-                    } while (reader.TryReadFieldHeader(dummy0));
+                        game.combat.comms.ComponentDesc component = Read((game.combat.comms.ComponentDesc)null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        components.Add(component);
+                    } while (reader.TryReadFieldHeader(repeatedField));
                     break;
                 case 6:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
                     // ReadSingle expects the Fixed32 encoding that the writer uses for these
                     // fields.
-                    float val5 = reader.ReadSingle();
-                    obj.fireArcX = val5;
+                    obj.fireArcX = reader.ReadSingle();
                     obj.fireArcXSpecified = true;
                     break;
                 case 7:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    float val6 = reader.ReadSingle();
-                    obj.fireArcY = val6;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    obj.fireArcY = reader.ReadSingle();
                     obj.fireArcYSpecified = true;
                     break;
                 case 8:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
-                    float val7 = reader.ReadSingle();
-                    obj.totalRepairTime = val7;
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    obj.totalRepairTime = reader.ReadSingle();
                     obj.totalRepairTimeSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+                    if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
                     reader.AppendExtensionData(obj);
                     break;
             }
-        if ((object)obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
+        if (obj == null) { ProtoBuf.ProtoReader.NoteObject(obj = new game.combat.comms.CombatEntityDesc(), reader); }
         return obj;
     }
 
