@@ -38,40 +38,35 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 				case 3:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentDesc(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						uint value = reader.ReadUInt32();
-						instance.externId = value;
+						instance.externId = reader.ReadUInt32();
 						instance.externIdSpecified = true;
 						continue;
 					}
 				case 4:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentDesc(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						uint value = reader.ReadUInt32();
-						instance.externBId = value;
+						instance.externBId = reader.ReadUInt32();
 						instance.externBIdSpecified = true;
 						continue;
 					}
 				case 5:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentDesc(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.delayBeforeFire = value;
+						instance.delayBeforeFire = reader.ReadSingle();
 						instance.delayBeforeFireSpecified = true;
 						continue;
 					}
 				case 6:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentDesc(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.delayAfterFire = value;
+						instance.delayAfterFire = reader.ReadSingle();
 						instance.delayAfterFireSpecified = true;
 						continue;
 					}
 				case 7:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentDesc(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.damageScaler = value;
+						instance.damageScaler = reader.ReadSingle();
 						instance.damageScalerSpecified = true;
 						continue;
 					}
@@ -120,28 +115,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 			switch (value)
 			{
 				case game.combat.comms.ComponentState.FireStatus.FS_NONE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_BEFORE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_FIRE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY:
-					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_AFTER:
-					ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_CANCEL:
-					ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_RETURNING:
-					ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 					break;
 				case game.combat.comms.ComponentState.FireStatus.FS_LANDING:
-					ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 					break;
 				default:
 					global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -192,7 +187,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 	private static game.combat.comms.ComponentState Read(game.combat.comms.ComponentState instance, ProtoBuf.ProtoReader reader)
 	{
 		// Holds the decoded phase for field 3. It is assigned on every path that does not throw.
-		game.combat.comms.ComponentState.FireStatus value0 = default(game.combat.comms.ComponentState.FireStatus);
+		game.combat.comms.ComponentState.FireStatus fire = default(game.combat.comms.ComponentState.FireStatus);
 		int fieldNumber;
 		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
@@ -201,16 +196,14 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 				case 1:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentState(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						uint value = reader.ReadUInt32();
-						instance.index = value;
+						instance.index = reader.ReadUInt32();
 						instance.indexSpecified = true;
 						continue;
 					}
 				case 2:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentState(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.direction = value;
+						instance.direction = reader.ReadSingle();
 						instance.directionSpecified = true;
 						continue;
 					}
@@ -223,35 +216,34 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 						switch (wireValue)
 						{
 							case 0:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_NONE;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_NONE;
 								break;
 							case 1:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_BEFORE;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_BEFORE;
 								break;
 							case 2:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_FIRE;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_FIRE;
 								break;
 							case 3:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY;
 								break;
 							case 4:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_AFTER;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_AFTER;
 								break;
 							case 5:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_CANCEL;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_CANCEL;
 								break;
 							case 6:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_RETURNING;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_RETURNING;
 								break;
 							case 7:
-								value0 = game.combat.comms.ComponentState.FireStatus.FS_LANDING;
+								fire = game.combat.comms.ComponentState.FireStatus.FS_LANDING;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(game.combat.comms.ComponentState.FireStatus), wireValue);
 								break;
 						}
-						var value = value0;
-						instance.fire = value;
+						instance.fire = fire;
 						instance.fireSpecified = true;
 						continue;
 					}
@@ -274,24 +266,21 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 				case 15:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentState(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						uint value = reader.ReadUInt32();
-						instance.strikersid = value;
+						instance.strikersid = reader.ReadUInt32();
 						instance.strikersidSpecified = true;
 						continue;
 					}
 				case 21:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentState(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.modmaxrange = value;
+						instance.modmaxrange = reader.ReadSingle();
 						instance.modmaxrangeSpecified = true;
 						continue;
 					}
 				case 22:
 					{
 						if (instance == null) { instance = new game.combat.comms.ComponentState(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.modminrange = value;
+						instance.modminrange = reader.ReadSingle();
 						instance.modminrangeSpecified = true;
 						continue;
 					}
@@ -316,28 +305,28 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case game.combat.comms.ComponentState.FireStatus.FS_NONE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_BEFORE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_FIRE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_BURST_DELAY:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_AFTER:
-				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_CANCEL:
-				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_RETURNING:
-				ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
 			case game.combat.comms.ComponentState.FireStatus.FS_LANDING:
-				ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 				break;
 			default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -395,12 +384,12 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 		// x and y are always written, including zeros, because Coord has no Specified flags.
 		// SignedVariant uses zigzag encoding: x = -3 goes on the wire as 5 and x = 2 as 4, so
 		// small negative values stay one byte.
-		int value0 = instance.x;
+		int x = instance.x;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.SignedVariant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(value0, writer);
-		int value1 = instance.y;
+		ProtoBuf.ProtoWriter.WriteInt32(x, writer);
+		int y = instance.y;
 		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.SignedVariant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(y, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 	}
 	/// <summary>
@@ -419,16 +408,14 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 						// The hint must match the writer's SignedVariant. Without it the zigzag
 						// value is taken as plain, and 5 would read back as 5 instead of -3.
 						reader.Hint(ProtoBuf.WireType.SignedVariant);
-						int value = reader.ReadInt32();
-						instance.x = value;
+						instance.x = reader.ReadInt32();
 						continue;
 					}
 				case 2:
 					{
 						if (instance == null) { instance = new game.combat.comms.Coord(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
 						reader.Hint(ProtoBuf.WireType.SignedVariant);
-						int value = reader.ReadInt32();
-						instance.y = value;
+						instance.y = reader.ReadInt32();
 						continue;
 					}
 				default:
@@ -478,16 +465,14 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel
 				case 1:
 					{
 						if (instance == null) { instance = new game.combat.comms.FinalShipHealth(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						int value = reader.ReadInt32();
-						instance.shipId = value;
+						instance.shipId = reader.ReadInt32();
 						instance.shipIdSpecified = true;
 						continue;
 					}
 				case 2:
 					{
 						if (instance == null) { instance = new game.combat.comms.FinalShipHealth(); ProtoBuf.ProtoReader.NoteObject(instance, reader); }
-						float value = reader.ReadSingle();
-						instance.shipHealth = value;
+						instance.shipHealth = reader.ReadSingle();
 						instance.shipHealthSpecified = true;
 						continue;
 					}
