@@ -12,11 +12,11 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// scalar field seen twice keeps the later value.
     /// </summary>
     static private game.combat.comms.FleetDesc Read(game.combat.comms.FleetDesc obj, ProtoBuf.ProtoReader source) {
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
         // loop.
-        while ((num = source.ReadFieldHeader()) > 0) {
-            if (num == 1) {
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+            if (fieldNumber == 1) {
                 // obj is created lazily on the first field, so a caller-supplied instance is
                 // merged into rather than replaced. NoteObject registers the new instance with the
                 // reader before any field is filled in.
@@ -25,39 +25,33 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.ownerID = val;
+                obj.ownerID = source.ReadUInt32();
                 // The Specified flag records presence apart from the value. Without it, 0, false
                 // and 0.0 could not be told apart from an absent field.
                 obj.ownerIDSpecified = true;
                 continue;
             }
-            if (num == 2) {
+            if (fieldNumber == 2) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.externId = val;
+                obj.externId = source.ReadUInt32();
                 obj.externIdSpecified = true;
                 continue;
             }
-            if (num == 3) {
+            if (fieldNumber == 3) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.externBId = val;
+                obj.externBId = source.ReadUInt32();
                 obj.externBIdSpecified = true;
                 continue;
             }
-            if (num == 4) {
+            if (fieldNumber == 4) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
@@ -70,309 +64,279 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 // Consecutive field-4 entries are read in one pass. TryReadFieldHeader consumes
                 // the next header only if it carries this same field number. Otherwise it leaves
                 // the header for the outer loop.
-                int num1 = source.FieldNumber;
+                int repeatedField = source.FieldNumber;
                 do {
-                    ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(source);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                     // Each element is read from null, so every entry gets its own ShipDesc
                     // instance.
                     game.combat.comms.ShipDesc newItem = CalvoLio.Read((game.combat.comms.ShipDesc) null, source);
-                    ProtoBuf.ProtoReader.EndSubItem(token0, source);
+                    ProtoBuf.ProtoReader.EndSubItem(token, source);
                     ships.Add(newItem);
-                } while (source.TryReadFieldHeader(num1));
+                } while (source.TryReadFieldHeader(repeatedField));
                 continue;
             }
-            if (num == 5) {
+            if (fieldNumber == 5) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.health = val;
+                obj.health = source.ReadSingle();
                 obj.healthSpecified = true;
                 continue;
             }
-            if (num == 6) {
+            if (fieldNumber == 6) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.baseInd = val;
+                obj.baseInd = source.ReadUInt32();
                 obj.baseIndSpecified = true;
                 continue;
             }
-            if (num == 7) {
+            if (fieldNumber == 7) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
                 // Any nonzero varint reads as true.
-                val = source.ReadBoolean();
-                obj.isAI = val;
+                obj.isAI = source.ReadBoolean();
                 obj.isAISpecified = true;
                 continue;
             }
-            if (num == 8) {
+            if (fieldNumber == 8) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.posx = val;
+                obj.posx = source.ReadUInt32();
                 obj.posxSpecified = true;
                 continue;
             }
-            if (num == 9) {
+            if (fieldNumber == 9) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.posy = val;
+                obj.posy = source.ReadUInt32();
                 obj.posySpecified = true;
                 continue;
             }
-            if (num == 10) {
+            if (fieldNumber == 10) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.mapId = val;
+                obj.mapId = source.ReadUInt32();
                 obj.mapIdSpecified = true;
                 continue;
             }
-            if (num == 11) {
+            if (fieldNumber == 11) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                int val;
-                val = source.ReadInt32();
-                obj.attackerId = val;
+                obj.attackerId = source.ReadInt32();
                 obj.attackerIdSpecified = true;
                 continue;
             }
-            if (num == 12) {
+            if (fieldNumber == 12) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
+                string aiTemplate;
+                aiTemplate = source.ReadString();
                 // A null string leaves the previous value untouched, yet the Specified flag is
                 // still set. The flag records that the field was on the wire, not that the value
                 // is non-null.
-                if (val != null) {
-                    obj.aiTemplate = val;
+                if (aiTemplate != null) {
+                    obj.aiTemplate = aiTemplate;
                 }
                 obj.aiTemplateSpecified = true;
                 continue;
             }
-            if (num == 13) {
+            if (fieldNumber == 13) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.playerDamage = val;
+                obj.playerDamage = source.ReadSingle();
                 obj.playerDamageSpecified = true;
                 continue;
             }
-            if (num == 14) {
+            if (fieldNumber == 14) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.aiDamage = val;
+                obj.aiDamage = source.ReadSingle();
                 obj.aiDamageSpecified = true;
                 continue;
             }
-            if (num == 15) {
+            if (fieldNumber == 15) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.avatarId = val;
+                obj.avatarId = source.ReadUInt32();
                 obj.avatarIdSpecified = true;
                 continue;
             }
-            if (num == 16) {
+            if (fieldNumber == 16) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.thief = val;
+                obj.thief = source.ReadUInt32();
                 obj.thiefSpecified = true;
                 continue;
             }
-            if (num == 17) {
+            if (fieldNumber == 17) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.battleMaxTime = val;
+                obj.battleMaxTime = source.ReadSingle();
                 obj.battleMaxTimeSpecified = true;
                 continue;
             }
-            if (num == 18) {
+            if (fieldNumber == 18) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.targetId = val;
+                string targetId;
+                targetId = source.ReadString();
+                if (targetId != null) {
+                    obj.targetId = targetId;
                 }
                 obj.targetIdSpecified = true;
                 continue;
             }
-            if (num == 19) {
+            if (fieldNumber == 19) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.eventId = val;
+                string eventId;
+                eventId = source.ReadString();
+                if (eventId != null) {
+                    obj.eventId = eventId;
                 }
                 obj.eventIdSpecified = true;
                 continue;
             }
-            if (num == 20) {
+            if (fieldNumber == 20) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.schedulerId = val;
+                string schedulerId;
+                schedulerId = source.ReadString();
+                if (schedulerId != null) {
+                    obj.schedulerId = schedulerId;
                 }
                 obj.schedulerIdSpecified = true;
                 continue;
             }
-            if (num == 21) {
+            if (fieldNumber == 21) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.eventCategory = val;
+                obj.eventCategory = source.ReadUInt32();
                 obj.eventCategorySpecified = true;
                 continue;
             }
-            if (num == 22) {
+            if (fieldNumber == 22) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.schedulerLabel = val;
+                string schedulerLabel;
+                schedulerLabel = source.ReadString();
+                if (schedulerLabel != null) {
+                    obj.schedulerLabel = schedulerLabel;
                 }
                 obj.schedulerLabelSpecified = true;
                 continue;
             }
-            if (num == 23) {
+            if (fieldNumber == 23) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.buffs = val;
+                string buffs;
+                buffs = source.ReadString();
+                if (buffs != null) {
+                    obj.buffs = buffs;
                 }
                 obj.buffsSpecified = true;
                 continue;
             }
-            if (num == 24) {
+            if (fieldNumber == 24) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
-                val = source.ReadBoolean();
-                obj.restoreHealth = val;
+                obj.restoreHealth = source.ReadBoolean();
                 obj.restoreHealthSpecified = true;
                 continue;
             }
-            if (num == 25) {
+            if (fieldNumber == 25) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
-                val = source.ReadBoolean();
-                obj.aiShipsOverridden = val;
+                obj.aiShipsOverridden = source.ReadBoolean();
                 obj.aiShipsOverriddenSpecified = true;
                 continue;
             }
-            if (num == 26) {
+            if (fieldNumber == 26) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.encounterKey = val;
+                string encounterKey;
+                encounterKey = source.ReadString();
+                if (encounterKey != null) {
+                    obj.encounterKey = encounterKey;
                 }
                 obj.encounterKeySpecified = true;
                 continue;
             }
-            if (num == 27) {
+            if (fieldNumber == 27) {
                 if (obj == null) {
                     game.combat.comms.FleetDesc newObj = new game.combat.comms.FleetDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.encounterHealthInfo = val;
+                string encounterHealthInfo;
+                encounterHealthInfo = source.ReadString();
+                if (encounterHealthInfo != null) {
+                    obj.encounterHealthInfo = encounterHealthInfo;
                 }
                 obj.encounterHealthInfoSpecified = true;
                 continue;
@@ -405,30 +369,30 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
         expected = typeof(game.combat.comms.FleetState);
         // Only an exact FleetState is accepted. A subclass instance throws instead of being
         // written as its base type.
-        if (((((object) (obj)).GetType()) != expected)) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.FleetState), ((object) (obj)).GetType());
+        if (obj.GetType() != expected) {
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.FleetState), obj.GetType());
         }
         List<game.combat.comms.ShipState> shipstates = obj.shipstates;
         if (shipstates != null) {
             // The List enumerator is a struct and is disposed in finally, as foreach would do.
             // Changing the list while this loop runs makes MoveNext throw.
-            List<game.combat.comms.ShipState>.Enumerator enumerator1 = shipstates.GetEnumerator();
+            List<game.combat.comms.ShipState>.Enumerator enumerator = shipstates.GetEnumerator();
             try {
-                while (enumerator1.MoveNext()) {
-                    game.combat.comms.ShipState newItem = enumerator1.Current;
+                while (enumerator.MoveNext()) {
+                    game.combat.comms.ShipState newItem = enumerator.Current;
                     // Entries are not packed. Each is a separate length-delimited field 1, which
                     // is the shape the Read loop on TryReadFieldHeader consumes.
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                     // StartSubItem reserves room for the length prefix and EndSubItem fills it in.
                     // Every StartSubItem must be paired with its EndSubItem on the same token, or
                     // the length is wrong.
-                    ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(newItem, dest);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(newItem, dest);
                     CalvoLio.Write(newItem, dest);
-                    ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }
             }
             finally {
-                enumerator1.Dispose();
+                enumerator.Dispose();
             }
         }
         // Extension data goes after the known fields, so unknown fields read earlier are written
@@ -440,9 +404,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// number goes to extension data.
     /// </summary>
     static private game.combat.comms.FleetState Read(game.combat.comms.FleetState obj, ProtoBuf.ProtoReader source) {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0) {
-            if (num == 1) {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+            if (fieldNumber == 1) {
                 if (obj == null) {
                     game.combat.comms.FleetState newObj = new game.combat.comms.FleetState();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
@@ -454,15 +418,15 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 }
                 // Consecutive field-1 entries are read in one pass. TryReadFieldHeader consumes
                 // the next header only when it matches this field number.
-                int num1 = source.FieldNumber;
+                int repeatedField = source.FieldNumber;
                 do {
-                    ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(source);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                     // Each element is read from null, so every entry gets its own ShipState
                     // instance.
                     game.combat.comms.ShipState newItem = CalvoLio.Read((game.combat.comms.ShipState) null, source);
-                    ProtoBuf.ProtoReader.EndSubItem(token0, source);
+                    ProtoBuf.ProtoReader.EndSubItem(token, source);
                     shipstates.Add(newItem);
-                } while (source.TryReadFieldHeader(num1));
+                } while (source.TryReadFieldHeader(repeatedField));
                 continue;
             }
             if (obj == null) {
@@ -486,31 +450,31 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     static private void Write(game.combat.comms.MapMarker obj, ProtoBuf.ProtoWriter dest) {
         System.Type expected;
         expected = typeof(game.combat.comms.MapMarker);
-        if (((((object) (obj)).GetType()) != expected)) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.MapMarker), ((object) (obj)).GetType());
+        if (obj.GetType() != expected) {
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.MapMarker), obj.GetType());
         }
         if (obj.targetIdSpecified) {
-            uint val = obj.targetId;
+            uint targetId = obj.targetId;
             // A uint goes out as a Variant: 0 to 127 take one byte, and 4294967295 takes five.
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(targetId, dest);
         }
         if (obj.xSpecified) {
-            float val = obj.x;
+            float x = obj.x;
             // Fixed32 writes the float as exactly four bytes whatever its value. The reader's
             // ReadSingle expects this wire type.
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-            ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+            ProtoBuf.ProtoWriter.WriteSingle(x, dest);
         }
         if (obj.ySpecified) {
-            float val = obj.y;
+            float y = obj.y;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, dest);
-            ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+            ProtoBuf.ProtoWriter.WriteSingle(y, dest);
         }
         if (obj.durationSpecified) {
-            uint val = obj.duration;
+            uint duration = obj.duration;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(duration, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -519,53 +483,45 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// 2 and 3.
     /// </summary>
     static private game.combat.comms.MapMarker Read(game.combat.comms.MapMarker obj, ProtoBuf.ProtoReader source) {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0) {
-            if (num == 1) {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+            if (fieldNumber == 1) {
                 if (obj == null) {
                     game.combat.comms.MapMarker newObj = new game.combat.comms.MapMarker();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.targetId = val;
+                obj.targetId = source.ReadUInt32();
                 obj.targetIdSpecified = true;
                 continue;
             }
-            if (num == 2) {
+            if (fieldNumber == 2) {
                 if (obj == null) {
                     game.combat.comms.MapMarker newObj = new game.combat.comms.MapMarker();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.x = val;
+                obj.x = source.ReadSingle();
                 obj.xSpecified = true;
                 continue;
             }
-            if (num == 3) {
+            if (fieldNumber == 3) {
                 if (obj == null) {
                     game.combat.comms.MapMarker newObj = new game.combat.comms.MapMarker();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.y = val;
+                obj.y = source.ReadSingle();
                 obj.ySpecified = true;
                 continue;
             }
-            if (num == 4) {
+            if (fieldNumber == 4) {
                 if (obj == null) {
                     game.combat.comms.MapMarker newObj = new game.combat.comms.MapMarker();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.duration = val;
+                obj.duration = source.ReadUInt32();
                 obj.durationSpecified = true;
                 continue;
             }
@@ -591,73 +547,73 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     static private void Write(game.combat.comms.ModuleDesc obj, ProtoBuf.ProtoWriter dest) {
         System.Type expected;
         expected = typeof(game.combat.comms.ModuleDesc);
-        if (((((object) (obj)).GetType()) != expected)) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.ModuleDesc), ((object) (obj)).GetType());
+        if (obj.GetType() != expected) {
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.ModuleDesc), obj.GetType());
         }
         game.combat.comms.CombatEntityDesc entity = obj.entity;
         // A null entity is left out entirely. There is no Specified flag for this field.
         if (entity != null) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(entity, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(entity, dest);
             CalvoLio.Write(entity, dest);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         if (obj.xSpecified) {
-            int val = obj.x;
+            int x = obj.x;
             // SignedVariant zigzag-encodes the value so small negatives stay short: 0→0, -1→1,
             // 1→2, -2→3. Read hints the same wire type for fields 2 and 3, so the two sides must
             // change together.
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.SignedVariant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(x, dest);
         }
         if (obj.ySpecified) {
-            int val = obj.y;
+            int y = obj.y;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.SignedVariant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(y, dest);
         }
         if (obj.baseIndSpecified) {
-            uint val = obj.baseInd;
+            uint baseInd = obj.baseInd;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(baseInd, dest);
         }
         if (obj.resourceSpecified) {
-            float val = obj.resource;
+            float resource = obj.resource;
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, dest);
-            ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+            ProtoBuf.ProtoWriter.WriteSingle(resource, dest);
         }
         if (obj.rotationSpecified) {
-            bool val = obj.rotation;
+            bool rotation = obj.rotation;
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(rotation, dest);
         }
         if (obj.noPowerSpecified) {
-            bool val = obj.noPower;
+            bool noPower = obj.noPower;
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(noPower, dest);
         }
         if (obj.unknownModuleSpecified) {
-            bool val = obj.unknownModule;
+            bool unknownModule = obj.unknownModule;
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(unknownModule, dest);
         }
         if (obj.minHealthSpecified) {
-            float val = obj.minHealth;
+            float minHealth = obj.minHealth;
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Fixed32, dest);
-            ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+            ProtoBuf.ProtoWriter.WriteSingle(minHealth, dest);
         }
         if (obj.tagSpecified) {
-            string val = obj.tag;
+            string tag = obj.tag;
             // With tagSpecified set but tag null, nothing is written. The Specified flag alone
             // does not guarantee the field reaches the wire.
-            if (val != null) {
+            if (tag != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(val, dest);
+                ProtoBuf.ProtoWriter.WriteString(tag, dest);
             }
         }
         if (obj.damageScalerSpecified) {
-            float val = obj.damageScaler;
+            float damageScaler = obj.damageScaler;
             ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Fixed32, dest);
-            ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+            ProtoBuf.ProtoWriter.WriteSingle(damageScaler, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -665,9 +621,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// Reads a ModuleDesc. Wire types must match Write, including zigzag for fields 2 and 3.
     /// </summary>
     static private game.combat.comms.ModuleDesc Read(game.combat.comms.ModuleDesc obj, ProtoBuf.ProtoReader source) {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0) {
-            if (num == 1) {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+            if (fieldNumber == 1) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
@@ -680,16 +636,15 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 // The sub-item token bounds the nested read to the length prefix, so the inner
                 // loop stops at the end of the entity. EndSubItem must run with the same token
                 // before the outer loop reads its next header.
-                ProtoBuf.SubItemToken token__combatEntity0 = ProtoBuf.ProtoReader.StartSubItem(source);
-                game.combat.comms.CombatEntityDesc __vals0 = CalvoLio.Read(entity, source);
-                ProtoBuf.ProtoReader.EndSubItem(token__combatEntity0, source);
-                game.combat.comms.CombatEntityDesc vals0 = __vals0;
-                if (vals0 != null) {
-                    obj.entity = vals0;
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                entity = CalvoLio.Read(entity, source);
+                ProtoBuf.ProtoReader.EndSubItem(token, source);
+                if (entity != null) {
+                    obj.entity = entity;
                 }
                 continue;
             }
-            if (num == 2) {
+            if (fieldNumber == 2) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
@@ -699,13 +654,11 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 // given this hint before ReadInt32. Without it, a zigzag value is taken as a plain
                 // varint: wire value 1 would read as 1 instead of -1, and 2 as 2 instead of 1.
                 source.Hint(ProtoBuf.WireType.SignedVariant);
-                int val;
-                val = source.ReadInt32();
-                obj.x = val;
+                obj.x = source.ReadInt32();
                 obj.xSpecified = true;
                 continue;
             }
-            if (num == 3) {
+            if (fieldNumber == 3) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
@@ -714,107 +667,91 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 // Same zigzag hint as field 2. The hint applies to the next read only, so it must
                 // come before every occurrence of the field.
                 source.Hint(ProtoBuf.WireType.SignedVariant);
-                int val;
-                val = source.ReadInt32();
-                obj.y = val;
+                obj.y = source.ReadInt32();
                 obj.ySpecified = true;
                 continue;
             }
-            if (num == 4) {
+            if (fieldNumber == 4) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                uint val;
-                val = source.ReadUInt32();
-                obj.baseInd = val;
+                obj.baseInd = source.ReadUInt32();
                 obj.baseIndSpecified = true;
                 continue;
             }
-            if (num == 5) {
+            if (fieldNumber == 5) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.resource = val;
+                obj.resource = source.ReadSingle();
                 obj.resourceSpecified = true;
                 continue;
             }
-            if (num == 6) {
+            if (fieldNumber == 6) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
-                val = source.ReadBoolean();
-                obj.rotation = val;
+                obj.rotation = source.ReadBoolean();
                 obj.rotationSpecified = true;
                 continue;
             }
-            if (num == 7) {
+            if (fieldNumber == 7) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
-                val = source.ReadBoolean();
-                obj.noPower = val;
+                obj.noPower = source.ReadBoolean();
                 obj.noPowerSpecified = true;
                 continue;
             }
-            if (num == 8) {
+            if (fieldNumber == 8) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                bool val;
-                val = source.ReadBoolean();
-                obj.unknownModule = val;
+                obj.unknownModule = source.ReadBoolean();
                 obj.unknownModuleSpecified = true;
                 continue;
             }
-            if (num == 9) {
+            if (fieldNumber == 9) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.minHealth = val;
+                obj.minHealth = source.ReadSingle();
                 obj.minHealthSpecified = true;
                 continue;
             }
-            if (num == 10) {
+            if (fieldNumber == 10) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                string val;
-                val = source.ReadString();
-                if (val != null) {
-                    obj.tag = val;
+                string tag;
+                tag = source.ReadString();
+                if (tag != null) {
+                    obj.tag = tag;
                 }
                 obj.tagSpecified = true;
                 continue;
             }
-            if (num == 11) {
+            if (fieldNumber == 11) {
                 if (obj == null) {
                     game.combat.comms.ModuleDesc newObj = new game.combat.comms.ModuleDesc();
                     ProtoBuf.ProtoReader.NoteObject(newObj, source);
                     obj = newObj;
                 }
-                float val;
-                val = source.ReadSingle();
-                obj.damageScaler = val;
+                obj.damageScaler = source.ReadSingle();
                 obj.damageScalerSpecified = true;
                 continue;
             }
@@ -841,61 +778,61 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     static private void Write(game.combat.comms.ModuleState obj, ProtoBuf.ProtoWriter dest) {
         System.Type expected;
         expected = typeof(game.combat.comms.ModuleState);
-        if (((((object) (obj)).GetType()) != expected)) {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.ModuleState), ((object) (obj)).GetType());
+        if (obj.GetType() != expected) {
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.combat.comms.ModuleState), obj.GetType());
         }
         game.combat.comms.CombatEntityState entity = obj.entity;
         if (entity != null) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
             // The entity is written as a length-delimited sub-item. The token from StartSubItem
             // must reach EndSubItem unchanged.
-            ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(entity, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(entity, dest);
             CalvoLio.Write(entity, dest);
-            ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         if (obj.gridXSpecified) {
-            int val = obj.gridX;
+            int gridX = obj.gridX;
             // Plain Variant, unlike ModuleDesc's zigzag x and y. A negative gridX is sign-extended
             // and takes ten bytes on the wire. Non-negative values take one to five bytes.
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(gridX, dest);
         }
         if (obj.gridYSpecified) {
-            int val = obj.gridY;
+            int gridY = obj.gridY;
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(gridY, dest);
         }
         if (obj.rotationSpecified) {
-            bool val = obj.rotation;
+            bool rotation = obj.rotation;
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(rotation, dest);
         }
         if (obj.noPowerSpecified) {
-            bool val = obj.noPower;
+            bool noPower = obj.noPower;
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(noPower, dest);
         }
         if (obj.unknownModuleSpecified) {
-            bool val = obj.unknownModule;
+            bool unknownModule = obj.unknownModule;
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(unknownModule, dest);
         }
         if (obj.tagSpecified) {
-            string val = obj.tag;
+            string tag = obj.tag;
             // As in ModuleDesc, a null tag is skipped even when tagSpecified is set.
-            if (val != null) {
+            if (tag != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(val, dest);
+                ProtoBuf.ProtoWriter.WriteString(tag, dest);
             }
         }
         if (obj.minefieldStatusSpecified) {
-            game.combat.comms.ModuleState.MinefieldStatus val = obj.minefieldStatus;
+            game.combat.comms.ModuleState.MinefieldStatus minefieldStatus = obj.minefieldStatus;
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             // Wire numbers 0 to 3 are fixed here, apart from the enum's own underlying values.
             // Reordering enum members therefore keeps the wire format, but changing these numbers
             // breaks existing data. A value outside the four cases throws instead of writing an
             // arbitrary number.
-            switch (val) {
+            switch (minefieldStatus) {
                 case game.combat.comms.ModuleState.MinefieldStatus.noMines:
                 {
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
@@ -918,7 +855,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                 }
                 default:
                 {
-                    ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
+                    ProtoBuf.ProtoWriter.ThrowEnumException(dest, minefieldStatus);
                     break;
                 }
             }
