@@ -5,148 +5,148 @@ using game.combat.comms;
 
 public sealed partial class CalvoLio : TypeModel
 {
-	private static void Write(StrikersState a, ProtoWriter b)
+	private static void Write(StrikersState instance, ProtoWriter dest)
 	{
 		// Only the exact type is accepted, because this writer emits only StrikersState's own
 		// fields. A subclass would lose its extra members, so it throws instead.
-		if (a.GetType() != typeof(StrikersState))
+		if (instance.GetType() != typeof(StrikersState))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(StrikersState), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(StrikersState), instance.GetType());
 		}
-		if (a.xSpecified)
+		if (instance.xSpecified)
 		{
-			float num = a.x;
+			float x = instance.x;
 			// Fixed32 floats always take 4 bytes after the header, whatever the value.
-			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(num, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(x, dest);
 		}
-		if (a.ySpecified)
+		if (instance.ySpecified)
 		{
-			float num2 = a.y;
-			ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(num2, b);
+			float y = instance.y;
+			ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(y, dest);
 		}
-		if (a.idSpecified)
+		if (instance.idSpecified)
 		{
-			uint num3 = a.id;
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num3, b);
+			uint id = instance.id;
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(id, dest);
 		}
-		if (a.isLandingSpecified)
+		if (instance.isLandingSpecified)
 		{
-			bool flag = a.isLanding;
-			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-			ProtoWriter.WriteBoolean(flag, b);
+			bool isLanding = instance.isLanding;
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(isLanding, dest);
 		}
-		if (a.healthSpecified)
+		if (instance.healthSpecified)
 		{
-			float num4 = a.health;
-			ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(num4, b);
+			float health = instance.health;
+			ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(health, dest);
 		}
-		if (a.zSpecified)
+		if (instance.zSpecified)
 		{
-			float num5 = a.z;
-			ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(num5, b);
+			float z = instance.z;
+			ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(z, dest);
 		}
-		if (a.hitSpecified)
+		if (instance.hitSpecified)
 		{
-			StrikersState.StrikersHitState strikersHitState = a.hit;
-			ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
+			StrikersState.StrikersHitState hit = instance.hit;
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			// Maps each named hit state to its fixed wire number, 0 to 4. Undefined enum values
 			// throw instead of being written.
-			switch (strikersHitState)
+			switch (hit)
 			{
-				case 0:
-					ProtoWriter.WriteInt32(0, b);
+				case StrikersState.StrikersHitState.HIT_NONE:
+					ProtoWriter.WriteInt32(0, dest);
 					break;
 				case StrikersState.StrikersHitState.HIT_BY_PROJECTILE:
-					ProtoWriter.WriteInt32(1, b);
+					ProtoWriter.WriteInt32(1, dest);
 					break;
 				case StrikersState.StrikersHitState.HIT_FRIENDLY:
-					ProtoWriter.WriteInt32(2, b);
+					ProtoWriter.WriteInt32(2, dest);
 					break;
 				case StrikersState.StrikersHitState.HIT_AOE_DAMAGE:
-					ProtoWriter.WriteInt32(3, b);
+					ProtoWriter.WriteInt32(3, dest);
 					break;
 				case StrikersState.StrikersHitState.HIT_DEAD:
-					ProtoWriter.WriteInt32(4, b);
+					ProtoWriter.WriteInt32(4, dest);
 					break;
 				default:
-					ProtoWriter.ThrowEnumException(b, strikersHitState);
+					ProtoWriter.ThrowEnumException(dest, hit);
 					break;
 			}
 		}
-		if (a.usageLimitSpecified)
+		if (instance.usageLimitSpecified)
 		{
-			uint num6 = a.usageLimit;
-			ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num6, b);
+			uint usageLimit = instance.usageLimit;
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(usageLimit, dest);
 		}
-		if (a.targetIdSpecified)
+		if (instance.targetIdSpecified)
 		{
-			uint num7 = a.targetId;
-			ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num7, b);
+			uint targetId = instance.targetId;
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(targetId, dest);
 		}
-		if (a.fuelSpecified)
+		if (instance.fuelSpecified)
 		{
-			float num8 = a.fuel;
-			ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(num8, b);
+			float fuel = instance.fuel;
+			ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(fuel, dest);
 		}
-		if (a.statusSpecified)
+		if (instance.statusSpecified)
 		{
-			ComponentState.FireStatus fireStatus = a.status;
-			ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
-			int fireStatusValue = (int)fireStatus;
+			ComponentState.FireStatus status = instance.status;
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+			int fireStatusValue = (int)status;
 			// Uses the same 0..7 range as the read side, so anything written here can be read
 			// back.
 			if (fireStatusValue >= 0 && fireStatusValue <= 7)
 			{
-				ProtoWriter.WriteInt32(fireStatusValue, b);
+				ProtoWriter.WriteInt32(fireStatusValue, dest);
 			}
 			else
 			{
-				ProtoWriter.ThrowEnumException(b, fireStatus);
+				ProtoWriter.ThrowEnumException(dest, status);
 			}
 		}
-		if (a.strikerstypeSpecified)
+		if (instance.strikerstypeSpecified)
 		{
-			string text = a.strikerstype;
+			string strikerstype = instance.strikerstype;
 			// A null string is skipped even when its Specified flag is set, so the field is absent
 			// on the wire.
-			if (text != null)
+			if (strikerstype != null)
 			{
-				ProtoWriter.WriteFieldHeader(15, WireType.String, b);
-				ProtoWriter.WriteString(text, b);
+				ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
+				ProtoWriter.WriteString(strikerstype, dest);
 			}
 		}
-		if (a.ownerIndSpecified)
+		if (instance.ownerIndSpecified)
 		{
-			uint num9 = a.ownerInd;
-			ProtoWriter.WriteFieldHeader(16, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num9, b);
+			uint ownerInd = instance.ownerInd;
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(ownerInd, dest);
 		}
-		if (a.slotIndSpecified)
+		if (instance.slotIndSpecified)
 		{
-			uint num10 = a.slotInd;
-			ProtoWriter.WriteFieldHeader(17, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num10, b);
+			uint slotInd = instance.slotInd;
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(slotInd, dest);
 		}
-		if (a.slotNameSpecified)
+		if (instance.slotNameSpecified)
 		{
-			string text2 = a.slotName;
-			if (text2 != null)
+			string slotName = instance.slotName;
+			if (slotName != null)
 			{
-				ProtoWriter.WriteFieldHeader(18, WireType.String, b);
-				ProtoWriter.WriteString(text2, b);
+				ProtoWriter.WriteFieldHeader(18, WireType.String, dest);
+				ProtoWriter.WriteString(slotName, dest);
 			}
 		}
 		// Extension data is appended after the known fields, so unknown fields kept by Read are
 		// written out again at the end of the message.
-		ProtoWriter.AppendExtensionData((IExtensible)a, b);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
 	/// <summary>
@@ -154,107 +154,102 @@ public sealed partial class CalvoLio : TypeModel
 	/// the first field arrives, so a caller may pass null. Each branch repeats this because any
 	/// field may come first.
 	/// </summary>
-	private static StrikersState Read(StrikersState a, ProtoReader b)
+	private static StrikersState Read(StrikersState instance, ProtoReader source)
 	{
 		// Declared outside the loop, but every path through the switch either assigns it or
-		// throws, so the default is never stored in a.hit.
+		// throws, so the default is never stored in instance.hit.
 		StrikersState.StrikersHitState strikersHitState = default(StrikersState.StrikersHitState);
 		ComponentState.FireStatus fireStatus = default(ComponentState.FireStatus);
-		int num;
+		int fieldNumber;
 		// ReadFieldHeader returns 0 at the end of the message, which ends the loop. A repeated
 		// field number simply overwrites the earlier value.
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState = new StrikersState();
-					ProtoReader.NoteObject(strikersState, b);
-					a = strikersState;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num2 = b.ReadSingle();
-				a.x = num2;
-				a.xSpecified = true;
+				instance.x = source.ReadSingle();
+				instance.xSpecified = true;
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState2 = new StrikersState();
-					ProtoReader.NoteObject(strikersState2, b);
-					a = strikersState2;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num3 = b.ReadSingle();
-				a.y = num3;
-				a.ySpecified = true;
+				instance.y = source.ReadSingle();
+				instance.ySpecified = true;
 				continue;
 			}
-			if (num == 3)
+			if (fieldNumber == 3)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState3 = new StrikersState();
-					ProtoReader.NoteObject(strikersState3, b);
-					a = strikersState3;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.id = b.ReadUInt32();
-				a.idSpecified = true;
+				instance.id = source.ReadUInt32();
+				instance.idSpecified = true;
 				continue;
 			}
-			if (num == 4)
+			if (fieldNumber == 4)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState4 = new StrikersState();
-					ProtoReader.NoteObject(strikersState4, b);
-					a = strikersState4;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				bool flag = b.ReadBoolean();
-				a.isLanding = flag;
-				a.isLandingSpecified = true;
+				instance.isLanding = source.ReadBoolean();
+				instance.isLandingSpecified = true;
 				continue;
 			}
-			if (num == 5)
+			if (fieldNumber == 5)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState5 = new StrikersState();
-					ProtoReader.NoteObject(strikersState5, b);
-					a = strikersState5;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num4 = b.ReadSingle();
-				a.health = num4;
-				a.healthSpecified = true;
+				instance.health = source.ReadSingle();
+				instance.healthSpecified = true;
 				continue;
 			}
-			if (num == 6)
+			if (fieldNumber == 6)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState6 = new StrikersState();
-					ProtoReader.NoteObject(strikersState6, b);
-					a = strikersState6;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num5 = b.ReadSingle();
-				a.z = num5;
-				a.zSpecified = true;
+				instance.z = source.ReadSingle();
+				instance.zSpecified = true;
 				continue;
 			}
-			if (num == 7)
+			if (fieldNumber == 7)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState7 = new StrikersState();
-					ProtoReader.NoteObject(strikersState7, b);
-					a = strikersState7;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				int num6 = b.ReadInt32();
-				switch (num6)
+				int wireValue = source.ReadInt32();
+				switch (wireValue)
 				{
 					case 0:
-						strikersHitState = 0;
+						strikersHitState = StrikersState.StrikersHitState.HIT_NONE;
 						break;
 					case 1:
 						strikersHitState = StrikersState.StrikersHitState.HIT_BY_PROJECTILE;
@@ -269,407 +264,403 @@ public sealed partial class CalvoLio : TypeModel
 						strikersHitState = StrikersState.StrikersHitState.HIT_DEAD;
 						break;
 					default:
-						b.ThrowEnumException(typeof(StrikersState.StrikersHitState), num6);
+						source.ThrowEnumException(typeof(StrikersState.StrikersHitState), wireValue);
 						break;
 				}
-				a.hit = strikersHitState;
-				a.hitSpecified = true;
+				instance.hit = strikersHitState;
+				instance.hitSpecified = true;
 				continue;
 			}
-			if (num == 8)
+			if (fieldNumber == 8)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState8 = new StrikersState();
-					ProtoReader.NoteObject(strikersState8, b);
-					a = strikersState8;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.usageLimit = b.ReadUInt32();
-				a.usageLimitSpecified = true;
+				instance.usageLimit = source.ReadUInt32();
+				instance.usageLimitSpecified = true;
 				continue;
 			}
-			if (num == 9)
+			if (fieldNumber == 9)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState9 = new StrikersState();
-					ProtoReader.NoteObject(strikersState9, b);
-					a = strikersState9;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.targetId = b.ReadUInt32();
-				a.targetIdSpecified = true;
+				instance.targetId = source.ReadUInt32();
+				instance.targetIdSpecified = true;
 				continue;
 			}
-			if (num == 10)
+			if (fieldNumber == 10)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState10 = new StrikersState();
-					ProtoReader.NoteObject(strikersState10, b);
-					a = strikersState10;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num7 = b.ReadSingle();
-				a.fuel = num7;
-				a.fuelSpecified = true;
+				instance.fuel = source.ReadSingle();
+				instance.fuelSpecified = true;
 				continue;
 			}
-			if (num == 11)
+			if (fieldNumber == 11)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState11 = new StrikersState();
-					ProtoReader.NoteObject(strikersState11, b);
-					a = strikersState11;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				int num8 = b.ReadInt32();
+				int wireValue = source.ReadInt32();
 				// FireStatus is checked as a numeric range rather than by named cases, so every
 				// value from 0 to 7 is accepted. A value such as 8 or -1 throws.
-				if (num8 >= 0 && num8 <= 7)
+				if (wireValue >= 0 && wireValue <= 7)
 				{
-					fireStatus = (ComponentState.FireStatus)num8;
+					fireStatus = (ComponentState.FireStatus)wireValue;
 				}
 				else
 				{
-					b.ThrowEnumException(typeof(ComponentState.FireStatus), num8);
+					source.ThrowEnumException(typeof(ComponentState.FireStatus), wireValue);
 				}
-				a.status = fireStatus;
-				a.statusSpecified = true;
+				instance.status = fireStatus;
+				instance.statusSpecified = true;
 				continue;
 			}
-			if (num == 15)
+			if (fieldNumber == 15)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState12 = new StrikersState();
-					ProtoReader.NoteObject(strikersState12, b);
-					a = strikersState12;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				string text = b.ReadString();
+				string strikerstype = source.ReadString();
 				// If the reader returns null, the existing value is kept, but the Specified flag
 				// is still set to true.
-				if (text != null)
+				if (strikerstype != null)
 				{
-					a.strikerstype = text;
+					instance.strikerstype = strikerstype;
 				}
-				a.strikerstypeSpecified = true;
+				instance.strikerstypeSpecified = true;
 				continue;
 			}
-			if (num == 16)
+			if (fieldNumber == 16)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState13 = new StrikersState();
-					ProtoReader.NoteObject(strikersState13, b);
-					a = strikersState13;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.ownerInd = b.ReadUInt32();
-				a.ownerIndSpecified = true;
+				instance.ownerInd = source.ReadUInt32();
+				instance.ownerIndSpecified = true;
 				continue;
 			}
-			if (num == 17)
+			if (fieldNumber == 17)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState14 = new StrikersState();
-					ProtoReader.NoteObject(strikersState14, b);
-					a = strikersState14;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.slotInd = b.ReadUInt32();
-				a.slotIndSpecified = true;
+				instance.slotInd = source.ReadUInt32();
+				instance.slotIndSpecified = true;
 				continue;
 			}
-			if (num == 18)
+			if (fieldNumber == 18)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					StrikersState strikersState15 = new StrikersState();
-					ProtoReader.NoteObject(strikersState15, b);
-					a = strikersState15;
+					StrikersState newInstance = new StrikersState();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				string text2 = b.ReadString();
-				if (text2 != null)
+				string slotName = source.ReadString();
+				if (slotName != null)
 				{
-					a.slotName = text2;
+					instance.slotName = slotName;
 				}
-				a.slotNameSpecified = true;
+				instance.slotNameSpecified = true;
 				continue;
 			}
 			// Every field number not handled above, including 12 to 14 and anything above 18, is
 			// kept as extension data instead of being dropped.
-			if (a == null)
+			if (instance == null)
 			{
-				StrikersState strikersState16 = new StrikersState();
-				ProtoReader.NoteObject(strikersState16, b);
-				a = strikersState16;
+				StrikersState newInstance = new StrikersState();
+				ProtoReader.NoteObject(newInstance, source);
+				instance = newInstance;
 			}
-			b.AppendExtensionData((IExtensible)a);
+			source.AppendExtensionData(instance);
 		}
 		// An empty message, where the loop never runs, still yields a new registered instance
 		// rather than null.
-		if (a == null)
+		if (instance == null)
 		{
-			StrikersState strikersState17 = new StrikersState();
-			ProtoReader.NoteObject(strikersState17, b);
-			a = strikersState17;
+			StrikersState newInstance = new StrikersState();
+			ProtoReader.NoteObject(newInstance, source);
+			instance = newInstance;
 		}
-		return a;
+		return instance;
 	}
 
-	private static void Write(StrikersState.StrikersHitState a, ProtoWriter b)
+	private static void Write(StrikersState.StrikersHitState value, ProtoWriter dest)
 	{
 		// Writes a bare enum value wrapped as field 1, using the same 0..4 numbers as field 7 of
 		// StrikersState.
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		switch (a)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		switch (value)
 		{
-			case 0:
-				ProtoWriter.WriteInt32(0, b);
+			case StrikersState.StrikersHitState.HIT_NONE:
+				ProtoWriter.WriteInt32(0, dest);
 				return;
 			case StrikersState.StrikersHitState.HIT_BY_PROJECTILE:
-				ProtoWriter.WriteInt32(1, b);
+				ProtoWriter.WriteInt32(1, dest);
 				return;
 			case StrikersState.StrikersHitState.HIT_FRIENDLY:
-				ProtoWriter.WriteInt32(2, b);
+				ProtoWriter.WriteInt32(2, dest);
 				return;
 			case StrikersState.StrikersHitState.HIT_AOE_DAMAGE:
-				ProtoWriter.WriteInt32(3, b);
+				ProtoWriter.WriteInt32(3, dest);
 				return;
 			case StrikersState.StrikersHitState.HIT_DEAD:
-				ProtoWriter.WriteInt32(4, b);
+				ProtoWriter.WriteInt32(4, dest);
 				return;
 		}
-		ProtoWriter.ThrowEnumException(b, a);
+		ProtoWriter.ThrowEnumException(dest, value);
 	}
 
 	/// <summary>
-	/// Parameter a is ignored. The result comes only from the wire value, and anything outside 0..4
+	/// Parameter value is ignored. The result comes only from the wire value, and anything outside 0..4
 	/// throws.
 	/// </summary>
-	private static StrikersState.StrikersHitState Read(StrikersState.StrikersHitState a, ProtoReader b)
+	private static StrikersState.StrikersHitState Read(StrikersState.StrikersHitState value, ProtoReader source)
 	{
-		StrikersState.StrikersHitState strikersHitState = default(StrikersState.StrikersHitState);
-		int num = b.ReadInt32();
-		switch (num)
+		StrikersState.StrikersHitState result = default(StrikersState.StrikersHitState);
+		int wireValue = source.ReadInt32();
+		switch (wireValue)
 		{
 			case 0:
-				strikersHitState = 0;
+				result = StrikersState.StrikersHitState.HIT_NONE;
 				break;
 			case 1:
-				strikersHitState = StrikersState.StrikersHitState.HIT_BY_PROJECTILE;
+				result = StrikersState.StrikersHitState.HIT_BY_PROJECTILE;
 				break;
 			case 2:
-				strikersHitState = StrikersState.StrikersHitState.HIT_FRIENDLY;
+				result = StrikersState.StrikersHitState.HIT_FRIENDLY;
 				break;
 			case 3:
-				strikersHitState = StrikersState.StrikersHitState.HIT_AOE_DAMAGE;
+				result = StrikersState.StrikersHitState.HIT_AOE_DAMAGE;
 				break;
 			case 4:
-				strikersHitState = StrikersState.StrikersHitState.HIT_DEAD;
+				result = StrikersState.StrikersHitState.HIT_DEAD;
 				break;
 			default:
-				b.ThrowEnumException(typeof(StrikersState.StrikersHitState), num);
+				source.ThrowEnumException(typeof(StrikersState.StrikersHitState), wireValue);
 				break;
 		}
-		return strikersHitState;
+		return result;
 	}
 
-	private static void Write(UDPhandshake a, ProtoWriter b)
+	private static void Write(UDPhandshake instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(UDPhandshake))
+		if (instance.GetType() != typeof(UDPhandshake))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(UDPhandshake), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(UDPhandshake), instance.GetType());
 		}
 		// Each field is written only when its Specified flag is set, so a zero port or a false
 		// close can still be sent explicitly.
-		if (a.portSpecified)
+		if (instance.portSpecified)
 		{
-			uint num = a.port;
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num, b);
+			uint port = instance.port;
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(port, dest);
 		}
-		if (a.closeSpecified)
+		if (instance.closeSpecified)
 		{
-			bool flag = a.close;
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-			ProtoWriter.WriteBoolean(flag, b);
+			bool close = instance.close;
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(close, dest);
 		}
-		if (a.testpacketsizeSpecified)
+		if (instance.testpacketsizeSpecified)
 		{
-			uint num2 = a.testpacketsize;
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num2, b);
+			uint testpacketsize = instance.testpacketsize;
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(testpacketsize, dest);
 		}
-		if (a.dummystringSpecified)
+		if (instance.dummystringSpecified)
 		{
-			byte[] array = a.dummystring;
-			if (array != null)
+			byte[] dummystring = instance.dummystring;
+			if (dummystring != null)
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-				ProtoWriter.WriteBytes(array, b);
+				ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+				ProtoWriter.WriteBytes(dummystring, dest);
 			}
 		}
-		if (a.pingIntervalSpecified)
+		if (instance.pingIntervalSpecified)
 		{
-			uint num3 = a.pingInterval;
-			ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-			ProtoWriter.WriteUInt32(num3, b);
+			uint pingInterval = instance.pingInterval;
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteUInt32(pingInterval, dest);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)a, b);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static UDPhandshake Read(UDPhandshake a, ProtoReader b)
+	private static UDPhandshake Read(UDPhandshake instance, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					UDPhandshake uDPhandshake = new UDPhandshake();
-					ProtoReader.NoteObject(uDPhandshake, b);
-					a = uDPhandshake;
+					UDPhandshake newInstance = new UDPhandshake();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.port = b.ReadUInt32();
-				a.portSpecified = true;
+				instance.port = source.ReadUInt32();
+				instance.portSpecified = true;
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					UDPhandshake uDPhandshake2 = new UDPhandshake();
-					ProtoReader.NoteObject(uDPhandshake2, b);
-					a = uDPhandshake2;
+					UDPhandshake newInstance = new UDPhandshake();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				bool flag = b.ReadBoolean();
-				a.close = flag;
-				a.closeSpecified = true;
+				instance.close = source.ReadBoolean();
+				instance.closeSpecified = true;
 				continue;
 			}
-			if (num == 3)
+			if (fieldNumber == 3)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					UDPhandshake uDPhandshake3 = new UDPhandshake();
-					ProtoReader.NoteObject(uDPhandshake3, b);
-					a = uDPhandshake3;
+					UDPhandshake newInstance = new UDPhandshake();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.testpacketsize = b.ReadUInt32();
-				a.testpacketsizeSpecified = true;
+				instance.testpacketsize = source.ReadUInt32();
+				instance.testpacketsizeSpecified = true;
 				continue;
 			}
-			if (num == 4)
+			if (fieldNumber == 4)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					UDPhandshake uDPhandshake4 = new UDPhandshake();
-					ProtoReader.NoteObject(uDPhandshake4, b);
-					a = uDPhandshake4;
+					UDPhandshake newInstance = new UDPhandshake();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
 				// AppendBytes adds to any bytes already in dummystring, so a repeated field 4
 				// concatenates. For example, 3 bytes followed by 2 bytes gives 5.
-				byte[] array = ProtoReader.AppendBytes(a.dummystring, b);
-				if (array != null)
+				byte[] dummystring = ProtoReader.AppendBytes(instance.dummystring, source);
+				if (dummystring != null)
 				{
-					a.dummystring = array;
+					instance.dummystring = dummystring;
 				}
-				a.dummystringSpecified = true;
+				instance.dummystringSpecified = true;
 				continue;
 			}
-			if (num == 5)
+			if (fieldNumber == 5)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					UDPhandshake uDPhandshake5 = new UDPhandshake();
-					ProtoReader.NoteObject(uDPhandshake5, b);
-					a = uDPhandshake5;
+					UDPhandshake newInstance = new UDPhandshake();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				a.pingInterval = b.ReadUInt32();
-				a.pingIntervalSpecified = true;
+				instance.pingInterval = source.ReadUInt32();
+				instance.pingIntervalSpecified = true;
 				continue;
 			}
-			if (a == null)
+			if (instance == null)
 			{
-				UDPhandshake uDPhandshake6 = new UDPhandshake();
-				ProtoReader.NoteObject(uDPhandshake6, b);
-				a = uDPhandshake6;
+				UDPhandshake newInstance = new UDPhandshake();
+				ProtoReader.NoteObject(newInstance, source);
+				instance = newInstance;
 			}
-			b.AppendExtensionData((IExtensible)a);
+			source.AppendExtensionData(instance);
 		}
-		if (a == null)
+		if (instance == null)
 		{
-			UDPhandshake uDPhandshake7 = new UDPhandshake();
-			ProtoReader.NoteObject(uDPhandshake7, b);
-			a = uDPhandshake7;
+			UDPhandshake newInstance = new UDPhandshake();
+			ProtoReader.NoteObject(newInstance, source);
+			instance = newInstance;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
 	/// Vec2 has no Specified flags, so x and y are always written, even when they are zero.
 	/// </summary>
-	private static void Write(Vec2 a, ProtoWriter b)
+	private static void Write(Vec2 instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(Vec2))
+		if (instance.GetType() != typeof(Vec2))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(Vec2), a.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(Vec2), instance.GetType());
 		}
-		float num = a.x;
-		ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-		ProtoWriter.WriteSingle(num, b);
-		float num2 = a.y;
-		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
-		ProtoWriter.WriteSingle(num2, b);
-		ProtoWriter.AppendExtensionData((IExtensible)a, b);
+		float x = instance.x;
+		ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+		ProtoWriter.WriteSingle(x, dest);
+		float y = instance.y;
+		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+		ProtoWriter.WriteSingle(y, dest);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static Vec2 Read(Vec2 a, ProtoReader b)
+	private static Vec2 Read(Vec2 instance, ProtoReader source)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			// A field missing from the input leaves x or y at its existing value, or at the
 			// constructor default for a new instance.
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					Vec2 vec = new Vec2();
-					ProtoReader.NoteObject(vec, b);
-					a = vec;
+					Vec2 newInstance = new Vec2();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num2 = b.ReadSingle();
-				a.x = num2;
+				instance.x = source.ReadSingle();
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
-				if (a == null)
+				if (instance == null)
 				{
-					Vec2 vec2 = new Vec2();
-					ProtoReader.NoteObject(vec2, b);
-					a = vec2;
+					Vec2 newInstance = new Vec2();
+					ProtoReader.NoteObject(newInstance, source);
+					instance = newInstance;
 				}
-				float num3 = b.ReadSingle();
-				a.y = num3;
+				instance.y = source.ReadSingle();
 				continue;
 			}
-			if (a == null)
+			if (instance == null)
 			{
-				Vec2 vec3 = new Vec2();
-				ProtoReader.NoteObject(vec3, b);
-				a = vec3;
+				Vec2 newInstance = new Vec2();
+				ProtoReader.NoteObject(newInstance, source);
+				instance = newInstance;
 			}
-			b.AppendExtensionData((IExtensible)a);
+			source.AppendExtensionData(instance);
 		}
-		if (a == null)
+		if (instance == null)
 		{
-			Vec2 vec4 = new Vec2();
-			ProtoReader.NoteObject(vec4, b);
-			a = vec4;
+			Vec2 newInstance = new Vec2();
+			ProtoReader.NoteObject(newInstance, source);
+			instance = newInstance;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
