@@ -23,14 +23,14 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                         ProtoBuf.ProtoReader.NoteObject(newInstance, reader);
                         instance = newInstance;
                     }
-                    int fieldValue = reader.ReadInt32();
+                    int wireValue = reader.ReadInt32();
                     // Wire values are explicit codes, not enum positions, grouped in ranges: 1100
                     // for system, 21xx for player, 22xx for unit, 23xx for building, 31xx for
                     // billing, 40xx for combat and 5000 for handler. Any value without a case,
                     // including 2203 inside the unit range, goes to the default branch and fails
                     // the read. A new code needs its own case here. As a varint, 1100 takes two
                     // bytes, as does every code up to 16383.
-                    switch(fieldValue) {
+                    switch(wireValue) {
                         case 1100: errorCode = global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE; break;
                         case 2100: errorCode = global::com.belvora.net.proto.ErrorCodes.NOT_CONNECTED_TO_MAP; break;
                         case 2101: errorCode = global::com.belvora.net.proto.ErrorCodes.GET_PATH_ERROR; break;
@@ -96,7 +96,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
                         case 5000: errorCode = global::com.belvora.net.proto.ErrorCodes.GP_UNKNOWN_MESSAGE; break;
                         // An unknown code aborts the whole message instead of falling back to a
                         // default value, and it is not kept as extension data.
-                        default: reader.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), fieldValue); break;
+                        default: reader.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), wireValue); break;
                     }
 
                     // The Specified flag, not the value itself, is what marks the field as present
@@ -249,8 +249,8 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static global::com.belvora.net.proto.GPActions Read(global::com.belvora.net.proto.GPActions value, ProtoBuf.ProtoReader source) {
         global::com.belvora.net.proto.GPActions result = default(global::com.belvora.net.proto.GPActions);
-        int fieldValue = source.ReadInt32();
-        switch(fieldValue) {
+        int wireValue = source.ReadInt32();
+        switch(wireValue) {
             case 1: result = global::com.belvora.net.proto.GPActions.GP_HELLO_WORLD; break;
             case 2: result = global::com.belvora.net.proto.GPActions.GP_BASE_MESSAGE; break;
             case 3: result = global::com.belvora.net.proto.GPActions.GP_BASE_RESPONSE; break;
@@ -266,7 +266,7 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
             case 13: result = global::com.belvora.net.proto.GPActions.GP_HYDRA_MESSAGE; break;
             case 14: result = global::com.belvora.net.proto.GPActions.GP_HYDRA_RESPONSE; break;
             case 15: result = global::com.belvora.net.proto.GPActions.GP_LOG_GENERIC_EVENT; break;
-            default: source.ThrowEnumException(typeof(global::com.belvora.net.proto.GPActions), fieldValue); break;
+            default: source.ThrowEnumException(typeof(global::com.belvora.net.proto.GPActions), wireValue); break;
         }
 
         return result;        

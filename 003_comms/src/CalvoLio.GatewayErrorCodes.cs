@@ -160,8 +160,8 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 		global::com.belvora.net.proto.ErrorCodes result = default(global::com.belvora.net.proto.ErrorCodes);
 		// Any 32-bit value can arrive here, negatives included, but only the numbers listed below
 		// are accepted.
-		int fieldValue = source.ReadInt32();
-		switch (fieldValue) {
+		int wireValue = source.ReadInt32();
+		switch (wireValue) {
 			case 1100:
 				result = global::com.belvora.net.proto.ErrorCodes.CONNECTION_FAILURE;
 				break;
@@ -355,7 +355,7 @@ public sealed partial class CalvoLio : global::ProtoBuf.Meta.TypeModel {
 				// A number outside the table is rejected rather than cast into the enum. Both ends
 				// must therefore share the same table, and one unknown code makes the whole
 				// message unreadable.
-				source.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), fieldValue);
+				source.ThrowEnumException(typeof(global::com.belvora.net.proto.ErrorCodes), wireValue);
 				break;
 		}
 		return result;

@@ -31,9 +31,9 @@ public sealed partial class CalvoLio : ProtoBuf.Meta.TypeModel {
     private static T Read<T>(T value, ProtoReader source) {
         if (typeof(T).IsEnum) {
             // The caller has read the header; an unknown value throws, as in the model's own readers.
-            int num = source.ReadInt32();
-            if (!Enum.IsDefined(typeof(T), num)) source.ThrowEnumException(typeof(T), num);
-            return (T)Enum.ToObject(typeof(T), num);
+            int wireValue = source.ReadInt32();
+            if (!Enum.IsDefined(typeof(T), wireValue)) source.ThrowEnumException(typeof(T), wireValue);
+            return (T)Enum.ToObject(typeof(T), wireValue);
         }
         // Every field up to the end of the message or sub-item is collected raw, then read by the
         // runtime model into value (a new instance when value is null).
