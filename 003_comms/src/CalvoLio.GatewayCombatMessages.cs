@@ -248,8 +248,8 @@ public sealed partial class CalvoLio : TypeModel {
         if (instance.tutorialIdxSpecified)
         {
             int tutorialIdx = instance.tutorialIdx;
-            // The tag byte is (field << 3) | wire type. For field 6 as a varint this is (6 << 3) |
-            // 0 = 48, one byte, followed by the varint value.
+            // The tag byte is (field << 3) | wire type. For field 5 as a varint this is (5 << 3) |
+            // 0 = 40, one byte, followed by the varint value.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(tutorialIdx, dest);
         }
